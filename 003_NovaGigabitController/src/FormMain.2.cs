@@ -202,7 +202,7 @@ namespace Nova.GigabitController
                             // On OK the dialog's data is adopted only if sending the system
                             // configuration succeeded. In either case the method returns here
                             // without opening screen configuration.
-                            if (sysCfgFrm.SendSysCfgRes == HWOperateResult.Succeeded)
+                            if (sysCfgFrm.SendSysCfgRes == FrmSysConfigMode.SendSysConfigRes.Success)
                             {
                                 LEDDisplayInfoList = sysCfgFrm.LEDDisplayInfo;
                                 if (sysCfgFrm.ScanBoardProp != null)
@@ -315,8 +315,6 @@ namespace Nova.GigabitController
         /// </summary>
         #region WndProc
 
-        private const int WM_SETTINGCHANGE = 0x001A;
-        private const int WM_DISPLAYCHANGE = 0x007E;
 
         /// <summary>
         /// WM_SETTINGCHANGE goes to the base handler only when the refresh rate differs from the
@@ -681,48 +679,6 @@ namespace Nova.GigabitController
 
         #region Called by other window
 
-        /// <summary>
-        /// 窗口置中转换
-        /// </summary>
-        /// <param name="parentWindow"></param>
-        /// <param name="childWindow"></param>
-        private void SetChildFrmShowCenter(Form parentWindow, Form childWindow)
-        {
-            // Centres the child window on the parent. On any axis where the child is larger, it
-            // aligns to the parent's edge instead. For example, a parent 800 wide at X=100 and a
-            // child 400 wide give X = 100 + (800 - 400) / 2 = 300.
-            int locateX;
-            int locateY;
-            int childFrmLocateX;
-            int childFrmLocateY;
-            Size parentFrmSize;
-            Size childFrmSize;
-
-            parentFrmSize = parentWindow.Size;
-            locateX = parentWindow.Location.X;
-            locateY = parentWindow.Location.Y;
-            childFrmSize = childWindow.Size;
-
-            // The child is wider than the parent, so align it to the parent's left edge rather
-            // than placing it at a negative offset.
-            if (parentFrmSize.Width < childFrmSize.Width)
-            {
-                childFrmLocateX = locateX;
-            }
-            else
-            {
-                childFrmLocateX = locateX + (parentFrmSize.Width - childFrmSize.Width) / 2;
-            }
-            if (parentFrmSize.Height < childFrmSize.Height)
-            {
-                childFrmLocateY = locateY;
-            }
-            else
-            {
-                childFrmLocateY = locateY + (parentFrmSize.Height - childFrmSize.Height) / 2;
-            }
-            childWindow.Location = new Point(childFrmLocateX, childFrmLocateY);
-        }
         #endregion
         #endregion
 

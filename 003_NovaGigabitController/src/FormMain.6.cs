@@ -40,6 +40,8 @@ using HardwareInfo.ControllerHardwareInfo;
 using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.GigabitSystem.LoadProgramControl;
 using Nova.Message;
+using Nova.Windows.Forms;
+using SyveTra.Message.Client;
 using SyveTra.Download;
 using System.Collections;
 
@@ -660,7 +662,7 @@ namespace Nova.GigabitController
             int equipmentCount = 0;
             // The equipment table is read under the proxy's lock because it is updated outside the
             // UI thread; a port missing from the table shows a count of zero.
-            lock (_proxy.EquimentObject())
+            lock (_proxy.EquimentObject)
             {
                 if (_proxy.EquipmentTable.ContainsKey(_selectedPortName))
                 {

@@ -64,7 +64,7 @@ namespace Nova.GigabitController
         /// </summary>
         private static AutoResetEvent autoResetEvent = new AutoResetEvent(true);  //初始为true 表示可以使用资源的信号
 
-        private static System.Collections.Hashtable _hsLangTable = null;
+        private System.Collections.Hashtable _hsLangTable = null;
         private static System.Collections.Hashtable _hsProtocalTable = null;
 
         private static List<OEDiscriptionItem> _oeDiscriptionItemList = null;                // 读取出的厂家机型描述列表
@@ -190,7 +190,10 @@ namespace Nova.GigabitController
             /// </summary>
             Synchronized = 0,   // 同步（回调）
             Asynchronous = 1,   // 异步
-            TestSystem = 2
+            TestSystem = 2,
+            Synchronous = Synchronized,
+            Synchronize = Synchronized,
+            SynchronousFigure = Synchronized
         };
 
         // 委托类型：更新异步控制

@@ -78,7 +78,7 @@ namespace Nova.GigabitController
                     // The equipment table is enumerated under the proxy's lock, so another thread
                     // that takes the same lock cannot change it during the foreach and break the
                     // enumeration.
-                    lock (_proxy.EquimentObject())
+                    lock (_proxy.EquimentObject)
                     {
                         foreach (string str in _proxy.EquipmentTable.Keys)
                         {
