@@ -1,63 +1,61 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Plain stand-in for the window of the user's external programs: reads the program list from its
+// XML file, shows it page by page, and writes it back (the stand-in neither adds nor starts programs).
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace Nova.Control.ExternalProgram
 {
-    public class Form_ExternalContaner : Form
+    /// <summary>
+    /// 常用程序窗口（替身）
+    /// </summary>
+    public class Form_ExternalContaner : ModuleStandInForm
     {
+        private static readonly XmlSerializer _serializer = new XmlSerializer(typeof(List<ExternalProgramInfo>));
+        private List<ExternalProgramInfo> _programList = new List<ExternalProgramInfo>();
+
+        public Form_ExternalContaner()
+            : base("External programs")
+        {
+        }
+
+        /// <summary>
+        /// 默认页名称
+        /// </summary>
         public string DefaultPageName { get; set; }
-        public void InitializeForm(object p0)
+
+        /// <summary>
+        /// Reads the list from the file (a missing file gives an empty list) and shows each page with
+        /// its programs; the default page is always shown.
+        /// </summary>
+        public void InitializeForm(string configFile)
         {
-            throw new NotImplementedException();
+            if (File.Exists(configFile))
+            {
+                using (FileStream stream = File.OpenRead(configFile))
+                {
+                    _programList = (List<ExternalProgramInfo>)_serializer.Deserialize(stream);
+                }
+            }
+            Hold(string.Empty, DefaultPageName);
+            foreach (IGrouping<string, ExternalProgramInfo> page in _programList.GroupBy(program => program.PageName))
+            {
+                Hold(string.Join(", ", page.Select(program => program.FilePath)), page.Key);
+            }
         }
-        public void SaveAsConfigurationFile(object p0)
+
+        /// <summary>
+        /// 将程序列表保存到文件
+        /// </summary>
+        public void SaveAsConfigurationFile(string configFile)
         {
-            throw new NotImplementedException();
-        }
-        public void UpdateFont(System.Drawing.Font p0)
-        {
-            throw new NotImplementedException();
-        }
-        public void UpdateLanguage(string p0, string p1)
-        {
-            throw new NotImplementedException();
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(configFile)));
+            using (FileStream stream = File.Create(configFile))
+            {
+                _serializer.Serialize(stream, _programList);
+            }
         }
     }
 }

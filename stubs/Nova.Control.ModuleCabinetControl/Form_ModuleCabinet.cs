@@ -1,55 +1,23 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
+// Plain stand-in for the module/cabinet library window: keeps and shows the library it is handed.
 using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace Nova.Control.ModuleCabinetControl
 {
-    public class Form_ModuleCabinet : Form
+    /// <summary>
+    /// 灯箱库管理窗口（替身）
+    /// </summary>
+    public class Form_ModuleCabinet : ModuleStandInForm
     {
-        public ModuleCabinetDataBase ModuleCabinetDataBse { get; set; }
-        public void UpdateFont(System.Drawing.Font p0)
+        public Form_ModuleCabinet()
+            : base("Module and cabinet library")
         {
-            throw new NotImplementedException();
         }
-        public void UpdateLanguage(string p0, string p1)
+
+        public ModuleCabinetDataBase ModuleCabinetDataBse
         {
-            throw new NotImplementedException();
+            get { return Held<ModuleCabinetDataBase>(); }
+            set { Hold(value); }
         }
     }
 }

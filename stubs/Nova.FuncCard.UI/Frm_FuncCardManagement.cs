@@ -1,75 +1,62 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
+// Plain stand-in for the function-card management window: keeps and shows what the main window
+// hands it and tells it (its power control is not run). Closing only hides it until the main
+// window sets IsCloseFrm.
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace Nova.FuncCard.UI
 {
-    public class Frm_FuncCardManagement : Form
+    /// <summary>
+    /// 多功能卡管理窗口（替身）
+    /// </summary>
+    public class Frm_FuncCardManagement : ModuleStandInForm
     {
-        public Frm_FuncCardManagement(LCTServerMessageProxy p0)
+        public Frm_FuncCardManagement(LCTServerMessageProxy serverProxy)
+            : base("Function card management")
         {
+            IsHiddenOnClose = true;
+            Hold(serverProxy, "Server proxy");
         }
-        public void ChangePowerCtrlModePage(object p0, object p1)
+
+        /// <summary>
+        /// The stand-in runs no operation that closing could cut short.
+        /// </summary>
+        public bool IsAllowCloseFrm
         {
-            throw new NotImplementedException();
+            get { return true; }
         }
-        public bool IsAllowCloseFrm { get; set; }
-        public bool IsCloseFrm { get; set; }
+
+        /// <summary>
+        /// 为真时关闭窗口，否则关闭只隐藏窗口
+        /// </summary>
+        public bool IsCloseFrm
+        {
+            get { return !IsHiddenOnClose; }
+            set { IsHiddenOnClose = !value; }
+        }
+
         public void StartCustomPowerThread()
         {
-            throw new NotImplementedException();
+            Hold("started", "Custom power control");
         }
+
         public void StopCustomPowerThread()
         {
-            throw new NotImplementedException();
+            Hold("stopped", "Custom power control");
         }
+
         public void UpdateConfigSerialPort()
         {
-            throw new NotImplementedException();
+            Hold("changed", "Serial port match");
         }
-        public void UpdateFont(System.Drawing.Font p0)
+
+        /// <summary>
+        /// 切换到某功能卡的调压页
+        /// </summary>
+        public void ChangePowerCtrlModePage(int funcCardAddr, PowerPageType pageType)
         {
-            throw new NotImplementedException();
-        }
-        public void UpdateLanguage(string p0, string p1)
-        {
-            throw new NotImplementedException();
+            Hold(funcCardAddr + " (" + pageType + ")", "Power page");
         }
     }
 }

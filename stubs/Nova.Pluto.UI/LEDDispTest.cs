@@ -1,60 +1,46 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
+// Plain stand-in for the display test control hosted by Form_PlutoDisplayTest: keeps and shows the
+// proxy it is handed. It runs no test and has no test settings to load or save.
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace Nova.Pluto.UI
 {
+    /// <summary>
+    /// 显示屏测试控件（替身）
+    /// </summary>
     public class LEDDispTest : UserControl
     {
-        public void Destroy()
+        private readonly HeldItemList _heldList = new HeldItemList();
+
+        public LEDDispTest()
         {
-            throw new NotImplementedException();
+            _heldList.Dock = DockStyle.Fill;
+            Controls.Add(_heldList);
         }
-        public dynamic ICtrler { get; set; }
-        public dynamic LCTNetServer { get; set; }
+
+        public LCTServerNetProxy LCTNetServer
+        {
+            get { return _heldList.Held<LCTServerNetProxy>("Server proxy"); }
+            set { _heldList.Hold("Server proxy", value); }
+        }
+
+        public object ICtrler
+        {
+            get { return _heldList.Held<object>("Controller"); }
+            set { _heldList.Hold("Controller", value); }
+        }
+
         public void LoadConfigInfo()
         {
-            throw new NotImplementedException();
         }
+
         public void SaveConfigInfo()
         {
-            throw new NotImplementedException();
+        }
+
+        public void Destroy()
+        {
         }
     }
 }

@@ -1,55 +1,54 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Plain stand-in for the error notice: shows the exception and the report details it is handed
+// (it sends no report). With bAlert it also offers "Exit", which ends the dialog with Abort.
+using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class Form_ErrorNotice : Form
+    /// <summary>
+    /// 异常提示窗口（替身）
+    /// </summary>
+    public class Form_ErrorNotice : ModuleStandInForm
     {
-        public bool bAlert { get; set; }
-        public string ExceptionMsg { get; set; }
-        public void LoadLanguageResource(System.Collections.Hashtable p0)
+        private readonly Button _exitButton = new Button();
+
+        public Form_ErrorNotice()
+            : base("Error")
         {
-            throw new NotImplementedException();
+            RecipientEmailList = new List<string>();
+            _exitButton.Text = "Exit";
+            _exitButton.Dock = DockStyle.Bottom;
+            _exitButton.DialogResult = DialogResult.Abort;
+            _exitButton.Visible = false;
+            Controls.Add(_exitButton);
         }
-        public dynamic RecipientEmailList { get; set; }
-        public string SoftVersion { get; set; }
-        public string SoftwareName { get; set; }
+
+        public string ExceptionMsg { get { return Held<string>(); } set { Hold(value); } }
+
+        public string SoftwareName { get { return Held<string>(); } set { Hold(value); } }
+
+        public string SoftVersion { get { return Held<string>(); } set { Hold(value); } }
+
+        public List<string> RecipientEmailList { get { return Held<List<string>>(); } private set { Hold(value); } }
+
+        /// <summary>
+        /// 是否提供退出程序
+        /// </summary>
+        public bool bAlert
+        {
+            get { return Held<bool>(); }
+            set
+            {
+                Hold(value);
+                _exitButton.Visible = value;
+            }
+        }
+
+        public void LoadLanguageResource(Hashtable langTable)
+        {
+            Hold(langTable, "Language texts");
+        }
     }
 }

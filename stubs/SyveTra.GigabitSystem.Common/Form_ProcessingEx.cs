@@ -1,48 +1,33 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
+// Plain stand-in for the modal "please wait" window: shows its message; the code that opened it
+// closes it. Its button is a Cancel button, shown only when asked for.
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class Form_ProcessingEx : Form
+    /// <summary>
+    /// 等待窗口（替身）
+    /// </summary>
+    public class Form_ProcessingEx : ModuleStandInForm
     {
-        public bool IsShowCancelButton { get; set; }
-        public string ProcessText { get; set; }
+        public Form_ProcessingEx()
+            : base("Processing")
+        {
+            OkButton.Text = "Cancel";
+            OkButton.DialogResult = DialogResult.Cancel;
+            OkButton.Visible = false;
+        }
+
+        public string ProcessText { get { return Held<string>(); } set { Hold(value); } }
+
+        public bool IsShowCancelButton
+        {
+            get { return Held<bool>(); }
+            set
+            {
+                Hold(value);
+                OkButton.Visible = value;
+            }
+        }
     }
 }

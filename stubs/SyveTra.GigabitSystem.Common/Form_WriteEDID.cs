@@ -1,61 +1,35 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
+// Plain stand-in for the EDID writing window: keeps and shows what the main window hands it, and
+// the serial ports of the proxy's equipment.
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class Form_WriteEDID : Form
+    /// <summary>
+    /// EDID写入窗口（替身）
+    /// </summary>
+    public class Form_WriteEDID : ModuleStandInForm
     {
-        public static dynamic DefaultEDIDFilePath { get; set; }
-        public bool IsDemoMode { get; set; }
-        public ILCTServerBaseProxy LCTServerProxy { get; set; }
-        public void UpdateFont(System.Drawing.Font p0)
+        public Form_WriteEDID()
+            : base("Write EDID")
         {
-            throw new NotImplementedException();
         }
-        public void UpdateLanguage(string p0, string p1)
-        {
-            throw new NotImplementedException();
-        }
+
+        public static string DefaultEDIDFilePath { get; set; }
+
+        public ILCTServerBaseProxy LCTServerProxy { get { return Held<ILCTServerBaseProxy>(); } set { Hold(value); } }
+
+        public bool IsDemoMode { get { return Held<bool>(); } set { Hold(value); } }
+
+        /// <summary>
+        /// 更新串口列表
+        /// </summary>
         public void UpdateSerialPortComBox()
         {
-            throw new NotImplementedException();
+            Hold(DefaultEDIDFilePath, "EDID file");
+            lock (LCTServerProxy.EquimentObject)
+            {
+                Hold(string.Join(", ", LCTServerProxy.EquipmentTable.Keys), "Serial ports");
+            }
         }
     }
 }

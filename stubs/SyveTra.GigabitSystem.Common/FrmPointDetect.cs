@@ -1,63 +1,65 @@
-// SKELETON (generated from the callers; to be replaced)
+// Plain stand-in for the pixel (point) detection window: keeps and shows what the main window hands
+// it, and declares the events the main window subscribes to. Closing only hides it until the main
+// window sets IsCloseWindow.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
 using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class FrmPointDetect : Form
+    /// <summary>
+    /// 点检窗口（替身）
+    /// </summary>
+    public class FrmPointDetect : ModuleStandInForm
     {
-        public Dictionary<string,List<ILEDDisplayInfo>> AllCommPortLedDisplayDic { get; set; }
-        public event System.EventHandler BeginDetectEvent;
-        public static Dictionary<ChipType,ChipInfo> ChipInherentDict { get; set; }
-        public event System.EventHandler CompletedDetectEvent;
-        public bool IsAllowCloseWin { get; set; }
-        public bool IsCloseWindow { get; set; }
-        public bool IsDemoMode { get; set; }
-        public static dynamic PointDetectConfigDict { get; set; }
-        public ILCTServerBaseProxy ServerProxy { get; set; }
-        public void UpdateFont(System.Drawing.Font p0)
+        /// <summary>
+        /// Shows the settings the main window put on the type before creating the window.
+        /// </summary>
+        public FrmPointDetect()
+            : base("Point detection")
         {
-            throw new NotImplementedException();
+            IsHiddenOnClose = true;
+            Hold(ChipInherentDict, "Chips");
+            Hold(PointDetectConfigDict, "Point detection settings");
         }
-        public void UpdateLanguage(string p0, string p1)
+
+        public event EventHandler BeginDetectEvent;
+        public event EventHandler CompletedDetectEvent;
+
+        public static Dictionary<ChipType, ChipInfo> ChipInherentDict { get; set; }
+
+        /// <summary>
+        /// 点检配置（属于程序配置，随其保存）
+        /// </summary>
+        public static SerializableDictionary<string, PointDetectConfig> PointDetectConfigDict { get; set; }
+
+        public Dictionary<string, List<ILEDDisplayInfo>> AllCommPortLedDisplayDic
         {
-            throw new NotImplementedException();
+            get { return Held<Dictionary<string, List<ILEDDisplayInfo>>>(); }
+            set { Hold(value); }
+        }
+
+        public ILCTServerBaseProxy ServerProxy { get { return Held<ILCTServerBaseProxy>(); } set { Hold(value); } }
+
+        public bool IsDemoMode { get { return Held<bool>(); } set { Hold(value); } }
+
+        /// <summary>
+        /// The stand-in runs no detection that closing could cut short.
+        /// </summary>
+        public bool IsAllowCloseWin
+        {
+            get { return true; }
+        }
+
+        /// <summary>
+        /// 为真时关闭窗口，否则关闭只隐藏窗口
+        /// </summary>
+        public bool IsCloseWindow
+        {
+            get { return !IsHiddenOnClose; }
+            set { IsHiddenOnClose = !value; }
         }
     }
 }

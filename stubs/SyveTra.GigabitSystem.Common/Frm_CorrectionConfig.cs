@@ -1,71 +1,54 @@
-// SKELETON (generated from the callers; to be replaced)
+// Plain stand-in for the calibration window: keeps and shows what the main window hands it, and
+// declares the events the main window subscribes to.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class Frm_CorrectionConfig : Form
+    /// <summary>
+    /// 校正窗口（替身）
+    /// </summary>
+    public class Frm_CorrectionConfig : ModuleStandInForm
     {
-        public Frm_CorrectionConfig(ILCTServerBaseProxy p0, List<ILEDDisplayInfo> p1, NSCardType p2, string p3)
+        public Frm_CorrectionConfig(ILCTServerBaseProxy serverProxy, List<ILEDDisplayInfo> ledDisplayList,
+            NSCardType cardType, string selectedPortName)
+            : base("Calibration")
         {
+            ServerProxy = serverProxy;
+            Hold(selectedPortName, "Port");
+            Hold(cardType, "Card type");
+            Hold(ledDisplayList, "Screens");
         }
-        public Dictionary<string,List<ILEDDisplayInfo>> AllCommPortLedDisplayDic { get; set; }
-        public event System.EventHandler BeginUploadCoefsEvent;
-        public static Dictionary<ChipType,ChipInfo> ChipBuildInAttributeDict { get; set; }
+
+        public event EventHandler BeginUploadCoefsEvent;
+        public event EventHandler EndUploadCoefsEvent;
         public event CorrectionSwitchChangeEventHandler CorrectionSwitchChangeEvent;
-        public event System.EventHandler EndUploadCoefsEvent;
+
+        public static Dictionary<ChipType, ChipInfo> ChipBuildInAttributeDict { get; set; }
+        public static SenderProperty SenderProp { get; set; }
+        public static string PRODUCT_INFOFILE { get; set; }
+
+        public Dictionary<string, List<ILEDDisplayInfo>> AllCommPortLedDisplayDic
+        {
+            get { return Held<Dictionary<string, List<ILEDDisplayInfo>>>(); }
+            set { Hold(value); }
+        }
+
+        public bool IsDemoMode { get { return Held<bool>(); } set { Hold(value); } }
+
+        public bool IsInitialize { get { return Held<bool>(); } set { Hold(value); } }
+
+        public ILCTServerBaseProxy ServerProxy { get { return Held<ILCTServerBaseProxy>(); } set { Hold(value); } }
+
+        /// <summary>
+        /// Shows the settings the main window put on the type before creating the window.
+        /// </summary>
         public void InitialForm()
         {
-            throw new NotImplementedException();
-        }
-        public bool IsDemoMode { get; set; }
-        public bool IsInitialize { get; set; }
-        public static string PRODUCT_INFOFILE { get; set; }
-        public static SenderProperty SenderProp { get; set; }
-        public ILCTServerBaseProxy ServerProxy { get; set; }
-        public void UpdateFont(System.Drawing.Font p0)
-        {
-            throw new NotImplementedException();
-        }
-        public void UpdateLanguage(string p0, string p1)
-        {
-            throw new NotImplementedException();
+            Hold(ChipBuildInAttributeDict, "Chips");
+            Hold(SenderProp, "Sender");
+            Hold(PRODUCT_INFOFILE, "Product info file");
         }
     }
 }

@@ -1,59 +1,28 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Plain stand-in for the hardware information window: keeps and shows what the main window hands it.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class Frm_HWInfo : Form
+    /// <summary>
+    /// 硬件信息窗口（替身）
+    /// </summary>
+    public class Frm_HWInfo : ModuleStandInForm
     {
-        public Frm_HWInfo(ILCTServerBaseProxy p0, string p1, UserLoginInfo p2)
+        public Frm_HWInfo(ILCTServerBaseProxy serverProxy, string selectedPortName, UserLoginInfo userLoginInfo)
+            : base("Hardware information")
         {
+            Hold(serverProxy, "Server proxy");
+            Hold(selectedPortName, "Port");
+            Hold(userLoginInfo.UserLoginType, "User");
         }
-        public bool IsDemoMode { get; set; }
-        public Dictionary<string,List<SenderModulationInfo>> SenderModulationInfoDic { get; set; }
-        public void UpdateFont(System.Drawing.Font p0)
+
+        public Dictionary<string, List<SenderModulationInfo>> SenderModulationInfoDic
         {
-            throw new NotImplementedException();
+            get { return Held<Dictionary<string, List<SenderModulationInfo>>>(); }
+            set { Hold(value); }
         }
-        public void UpdateLanguage(string p0, string p1)
-        {
-            throw new NotImplementedException();
-        }
+
+        public bool IsDemoMode { get { return Held<bool>(); } set { Hold(value); } }
     }
 }

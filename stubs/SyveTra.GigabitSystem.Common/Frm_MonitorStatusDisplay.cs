@@ -1,88 +1,100 @@
-// SKELETON (generated from the callers; to be replaced)
+// Plain stand-in for the real-time monitoring window: keeps and shows the screens the main window
+// hands it and what it is told to do (its monitoring is not run), and declares the events the main
+// window subscribes to. Closing only hides it until the main window sets IsCloseFrm.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
 using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class Frm_MonitorStatusDisplay : Form
+    /// <summary>
+    /// 实时监控窗口（替身）
+    /// </summary>
+    public class Frm_MonitorStatusDisplay : ModuleStandInForm
     {
-        public Frm_MonitorStatusDisplay(LCTServerMessageProxy p0, List<PhysicalDisplayInfo> p1, Dictionary<string,List<ILEDDisplayInfo>> p2, Dictionary<string,List<SenderRedundancyInfo>> p3)
+        public Frm_MonitorStatusDisplay(LCTServerMessageProxy serverProxy, List<PhysicalDisplayInfo> physicalDisplayList,
+            Dictionary<string, List<ILEDDisplayInfo>> allCommPortLedDisplayDic,
+            Dictionary<string, List<SenderRedundancyInfo>> senderRedundancyDic)
+            : base("Monitoring")
         {
+            IsHiddenOnClose = true;
+            Hold(serverProxy, "Server proxy");
+            PhysicalScreenInfoList = physicalDisplayList;
+            ScreenInfoList = allCommPortLedDisplayDic;
+            CurSenderRedundancyDic = senderRedundancyDic;
         }
-        public Dictionary<string,List<SenderRedundancyInfo>> CurSenderRedundancyDic { get; set; }
-        public bool IsCloseFrm { get; set; }
-        public event MonitorControlEventHandler MonitorControlEvent;
+
         public event MonitorErrNotifyEventHandler MonitorErrNotifyEvent;
-        public void OpenCtrlLogPreviewFrm(System.Windows.Forms.Form p0, System.DateTime p1, Dictionary<int,List<IMonitorCtrlRes>> p2)
-        {
-            throw new NotImplementedException();
-        }
-        public void PauseMonitorThread()
-        {
-            throw new NotImplementedException();
-        }
-        public List<PhysicalDisplayInfo> PhysicalScreenInfoList { get; set; }
-        public void ResumeMonitorThread()
-        {
-            throw new NotImplementedException();
-        }
-        public Dictionary<string,List<ILEDDisplayInfo>> ScreenInfoList { get; set; }
-        public void SetDisplayPagesAndType(string p0, MonitorDisplayType p1)
-        {
-            throw new NotImplementedException();
-        }
+        public event MonitorControlEventHandler MonitorControlEvent;
         public event SetPowerModeIsManualEventHandler SetPowerPageIsManualEvent;
+
+        public List<PhysicalDisplayInfo> PhysicalScreenInfoList
+        {
+            get { return Held<List<PhysicalDisplayInfo>>(); }
+            set { Hold(value); }
+        }
+
+        public Dictionary<string, List<ILEDDisplayInfo>> ScreenInfoList
+        {
+            get { return Held<Dictionary<string, List<ILEDDisplayInfo>>>(); }
+            set { Hold(value); }
+        }
+
+        public Dictionary<string, List<SenderRedundancyInfo>> CurSenderRedundancyDic
+        {
+            get { return Held<Dictionary<string, List<SenderRedundancyInfo>>>(); }
+            set { Hold(value); }
+        }
+
+        /// <summary>
+        /// 为真时关闭窗口，否则关闭只隐藏窗口
+        /// </summary>
+        public bool IsCloseFrm
+        {
+            get { return !IsHiddenOnClose; }
+            set { IsHiddenOnClose = !value; }
+        }
+
         public void StartMonitorThread()
         {
-            throw new NotImplementedException();
+            Hold("started", "Monitoring");
         }
+
+        public void PauseMonitorThread()
+        {
+            Hold("paused", "Monitoring");
+        }
+
+        public void ResumeMonitorThread()
+        {
+            Hold("started", "Monitoring");
+        }
+
         public void StopMonitorThread()
         {
-            throw new NotImplementedException();
+            Hold("stopped", "Monitoring");
         }
-        public void UpdateFont(System.Drawing.Font p0)
+
+        /// <summary>
+        /// 显示某屏的故障或告警页
+        /// </summary>
+        public void SetDisplayPagesAndType(string displayName, MonitorDisplayType displayType)
         {
-            throw new NotImplementedException();
+            Hold(displayName + " (" + displayType + ")", "Page");
         }
-        public void UpdateLanguage(string p0, string p1)
+
+        /// <summary>
+        /// 打开控制日志预览: the stand-in shows the log in its own list and comes to the front.
+        /// </summary>
+        public void OpenCtrlLogPreviewFrm(Form owner, DateTime ctrlTime, Dictionary<int, List<IMonitorCtrlRes>> ctrlResDic)
         {
-            throw new NotImplementedException();
+            Hold(ctrlTime, "Control time");
+            Hold(ctrlResDic, "Control results");
+            Show();
+            BringToFront();
         }
     }
 }

@@ -1,55 +1,52 @@
-// SKELETON (generated from the callers; to be replaced)
+// Plain stand-in for the dialog that chooses a module library: "Create..." or "Open..." picks the
+// LIB file and ends the dialog with OK.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class Frm_SelectDataBase : Form
+    /// <summary>
+    /// 选择或创建灯箱库（替身）
+    /// </summary>
+    public class Frm_SelectDataBase : ModuleStandInForm
     {
+        private const string LIB_FILTER = "LIB (*.lib)|*.lib";
+
         public enum CreateType
         {
             ModuleLib
         }
-        public Frm_SelectDataBase(object p0)
+
+        public Frm_SelectDataBase(CreateType createType)
+            : base("Module library")
         {
+            Hold(createType, "Library");
+            OkButton.Visible = false;
+            AddChoice("Open...", new OpenFileDialog(), false);
+            AddChoice("Create...", new SaveFileDialog(), true);
         }
-        public dynamic FileName { get; set; }
-        public bool IsCreateDataBase { get; set; }
+
+        public string FileName { get; private set; }
+
+        public bool IsCreateDataBase { get; private set; }
+
+        private void AddChoice(string text, FileDialog fileDialog, bool isCreate)
+        {
+            Button button = new Button();
+            button.Text = text;
+            button.Dock = DockStyle.Bottom;
+            button.Click += (sender, e) =>
+            {
+                fileDialog.Filter = LIB_FILTER;
+                if (fileDialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    FileName = fileDialog.FileName;
+                    IsCreateDataBase = isCreate;
+                    DialogResult = DialogResult.OK;
+                }
+            };
+            Controls.Add(button);
+        }
     }
 }

@@ -1,49 +1,24 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Plain stand-in for the TV-card screen configuration dialog: keeps and shows what the main window
+// hands it.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class Frm_TVScreenConfig : Form
+    /// <summary>
+    /// 电视卡显示屏配置窗口（替身）
+    /// </summary>
+    public class Frm_TVScreenConfig : ModuleStandInForm
     {
-        public Frm_TVScreenConfig(string p0, ILCTServerBaseProxy p1, ComplexLEDDisplayInfo p2, Dictionary<ChipType,ChipInfo> p3, int p4)
+        public Frm_TVScreenConfig(string selectedPortName, ILCTServerBaseProxy serverProxy, ComplexLEDDisplayInfo ledDisplayInfo,
+            Dictionary<ChipType, ChipInfo> chipInherentDict, int fieldRate)
+            : base("TV card screen configuration")
         {
+            Hold(selectedPortName, "Port");
+            Hold(serverProxy, "Server proxy");
+            Hold(ledDisplayInfo, "Screen");
+            Hold(chipInherentDict, "Chips");
+            Hold(fieldRate, "Field rate");
         }
     }
 }

@@ -1,55 +1,44 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Plain stand-in for the monitor summary on the main window: it shows the monitor's last fault and
+// alarm notice in its one list (Frm_OneErrInfo).
+using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 主窗体上的监控信息摘要（替身）
+    /// </summary>
     public class UC_ErrInfo : UserControl
     {
-        public dynamic OneErrInfoFrm { get; set; }
-        public void UpdateCurErrInfo(object p0, object p1, object p2, object p3, object p4)
+        private readonly Frm_OneErrInfo _oneErrInfoFrm = new Frm_OneErrInfo();
+
+        public UC_ErrInfo()
         {
-            throw new NotImplementedException();
+            _oneErrInfoFrm.Dock = DockStyle.Fill;
+            Controls.Add(_oneErrInfoFrm);
         }
-        public void UpdateLanguge(System.Collections.Hashtable p0)
+
+        /// <summary>
+        /// 单行信息列表
+        /// </summary>
+        public Frm_OneErrInfo OneErrInfoFrm
         {
-            throw new NotImplementedException();
+            get { return _oneErrInfoFrm; }
+        }
+
+        /// <summary>
+        /// Shows the whole notice, whichever part of it the monitor refreshed.
+        /// </summary>
+        public void UpdateCurErrInfo(Dictionary<string, int> faultMonitorInfo, Dictionary<string, int> alarmMonitorInfo,
+            MonitorDisplayType refreshTypeInfo, bool isMonitorValid, List<string> redundantStateInfoErrList)
+        {
+            _oneErrInfoFrm.ShowErrInfo(faultMonitorInfo, alarmMonitorInfo, isMonitorValid, redundantStateInfoErrList);
+        }
+
+        public void UpdateLanguge(Hashtable langTable)
+        {
+            _oneErrInfoFrm.LangTable = langTable;
         }
     }
 }

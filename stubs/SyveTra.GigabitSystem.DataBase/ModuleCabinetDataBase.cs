@@ -1,54 +1,52 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the module/cabinet library file: creates or opens the file and holds it open
+// until Close. Its content is the business of the library window, a stand-in.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
+using System.IO;
 
 namespace SyveTra.GigabitSystem.DataBase
 {
+    /// <summary>
+    /// 灯箱库（LIB文件）
+    /// </summary>
     public class ModuleCabinetDataBase
     {
-        public ModuleCabinetDataBase(object p0, System.IO.FileMode p1)
+        private readonly string _fileName;
+        private FileStream _stream;
+
+        /// <summary>
+        /// FileMode.Create makes a new (empty) library file, FileMode.Open opens an existing one;
+        /// IsOpenDataBase tells whether it worked.
+        /// </summary>
+        public ModuleCabinetDataBase(string fileName, FileMode mode)
         {
+            _fileName = fileName;
+            try
+            {
+                _stream = new FileStream(fileName, mode, FileAccess.ReadWrite, FileShare.Read);
+            }
+            catch (Exception)
+            {
+                _stream = null;
+            }
         }
+
+        public bool IsOpenDataBase
+        {
+            get { return _stream != null; }
+        }
+
         public void Close()
         {
-            throw new NotImplementedException();
+            if (_stream != null)
+            {
+                _stream.Close();
+                _stream = null;
+            }
         }
-        public bool IsOpenDataBase { get; set; }
+
+        public override string ToString()
+        {
+            return _fileName;
+        }
     }
 }

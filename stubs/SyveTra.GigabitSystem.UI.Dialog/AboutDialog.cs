@@ -1,59 +1,43 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
+// Plain stand-in for the About box: shows the product information, the picture path and the
+// description (readme text) it is handed.
 using SyveTra.GigabitSystem.UI;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.UI.Dialog
 {
-    public class AboutDialog : Form
+    /// <summary>
+    /// 关于对话框（替身）
+    /// </summary>
+    public class AboutDialog : ModuleStandInForm
     {
-        public new string CompanyName { get; set; }
-        public new string ProductName { get; set; }
-        public string AboutPicturePath { get; set; }
-        public string CompanyURLAddress { get; set; }
-        public string CopyRight { get; set; }
-        public string Description { get; set; }
-        public string FormTextTitle { get; set; }
-        public string OkButtonText { get; set; }
-        public string Reserved1Info { get; set; }
-        public void UpdateFont(System.Drawing.Font p0)
+        public AboutDialog()
+            : base("About")
         {
-            throw new NotImplementedException();
+        }
+
+        public string FormTextTitle
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        public new string ProductName { get { return Held<string>(); } set { Hold(value); } }
+
+        public new string CompanyName { get { return Held<string>(); } set { Hold(value); } }
+
+        public string CopyRight { get { return Held<string>(); } set { Hold(value); } }
+
+        public string CompanyURLAddress { get { return Held<string>(); } set { Hold(value); } }
+
+        public string AboutPicturePath { get { return Held<string>(); } set { Hold(value); } }
+
+        public string Description { get { return Held<string>(); } set { Hold(value); } }
+
+        public string Reserved1Info { get { return Held<string>(); } set { Hold(value); } }
+
+        public string OkButtonText
+        {
+            get { return OkButton.Text; }
+            set { OkButton.Text = value; }
         }
     }
 }

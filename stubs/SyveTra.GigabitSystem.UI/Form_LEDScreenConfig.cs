@@ -1,89 +1,105 @@
-// SKELETON (generated from the callers; to be replaced)
+// Plain stand-in for the screen configuration window: keeps and shows the port, screens and settings
+// the main window hands it, and declares the events the main window subscribes to (it changes no
+// screen, so it raises none and has nothing to save to the hardware). Closing only hides it until
+// the main window calls SetCloseWindow(true).
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
 using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.UI
 {
-    public class Form_LEDScreenConfig : Form
+    /// <summary>
+    /// 显示屏配置窗口（替身）
+    /// </summary>
+    public class Form_LEDScreenConfig : ModuleStandInForm
     {
-        public Form_LEDScreenConfig(ILCTServerBaseProxy p0, SenderProperty p1, ScanBoardProperty p2, ModuleCabinetDataBase p3, GraphicsDVIPortInfo p4, List<ILEDDisplayInfo> p5, Dictionary<ChipType,ChipInfo> p6, NSCardType p7, string p8, ProgramConfig p9)
+        private static string _staticLangFile;
+
+        public Form_LEDScreenConfig(ILCTServerBaseProxy serverProxy, SenderProperty senderProp, ScanBoardProperty scanBoardProp,
+            ModuleCabinetDataBase moduleCabinetDB, GraphicsDVIPortInfo graphicsDVIInfo, List<ILEDDisplayInfo> ledDisplayInfoList,
+            Dictionary<ChipType, ChipInfo> chipInherentDict, NSCardType cardType, string selectedPortName, ProgramConfig programConfig)
+            : base("Screen configuration")
         {
+            IsHiddenOnClose = true;
+            SelectedPortName = selectedPortName;
+            LEDDisplayInfo = ledDisplayInfoList;
+            HWCardType = cardType;
+            ServerProxy = serverProxy;
+            SenderProp = senderProp;
+            ScanBoardProp = scanBoardProp;
+            ModuleCabinetDB = moduleCabinetDB;
+            GraphicsDVIInfo = graphicsDVIInfo;
+            Hold(chipInherentDict, "Chips");
+            Hold(programConfig, "Program config");
+            Hold(OEDiscriptionItemList, "OE descriptions");
+            Hold(_staticLangFile, "Language file");
         }
-        public event System.EventHandler BeginLoadProgramEvent;
-        public dynamic CurUserLoginType { get; set; }
-        public event System.EventHandler DataBaseChangeEvent;
-        public event System.EventHandler EndLoadProgramEvent;
-        public GraphicsDVIPortInfo GraphicsDVIInfo { get; set; }
-        public NSCardType HWCardType { get; set; }
-        public bool IsDemoMode { get; set; }
-        public List<ILEDDisplayInfo> LEDDisplayInfo { get; set; }
-        public ModuleCabinetDataBase ModuleCabinetDB { get; set; }
+
+        public event EventHandler DataBaseChangeEvent;
+        public event ScreenInfoChangedEventHandler ScreenInfoChangedEvent;
+        public event SenderModulationInfoChangedEventHandler SenderModulationInfoChangedEvent;
+        public event EventHandler ReduInformationChangeEvent;
+        public event EventHandler BeginLoadProgramEvent;
+        public event EventHandler EndLoadProgramEvent;
+
+        /// <summary>
+        /// OE描述项列表
+        /// </summary>
         public static List<OEDiscriptionItem> OEDiscriptionItemList { get; set; }
-        public event System.EventHandler ReduInformationChangeEvent;
-        public SaveDataToHWInfo SaveDataToHW { get; set; }
+
+        public string SelectedPortName { get { return Held<string>(); } set { Hold(value); } }
+
+        public List<ILEDDisplayInfo> LEDDisplayInfo { get { return Held<List<ILEDDisplayInfo>>(); } set { Hold(value); } }
+
+        public NSCardType HWCardType { get { return Held<NSCardType>(); } set { Hold(value); } }
+
+        public List<SenderRedundancyInfo> SenderReduInfoList { get { return Held<List<SenderRedundancyInfo>>(); } set { Hold(value); } }
+
+        public List<SenderModulationInfo> SenderModulationInfoList
+        {
+            get { return Held<List<SenderModulationInfo>>(); }
+            set { Hold(value); }
+        }
+
+        public ILCTServerBaseProxy ServerProxy { get { return Held<ILCTServerBaseProxy>(); } set { Hold(value); } }
+
+        public SenderProperty SenderProp { get { return Held<SenderProperty>(); } set { Hold(value); } }
+
+        public ScanBoardProperty ScanBoardProp { get { return Held<ScanBoardProperty>(); } set { Hold(value); } }
+
+        public ModuleCabinetDataBase ModuleCabinetDB { get { return Held<ModuleCabinetDataBase>(); } set { Hold(value); } }
+
+        public GraphicsDVIPortInfo GraphicsDVIInfo { get { return Held<GraphicsDVIPortInfo>(); } set { Hold(value); } }
+
+        public UserLoginType CurUserLoginType { get { return Held<UserLoginType>(); } set { Hold(value); } }
+
+        public SaveDataToHWInfo SaveDataToHW { get { return Held<SaveDataToHWInfo>(); } set { Hold(value); } }
+
+        public bool IsDemoMode { get { return Held<bool>(); } set { Hold(value); } }
+
+        /// <summary>
+        /// Keeps the language file for the window created next.
+        /// </summary>
+        public static void UpdateStaticLanguage(string langFileName, string protocolLangFileName)
+        {
+            _staticLangFile = langFileName;
+        }
+
+        /// <summary>
+        /// 为真时关闭窗口，否则关闭只隐藏窗口
+        /// </summary>
+        public void SetCloseWindow(bool isClose)
+        {
+            IsHiddenOnClose = !isClose;
+        }
+
+        /// <summary>
+        /// The stand-in changed no screen parameter, so there is nothing to write to the hardware.
+        /// </summary>
         public void SaveToHardware()
         {
-            throw new NotImplementedException();
-        }
-        public ScanBoardProperty ScanBoardProp { get; set; }
-        public event ScreenInfoChangedEventHandler ScreenInfoChangedEvent;
-        public dynamic SelectedPortName { get; set; }
-        public event SenderModulationInfoChangedEventHandler SenderModulationInfoChangedEvent;
-        public List<SenderModulationInfo> SenderModulationInfoList { get; set; }
-        public SenderProperty SenderProp { get; set; }
-        public List<SenderRedundancyInfo> SenderReduInfoList { get; set; }
-        public ILCTServerBaseProxy ServerProxy { get; set; }
-        public void SetCloseWindow(bool p0)
-        {
-            throw new NotImplementedException();
-        }
-        public void UpdateFont(System.Drawing.Font p0)
-        {
-            throw new NotImplementedException();
-        }
-        public void UpdateLanguage(string p0, string p1)
-        {
-            throw new NotImplementedException();
-        }
-        public static void UpdateStaticLanguage(string p0, string p1)
-        {
-            throw new NotImplementedException();
         }
     }
 }

@@ -1,59 +1,47 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Plain stand-in for the multi-picture prestore window: keeps and shows what the main window hands
+// it.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
 using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.UI
 {
-    public class FrmStoreSetting : Form
+    /// <summary>
+    /// 图片预存窗口（替身）
+    /// </summary>
+    public class FrmStoreSetting : ModuleStandInForm
     {
-        public Dictionary<string,List<ILEDDisplayInfo>> AllCommPortLedDisplayDic { get; set; }
-        public bool IsAllowCloseWin { get; set; }
-        public bool IsDemoMode { get; set; }
-        public dynamic PicturePrestoreConfigDict { get; set; }
-        public ILCTServerBaseProxy ServerProxy { get; set; }
-        public void UpdateFont(System.Drawing.Font p0)
+        public FrmStoreSetting()
+            : base("Picture prestore")
         {
-            throw new NotImplementedException();
         }
-        public void UpdateLanguage(string p0, string p1)
+
+        /// <summary>
+        /// 图片预存配置（属于程序配置，随其保存）
+        /// </summary>
+        public SerializableDictionary<string, PicturePrestoreConfig> PicturePrestoreConfigDict
         {
-            throw new NotImplementedException();
+            get { return Held<SerializableDictionary<string, PicturePrestoreConfig>>(); }
+            set { Hold(value); }
+        }
+
+        public Dictionary<string, List<ILEDDisplayInfo>> AllCommPortLedDisplayDic
+        {
+            get { return Held<Dictionary<string, List<ILEDDisplayInfo>>>(); }
+            set { Hold(value); }
+        }
+
+        public ILCTServerBaseProxy ServerProxy { get { return Held<ILCTServerBaseProxy>(); } set { Hold(value); } }
+
+        public bool IsDemoMode { get { return Held<bool>(); } set { Hold(value); } }
+
+        /// <summary>
+        /// The stand-in runs no prestore that closing could cut short.
+        /// </summary>
+        public bool IsAllowCloseWin
+        {
+            get { return true; }
         }
     }
 }

@@ -1,51 +1,36 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the arguments of the monitor window's fault/alarm notice, which the main window
+// hands on to its monitor summary (UC_ErrInfo).
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.UI
 {
     public class MonitorFaultAndAlarmInfoNotifyArgs : EventArgs
     {
-        public dynamic AlarmMonitorInfo { get; set; }
-        public dynamic FaultMonitorInfo { get; set; }
-        public dynamic MonitorValidInfo { get; set; }
-        public dynamic RedundantStateInfoErrList { get; set; }
-        public dynamic RefreshTypeInfo { get; set; }
+        /// <summary>
+        /// 各屏故障个数（屏名 → 个数）
+        /// </summary>
+        public Dictionary<string, int> FaultMonitorInfo { get; set; }
+
+        /// <summary>
+        /// 各屏告警个数（屏名 → 个数）
+        /// </summary>
+        public Dictionary<string, int> AlarmMonitorInfo { get; set; }
+
+        /// <summary>
+        /// 本次刷新的信息类型
+        /// </summary>
+        public MonitorDisplayType RefreshTypeInfo { get; set; }
+
+        /// <summary>
+        /// 监控数据是否有效
+        /// </summary>
+        public bool MonitorValidInfo { get; set; }
+
+        /// <summary>
+        /// 冗余状态错误描述
+        /// </summary>
+        public List<string> RedundantStateInfoErrList { get; set; }
     }
 }
