@@ -366,9 +366,9 @@ namespace Nova.GigabitController
             Image splashImage = null;
             if (File.Exists(splashImagePath))
             {
-                // Image.FromFile keeps the file open until the image is disposed. That happens
+                // The image keeps its file stream open until the image is disposed. That happens
                 // after the splash form closes.
-                splashImage = Image.FromFile(splashImagePath);
+                splashImage = Image.FromStream(File.OpenRead(splashImagePath));
                 initialFrm.BackgroundImage = splashImage;
             }
             initialFrm.TopMost = true;

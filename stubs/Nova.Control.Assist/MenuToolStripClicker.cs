@@ -1,57 +1,38 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's menu helper: a menu or toolbar of an inactive window answers the first
+// click, because the window is activated as soon as the mouse enters the strip.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace Nova.Control.Assist
 {
+    /// <summary>
+    /// 使非活动窗口的菜单和工具栏响应第一次单击
+    /// </summary>
     public class MenuToolStripClicker
     {
-        public MenuToolStripClicker(System.Windows.Forms.Form p0)
+        private readonly Form _form;
+
+        public MenuToolStripClicker(Form form)
         {
+            _form = form;
         }
-        public void AddMenuStrip(MenuStrip p0)
+
+        public void AddMenuStrip(MenuStrip menuStrip)
         {
-            throw new NotImplementedException();
+            menuStrip.MouseEnter += OnStripMouseEnter;
         }
-        public void AddToolStrip(ToolStrip p0)
+
+        public void AddToolStrip(ToolStrip toolStrip)
         {
-            throw new NotImplementedException();
+            toolStrip.MouseEnter += OnStripMouseEnter;
+        }
+
+        private void OnStripMouseEnter(object sender, EventArgs e)
+        {
+            if (Form.ActiveForm != _form && _form.Visible)
+            {
+                _form.Activate();
+            }
         }
     }
 }

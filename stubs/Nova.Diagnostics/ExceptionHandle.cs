@@ -1,57 +1,59 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's exception hooks: passes unhandled exceptions of the UI thread and of
+// other threads to the program's handlers.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace Nova.Diagnostics
 {
+    /// <summary>
+    /// 未处理异常的统一入口
+    /// </summary>
     public static class ExceptionHandle
     {
-        public delegate void ExceptionEventHandler(object sender, System.Exception ex, string exText);
-        public static void InitializeNonUIUnhandledExceptionHandler()
-        {
-            throw new NotImplementedException();
-        }
+        public delegate void ExceptionEventHandler(object sender, Exception ex, string exText);
+
+        /// <summary>界面线程的未处理异常</summary>
+        public static event ExceptionEventHandler UIExceptionEvent;
+
+        /// <summary>非界面线程的未处理异常</summary>
+        public static event ExceptionEventHandler NonUIExceptionEvent;
+
+        /// <summary>
+        /// 捕获界面线程的未处理异常（须在创建第一个窗体前调用）
+        /// </summary>
         public static void InitializeUIThreadExceptionHandler()
         {
-            throw new NotImplementedException();
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += OnThreadException;
         }
-        public static event ExceptionHandle.ExceptionEventHandler NonUIExceptionEvent;
-        public static event ExceptionHandle.ExceptionEventHandler UIExceptionEvent;
+
+        /// <summary>
+        /// 捕获非界面线程的未处理异常
+        /// </summary>
+        public static void InitializeNonUIUnhandledExceptionHandler()
+        {
+            AppDomain.CurrentDomain.UnhandledException -= OnUnhandledException;
+            AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
+        }
+
+        private static void OnThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            ExceptionEventHandler handler = UIExceptionEvent;
+            if (handler != null)
+            {
+                handler(sender, e.Exception, e.Exception.ToString());
+            }
+        }
+
+        private static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
+        {
+            Exception ex = e.ExceptionObject as Exception;
+            ExceptionEventHandler handler = NonUIExceptionEvent;
+            if (handler != null && ex != null)
+            {
+                handler(sender, ex, ex.ToString());
+            }
+        }
     }
 }

@@ -1,54 +1,120 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's language-resource reader.
+//
+// Format: a language file Lang\<culture>\<Name>.<culture>.resources is a plain .resources file
+// (System.Resources.ResourceReader) of string entries, built by resgen from a text source of
+// "key=value" lines. An entry's key is "<Section>.<Key>":
+//   - a string table: the section is the one the caller names (e.g. "FormMain_String"), the key is the
+//     string's name (e.g. "FormMain_String.ConnectedToServer=已连接到服务");
+//   - control texts: the section is the form's (or user control's) Name, the key is the control's
+//     Name, "$this" for the form itself (e.g. "FormMain.toolStripButton_LED=显示屏配置").
+// A missing file, section or key leaves the text as it is: ReadLanguageResource then gives an empty
+// table, in which CustomTransform.GetLanguageString finds nothing.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
+using System.Collections;
+using System.IO;
+using System.Resources;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace Nova.Resource.Language
 {
+    /// <summary>
+    /// 多语言资源
+    /// </summary>
     public static class MultiLanguageUtils
     {
-        public static void ReadLanguageResource(string p0, string p1, out System.Collections.Hashtable p2)
+        /// <summary>
+        /// 读取语言文件中一个段的字符串表
+        /// </summary>
+        /// <param name="langFileName">语言文件</param>
+        /// <param name="section">段名</param>
+        /// <param name="langTable">键 → 文字</param>
+        public static void ReadLanguageResource(string langFileName, string section, out Hashtable langTable)
         {
-            throw new NotImplementedException();
+            langTable = new Hashtable();
+            string prefix = section + ".";
+            foreach (DictionaryEntry entry in ReadAll(langFileName))
+            {
+                string key = (string)entry.Key;
+                if (key.StartsWith(prefix, StringComparison.Ordinal))
+                {
+                    langTable[key.Substring(prefix.Length)] = entry.Value;
+                }
+            }
         }
-        public static void UpdateLanguage(string p0, object p1)
+
+        /// <summary>
+        /// 按语言文件更新窗体（或用户控件）及其控件、菜单项的文字
+        /// </summary>
+        /// <param name="langFileName">语言文件</param>
+        /// <param name="control">窗体或用户控件</param>
+        public static void UpdateLanguage(string langFileName, System.Windows.Forms.Control control)
         {
-            throw new NotImplementedException();
+            Hashtable texts;
+            ReadLanguageResource(langFileName, control.Name, out texts);
+            if (texts.ContainsKey("$this"))
+            {
+                control.Text = (string)texts["$this"];
+            }
+            UpdateChildren(control, texts);
+        }
+
+        private static void UpdateChildren(System.Windows.Forms.Control parent, Hashtable texts)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                SetText(child.Name, texts, delegate (string text) { child.Text = text; });
+                ToolStrip strip = child as ToolStrip;
+                if (strip != null)
+                {
+                    UpdateItems(strip.Items, texts);
+                }
+                UpdateChildren(child, texts);
+            }
+        }
+
+        private static void UpdateItems(ToolStripItemCollection items, Hashtable texts)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                SetText(item.Name, texts, delegate (string text) { item.Text = text; });
+                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+                if (dropDown != null)
+                {
+                    UpdateItems(dropDown.DropDownItems, texts);
+                }
+            }
+        }
+
+        private static void SetText(string name, Hashtable texts, Action<string> setter)
+        {
+            if (!string.IsNullOrEmpty(name) && texts.ContainsKey(name))
+            {
+                setter((string)texts[name]);
+            }
+        }
+
+        private static IEnumerable ReadAll(string langFileName)
+        {
+            ArrayList entries = new ArrayList();
+            if (string.IsNullOrEmpty(langFileName) || !File.Exists(langFileName))
+            {
+                return entries;
+            }
+            try
+            {
+                using (ResourceReader reader = new ResourceReader(langFileName))
+                {
+                    foreach (DictionaryEntry entry in reader)
+                    {
+                        entries.Add(entry);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                entries.Clear();
+            }
+            return entries;
         }
     }
 }

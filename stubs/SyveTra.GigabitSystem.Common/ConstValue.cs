@@ -1,63 +1,57 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's table of file paths, names and request tags. The folders lie in the
+// user's own folders of this machine (application data and documents), as the callers expect.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 常量：配置文件路径、进程名与请求标记
+    /// </summary>
     public static class ConstValue
     {
-        public static dynamic APPLICATION_CONFIG_FILE { get; set; }
-        public static dynamic BRIGHT_ADJUST_TOOL_CONFIG_FOLDER { get; set; }
-        public static dynamic BRIGHT_ADJUST_TOOL_FORM_NAME { get; set; }
-        public static dynamic BRIGHT_ADJUST_TOOL_LOG_FOLDER { get; set; }
-        public static dynamic BRIGHT_ADJUST_TOOL_PROC_NAME { get; set; }
-        public static dynamic BRIGHT_ADJUST_TOOL_START_FILE { get; set; }
-        public static dynamic CHIP_RAMTABLE_FILENAME { get; set; }
-        public static dynamic CONFIG_FOLDER { get; set; }
-        public static dynamic External_Program_CONFIG_FILE { get; set; }
-        public static dynamic MYDOCUMENT_PATH { get; set; }
-        public static dynamic NEW_OE_DISCRIPTION_FILENAME { get; set; }
-        public static dynamic RELEASE_HWBRIGHTADJUST_TAG { get; set; }
-        public static dynamic SAVE_DVISCREENINFO_TAG { get; set; }
-        public static dynamic SAVE_REDUNDANCYINFO_TAG { get; set; }
-        public static dynamic SCANNER_PAGE_CONFIG_FILE { get; set; }
-        public static dynamic SEND_DRIVERCHIPTYPE_TAG { get; set; }
-        public static dynamic SET_HWBRIGITADJUST_TAG { get; set; }
+        #region 文件夹
+
+        /// <summary>我的文档（以 \ 结尾）</summary>
+        public static readonly string MYDOCUMENT_PATH = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\";
+
+        /// <summary>程序配置文件夹（以 \ 结尾）</summary>
+        public static readonly string CONFIG_FOLDER = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyveTra 2012\\Config\\";
+
+        /// <summary>亮度调节工具的配置文件夹</summary>
+        public static readonly string BRIGHT_ADJUST_TOOL_CONFIG_FOLDER = CONFIG_FOLDER + "BrightAdjustTool\\Config\\";
+
+        /// <summary>亮度调节工具的日志文件夹</summary>
+        public static readonly string BRIGHT_ADJUST_TOOL_LOG_FOLDER = CONFIG_FOLDER + "BrightAdjustTool\\Log\\";
+
+        #endregion
+
+        #region 文件
+
+        public static readonly string APPLICATION_CONFIG_FILE = CONFIG_FOLDER + "ProgramConfig.xml";
+        public static readonly string SCANNER_PAGE_CONFIG_FILE = CONFIG_FOLDER + "ScannerPageConfig.xml";
+        public static readonly string External_Program_CONFIG_FILE = CONFIG_FOLDER + "ExternalProgram.xml";
+        public static readonly string NEW_OE_DISCRIPTION_FILENAME = CONFIG_FOLDER + "OEDiscription.xml";
+        public static readonly string CHIP_RAMTABLE_FILENAME = CONFIG_FOLDER + "ChipRamTable\\RamTable.dat";
+
+        #endregion
+
+        #region 亮度调节工具
+
+        public static readonly string BRIGHT_ADJUST_TOOL_PROC_NAME = "BrightAdjustTool";
+        public static readonly string BRIGHT_ADJUST_TOOL_START_FILE = Application.StartupPath + "\\BrightAdjustTool.exe";
+        public static readonly string BRIGHT_ADJUST_TOOL_FORM_NAME = "BrightAdjustTool_MsgServer";
+
+        #endregion
+
+        #region 请求标记
+
+        public const string SAVE_DVISCREENINFO_TAG = "SaveDviScreenInfo";
+        public const string SAVE_REDUNDANCYINFO_TAG = "SaveRedundancyInfo";
+        public const string SEND_DRIVERCHIPTYPE_TAG = "SendDriverChipType";
+        public const string SET_HWBRIGITADJUST_TAG = "SetHWBrightAdjust";
+        public const string RELEASE_HWBRIGHTADJUST_TAG = "ReleaseHWBrightAdjust";
+
+        #endregion
     }
 }

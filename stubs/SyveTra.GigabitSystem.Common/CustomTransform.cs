@@ -1,66 +1,102 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's conversion helpers: language look-ups, card types, a UI-friendly delay.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
+using System.Collections;
+using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 常用转换
+    /// </summary>
     public static class CustomTransform
     {
-        public static void Delay(int p0, int p1)
+        /// <summary>
+        /// 扩展的控制系统型号ID
+        /// </summary>
+        private const int CONTROLLER_CARD_TYPE_EX = 0x9101;
+
+        /// <summary>
+        /// 从语言表中取字符串
+        /// </summary>
+        /// <returns>表中有该键时返回 true</returns>
+        public static bool GetLanguageString(string key, Hashtable langTable, out string text)
         {
-            throw new NotImplementedException();
+            text = null;
+            if (langTable == null || key == null || !langTable.ContainsKey(key))
+            {
+                return false;
+            }
+            text = langTable[key] as string;
+            return text != null;
         }
-        public static string GetChipTypeToString(ChipType p0, System.Collections.Hashtable p1)
+
+        /// <summary>
+        /// 取芯片类型的显示名
+        /// </summary>
+        public static string GetChipTypeToString(ChipType chipType, Hashtable langTable)
         {
-            throw new NotImplementedException();
+            string text;
+            if (!GetLanguageString(chipType.ToString(), langTable, out text))
+            {
+                text = chipType.ToString();
+            }
+            return text;
         }
-        public static dynamic GetLanguageString(string p0, System.Collections.Hashtable p1, out string p2)
+
+        /// <summary>
+        /// 延时，期间处理界面消息
+        /// </summary>
+        /// <param name="milliseconds">总时长</param>
+        /// <param name="step">每次等待的时长</param>
+        public static void Delay(int milliseconds, int step)
         {
-            throw new NotImplementedException();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(step);
+            }
         }
-        public static bool IsSystemController(object p0)
+
+        /// <summary>
+        /// 型号ID转为卡类型
+        /// </summary>
+        public static NSCardType ModelIdToNSCarType(int moduleId)
         {
-            throw new NotImplementedException();
+            if (Enum.IsDefined(typeof(NSCardType), moduleId) || moduleId == CONTROLLER_CARD_TYPE_EX)
+            {
+                return (NSCardType)moduleId;
+            }
+            return NSCardType.NS_Unknown;
         }
-        public static NSCardType ModelIdToNSCarType(int p0)
+
+        /// <summary>
+        /// 型号ID是否为控制系统（发送卡）
+        /// </summary>
+        public static bool IsSystemController(int moduleId)
         {
-            throw new NotImplementedException();
+            return IsSystemController(ModelIdToNSCarType(moduleId));
+        }
+
+        /// <summary>
+        /// 卡类型是否为控制系统（发送卡）
+        /// </summary>
+        public static bool IsSystemController(NSCardType cardType)
+        {
+            switch ((int)cardType)
+            {
+                case (int)NSCardType.TYPE_COM:
+                case (int)NSCardType.TYPE_WIFI:
+                case CONTROLLER_CARD_TYPE_EX:
+                case (int)NSCardType.NSDVI19M0000:
+                case (int)NSCardType.VDC150:
+                case (int)NSCardType.NS_Gigabit_DVI_Sender:
+                    return true;
+                default:
+                    return false;
+            }
         }
     }
 }

@@ -1,54 +1,45 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's font helper: the windows attached to it take the program's font.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 统一调整窗体字体
+    /// </summary>
     public class FontAdjuster
     {
-        public void Attach(object p0)
+        private readonly List<Control> _controls = new List<Control>();
+        private Font _font;
+
+        /// <summary>
+        /// 加入一个窗体，并应用当前字体
+        /// </summary>
+        public void Attach(Control control)
         {
-            throw new NotImplementedException();
+            _controls.RemoveAll(c => c.IsDisposed);
+            if (!_controls.Contains(control))
+            {
+                _controls.Add(control);
+            }
+            if (_font != null)
+            {
+                control.Font = _font;
+            }
         }
-        public void UpdateFont(System.Drawing.Font p0)
+
+        /// <summary>
+        /// 更新所有已加入窗体的字体
+        /// </summary>
+        public void UpdateFont(Font font)
         {
-            throw new NotImplementedException();
+            _font = font;
+            _controls.RemoveAll(c => c.IsDisposed);
+            foreach (Control control in _controls)
+            {
+                control.Font = font;
+            }
         }
     }
 }

@@ -1,50 +1,34 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
+// Replacement for the maker's splash window: shows the start-up step being done.
 using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 启动画面
+    /// </summary>
     public class FrmInitial : Form
     {
-        public void SetStatus(string p0)
+        private readonly Label _labelStatus = new Label();
+
+        public FrmInitial()
         {
-            throw new NotImplementedException();
+            FormBorderStyle = FormBorderStyle.None;
+            ClientSize = new Size(400, 260);
+            BackgroundImageLayout = ImageLayout.Stretch;
+            _labelStatus.Dock = DockStyle.Bottom;
+            _labelStatus.BackColor = Color.Transparent;
+            _labelStatus.ForeColor = Color.White;
+            Controls.Add(_labelStatus);
+        }
+
+        /// <summary>
+        /// 显示当前的启动步骤
+        /// </summary>
+        public void SetStatus(string status)
+        {
+            _labelStatus.Text = status;
+            _labelStatus.Refresh();
         }
     }
 }

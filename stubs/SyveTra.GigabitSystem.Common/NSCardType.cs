@@ -1,58 +1,22 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's card-type codes: the value is the model ID a device reports.
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 设备（卡）类型，值为设备上报的型号ID
+    /// </summary>
     public enum NSCardType
     {
-        InvalidNSCardType,
-        NONE,
-        NS_Gigabit_DVI_Sender,
-        NS_Unknown,
-        NSDVI19M0000,
-        NSDVIINVALID,
-        NSTVM66M0000,
-        TYPE_COM,
-        TYPE_FUNC,
-        TYPE_TV,
-        TYPE_WIFI,
-        VDC150
+        NONE = 0,
+        TYPE_COM = 0x0001,          // 通讯卡
+        TYPE_WIFI = 0x0101,         // WIFI卡（控制系统）
+        TYPE_TV = 0x2101,           // 电视卡
+        TYPE_FUNC = 0x8101,         // 多功能卡
+        NSDVI19M0000 = 0x1901,
+        NSTVM66M0000 = 0x6601,
+        VDC150 = 0x1501,
+        NS_Gigabit_DVI_Sender = 0x4101,
+        NSDVIINVALID = 0xFFFE,
+        NS_Unknown = 0xFFFF,
+        InvalidNSCardType = -1
     }
 }

@@ -1,50 +1,35 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's OE description file reader: the file is XML of a list of items.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
+using System.IO;
+using System.Xml.Serialization;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// OE描述文件
+    /// </summary>
     public static class OEDiscriptionFileCreator
     {
-        public static bool LoadFromOEDiscriptionFile(object p0, out List<OEDiscriptionItem> p1)
+        /// <summary>
+        /// 读取OE描述文件
+        /// </summary>
+        /// <returns>读取成功返回 true</returns>
+        public static bool LoadFromOEDiscriptionFile(string fileName, out List<OEDiscriptionItem> itemList)
         {
-            throw new NotImplementedException();
+            itemList = null;
+            try
+            {
+                using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                {
+                    itemList = (List<OEDiscriptionItem>)new XmlSerializer(typeof(List<OEDiscriptionItem>)).Deserialize(stream);
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
     }
 }
