@@ -1,0 +1,102 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+using Nova.GigabitController;
+
+namespace NovaGigabitController.Tests
+{
+    /// <summary>
+    /// The main window as Program.Main starts it, reached through its own members: its fields,
+    /// handlers and menu items are private, so the tests look them up by name.
+    /// </summary>
+    public sealed class MainWindow : IDisposable
+    {
+        private const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public MainWindow()
+        {
+            Form = new FormMain();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public FormMain Form { get; private set; }
+
+        /// <summary>A private field of the window (a control, a list, the proxy ...).</summary>
+        public T Field<T>(string name)
+        {
+            return (T)Get(Form, name);
+        }
+
+        /// <summary>Clicks a menu item or toolbar button of the window, as a user would.</summary>
+        public void Click(string itemName)
+        {
+            Field<ToolStripItem>(itemName).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Runs the window's message loop until the condition holds (or the time is up).</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > milliseconds)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>A private field or property of any object of the program.</summary>
+        public static object Get(object target, string name)
+        {
+            Type type = target as Type ?? target.GetType();
+            object instance = target is Type ? null : target;
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, ANY);
+                if (field != null)
+                {
+                    return field.GetValue(instance);
+                }
+                PropertyInfo property = type.GetProperty(name, ANY);
+                if (property != null)
+                {
+                    return property.GetValue(instance, null);
+                }
+            }
+            throw new MissingMemberException(target.ToString(), name);
+        }
+
+        /// <summary>Calls a private method of any object of the program.</summary>
+        public static object Call(object target, string name, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            return type.GetMethod(name, ANY).Invoke(target is Type ? null : target, args);
+        }
+
+        public void Dispose()
+        {
+            Form.Dispose();
+            // The window starts the server and the brightness tool; neither outlives the test.
+            foreach (string name in new[] { "MarsServerProvider", "BrightAdjustTool" })
+            {
+                foreach (Process process in Process.GetProcessesByName(name))
+                {
+                    try
+                    {
+                        process.Kill();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                }
+            }
+        }
+    }
+}
