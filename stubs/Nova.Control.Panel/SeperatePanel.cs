@@ -1,50 +1,47 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
+// Replacement for the maker's header panel: a colour gradient with its text and a separator line.
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
 using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace Nova.Control.Panel
 {
+    /// <summary>
+    /// 渐变色分隔面板
+    /// </summary>
     public class SeperatePanel : System.Windows.Forms.Panel
     {
-        public dynamic ColorGradualType { get; set; }
-        public System.Drawing.Color GradualStartColor { get; set; }
-        public System.Drawing.Color GradualStopColor { get; set; }
+        public SeperatePanel()
+        {
+            DoubleBuffered = true;
+            ResizeRedraw = true;
+        }
+
+        public GradualType ColorGradualType { get; set; }
+        public Color GradualStartColor { get; set; }
+        public Color GradualStopColor { get; set; }
         public int SeperateLineHeight { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Width <= 0 || Height <= 0)
+            {
+                return;
+            }
+            LinearGradientMode mode = ColorGradualType == GradualType.Horizontal ? LinearGradientMode.Horizontal : LinearGradientMode.Vertical;
+            using (LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, GradualStartColor, GradualStopColor, mode))
+            {
+                e.Graphics.FillRectangle(brush, ClientRectangle);
+            }
+            if (SeperateLineHeight > 0)
+            {
+                using (Brush line = new SolidBrush(GradualStopColor))
+                {
+                    e.Graphics.FillRectangle(line, 0, Height - SeperateLineHeight, Width, SeperateLineHeight);
+                }
+            }
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
     }
 }

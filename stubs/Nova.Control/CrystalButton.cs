@@ -1,54 +1,41 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
+// Replacement for the maker's flat button: its colour settings drive a flat WinForms button.
 using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace Nova.Control
 {
+    /// <summary>
+    /// 平面风格按钮
+    /// </summary>
     public class CrystalButton : Button
     {
-        public System.Drawing.Color BottonActivatedColor { get; set; }
-        public System.Drawing.Color ButtonBusyBorderColor { get; set; }
-        public System.Drawing.Color ButtonClickColor { get; set; }
+        public CrystalButton()
+        {
+            FlatStyle = FlatStyle.Flat;
+        }
+
+        public Color BottonActivatedColor { get; set; }
+        public Color ButtonBusyBorderColor { get; set; }
         public int ButtonCornorRadius { get; set; }
-        public System.Drawing.Color ButtonFreeBorderColor { get; set; }
-        public System.Drawing.Color ButtonSelectedColor { get; set; }
         public bool IsButtonFoucs { get; set; }
         public int Transparency { get; set; }
+
+        public Color ButtonFreeBorderColor
+        {
+            get { return FlatAppearance.BorderColor; }
+            set { FlatAppearance.BorderColor = value; }
+        }
+
+        public Color ButtonSelectedColor
+        {
+            get { return FlatAppearance.MouseOverBackColor; }
+            set { FlatAppearance.MouseOverBackColor = value; }
+        }
+
+        public Color ButtonClickColor
+        {
+            get { return FlatAppearance.MouseDownBackColor; }
+            set { FlatAppearance.MouseDownBackColor = value; }
+        }
     }
 }
