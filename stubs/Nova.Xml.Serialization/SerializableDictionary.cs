@@ -1,5 +1,5 @@
-// Replacement for the XML-serializable dictionary: a Dictionary that XmlSerializer writes as
-// <item><key>…</key><value>…</value></item> elements and reads back.
+// Replacement for the maker's XML-serializable dictionary: entries are written as
+// <item><key>…</key><value>…</value></item> through XmlSerializer.
 using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Schema;
@@ -13,10 +13,6 @@ namespace Nova.Xml.Serialization
     [XmlRoot("dictionary")]
     public class SerializableDictionary<TKey, TValue> : Dictionary<TKey, TValue>, IXmlSerializable
     {
-        private const string ITEM = "item";
-        private const string KEY = "key";
-        private const string VALUE = "value";
-
         public XmlSchema GetSchema()
         {
             return null;
@@ -27,23 +23,22 @@ namespace Nova.Xml.Serialization
             XmlSerializer keySerializer = new XmlSerializer(typeof(TKey));
             XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
             bool isEmpty = reader.IsEmptyElement;
-            reader.ReadStartElement();
+            reader.Read();
             if (isEmpty)
             {
                 return;
             }
-            reader.MoveToContent();
-            while (reader.NodeType == XmlNodeType.Element)
+            while (reader.NodeType != XmlNodeType.EndElement)
             {
-                reader.ReadStartElement(ITEM);
-                reader.ReadStartElement(KEY);
+                reader.ReadStartElement("item");
+                reader.ReadStartElement("key");
                 TKey key = (TKey)keySerializer.Deserialize(reader);
                 reader.ReadEndElement();
-                reader.ReadStartElement(VALUE);
+                reader.ReadStartElement("value");
                 TValue value = (TValue)valueSerializer.Deserialize(reader);
                 reader.ReadEndElement();
-                reader.ReadEndElement();
                 Add(key, value);
+                reader.ReadEndElement();
                 reader.MoveToContent();
             }
             reader.ReadEndElement();
@@ -53,14 +48,14 @@ namespace Nova.Xml.Serialization
         {
             XmlSerializer keySerializer = new XmlSerializer(typeof(TKey));
             XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
-            foreach (KeyValuePair<TKey, TValue> entry in this)
+            foreach (KeyValuePair<TKey, TValue> pair in this)
             {
-                writer.WriteStartElement(ITEM);
-                writer.WriteStartElement(KEY);
-                keySerializer.Serialize(writer, entry.Key);
+                writer.WriteStartElement("item");
+                writer.WriteStartElement("key");
+                keySerializer.Serialize(writer, pair.Key);
                 writer.WriteEndElement();
-                writer.WriteStartElement(VALUE);
-                valueSerializer.Serialize(writer, entry.Value);
+                writer.WriteStartElement("value");
+                valueSerializer.Serialize(writer, pair.Value);
                 writer.WriteEndElement();
                 writer.WriteEndElement();
             }
