@@ -1,118 +1,344 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's protocol parser: builds the request packages for the registers of
+// the sending card, the scan boards and the function card, and parses their replies.
+//
+// REGISTER LAYOUT (the one place where addresses are defined)
+//
+// A register is reached by device type (DeviceTypeCode), high address and low address. The demo
+// controller (002, LCTServerProxyTest) keeps one file per register block: the HIGH address picks
+// the block file (GetSenderCardFile / GetScanBdFileName / GetFunCardDataFile), the LOW address is
+// the byte offset in that file. All high addresses inside one block alias the same bytes, and the
+// demo ignores the sender, port and scan-board indexes, so every register below has a block and a
+// low address of its own. Multi-byte values are little-endian. Each block starts at low 0x00, so a
+// data file only needs to reach the last byte its registers take.
+//
+// | device  | block | high   | low   | bytes | register                                    | used by                  |
+// |---------|-------|--------|-------|-------|---------------------------------------------|--------------------------|
+// | Sender  | 0000  | 0x0000 | 0x00  | 1     | company ID                                  | sender properties (read) |
+// | Sender  | 0000  | 0x0000 | 0x01  | 2     | model ID (also ReadControllerModelId)       | sender properties (read) |
+// | Sender  | 0000  | 0x0000 | 0x03  | 1     | HDMI audio control                          | sender properties (read) |
+// | Sender  | 0000  | 0x0000 | 0x04  | 1     | DVI select                                  | sender properties (read) |
+// | Sender  | 0000  | 0x0000 | 0x05  | 1     | HD enable type                              | sender properties (read) |
+// | Sender  | 200   | 0x0200 | 0x00  | 2+n   | screen information (software space, blob A) | screen read              |
+// | Sender  | 300   | 0x0300 | 0x00  | 2+n   | redundancy information (blob B)             | redundancy read          |
+// | Sender  | 310   | 0x0310 | 0x00  | 1     | modulation type of this sending card        | modulation read          |
+// | Sender  | 400   | 0x0400 | 0x00  | 1     | virtual mode                                | reserved: global setting |
+// | Sender  | 410   | 0x0410 | 0x00  | 1     | virtual frame rate                          | reserved: system config  |
+// | Sender  | 500   | 0x0500 | 0x00  | 1     | save sending-card parameters (command)      | reserved: global setting |
+// | Sender  | 800   | 0x0800 | 0x00  | 16    | sending-card serial number                  | reserved: brightness tool|
+// | Sender  | 900   | 0x0900 | 0x00  | 1     | hardware-brightness switch                  | reserved: brightness tool|
+// | Scanner | 200   | 0x0100 | 0x19  | 11    | config register 1, write (demo merges it    | reserved: debug page     |
+// |         |       |        |       |       | into block 200, low 0x8D..0x94)             |                          |
+// | Scanner | 200   | 0x0100 | 0x5E  | 11    | config register 2, write (demo merges it    | reserved: debug page     |
+// |         |       |        |       |       | into block 200, low 0xEA..0xF1)             |                          |
+// | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch             | reserved: global setting |
+// | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip                                 | reserved: brightness tool|
+// | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value                            | reserved: brightness tool|
+// | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | reserved: global setting |
+// | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | reserved: brightness tool|
+// | FunCard | 0000  | 0x0000 | 0x02  | -     | answered by the demo controller itself      | not to be used           |
+// | FunCard | 900   | -      | -     | -     | left free (the demo controller's own test)  | not to be used           |
+// | Scanner | 200   | -      | 0x8D..0x94, 0xEA..0xF1 | targets of the demo's redirects above | not to be used  |
+//
+// Blob A, screen information (SoftWareSpaceAnalyser.ArrayToDviScreenInfo):
+//   0 ushort total length of the blob in bytes, these two included
+//   2 ushort graphics width      4 ushort graphics height
+//   6 byte DVI port columns      7 byte DVI port rows
+//   8 ushort screen count, then per screen:
+//     0 ushort X  2 ushort Y  4 ushort width  6 ushort height  8 ushort scan-board count,
+//     then per scan board (12 bytes):
+//       0 byte sender index  1 byte port index  2 ushort connect index
+//       4 ushort X  6 ushort Y  8 ushort width  10 ushort height
+// Blob B, redundancy information (SoftWareSpaceAnalyser.ArrayToSenderRedundanceInfo):
+//   0 ushort total length of the blob in bytes, these two included
+//   2 ushort entry count, then per entry (4 bytes):
+//     0 byte master sender  1 byte master port  2 byte backup sender  3 byte backup port
+// A blob is read in two steps: its two length bytes, then the whole blob from low 0x00.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
 using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {
+    /// <summary>
+    /// 协议组包与解析
+    /// </summary>
     public static class TGProtocolParser
     {
-        public static void ParseControllerModelId(PackageRequestReadData p0, out int p1)
+        #region Register addresses
+
+        private const ushort SENDER_INHERENT_HIGH = 0x0000;
+        private const ushort SENDER_COMPANYID_LOW = 0x00;
+        private const ushort SENDER_MODELID_LOW = 0x01;
+        private const ushort SENDER_HDMI_LOW = 0x03;
+        private const ushort SENDER_SCREENINFO_HIGH = 0x0200;
+        private const ushort SENDER_REDUNDANCY_HIGH = 0x0300;
+        private const ushort SENDER_MODULATION_HIGH = 0x0310;
+
+        /// <summary>软件空间数据块开头的长度字段的字节数</summary>
+        public const int BLOB_LENGTH_BYTES = 2;
+
+        #endregion
+
+        #region Readers of this layout
+
+        /// <summary>
+        /// 读发送卡固有属性：公司ID（1字节）与型号ID（2字节）
+        /// </summary>
+        public static PackageRequestReadData ReadSenderInherent(string portName, byte senderIndex, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+        {
+            return BuildRead(DeviceTypeCode.SenderCard, portName, senderIndex, 0, 0, SENDER_INHERENT_HIGH, SENDER_COMPANYID_LOW, 3,
+                timeout, tag, beginHandler, completeHandler);
+        }
+
+        /// <summary>
+        /// 解析发送卡固有属性
+        /// </summary>
+        public static bool ParseSenderInherent(PackageRequestReadData pack, out byte companyId, out ushort modelId)
+        {
+            companyId = 0;
+            modelId = 0;
+            if (!IsReplyOK(pack, 3))
+            {
+                return false;
+            }
+            companyId = pack.Data[0];
+            modelId = (ushort)(pack.Data[1] | (pack.Data[2] << 8));
+            return true;
+        }
+
+        /// <summary>
+        /// 读发送卡HDMI设置：音频控制、DVI选择、HD使能（各1字节）
+        /// </summary>
+        public static PackageRequestReadData ReadHDMIConfig(string portName, byte senderIndex, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+        {
+            return BuildRead(DeviceTypeCode.SenderCard, portName, senderIndex, 0, 0, SENDER_INHERENT_HIGH, SENDER_HDMI_LOW, 3,
+                timeout, tag, beginHandler, completeHandler);
+        }
+
+        /// <summary>
+        /// 解析发送卡HDMI设置
+        /// </summary>
+        public static bool ParseHDMIConfig(PackageRequestReadData pack, out byte audioControl, out byte dviSelected, out byte hdEnable)
+        {
+            audioControl = 0;
+            dviSelected = 0;
+            hdEnable = 0;
+            if (!IsReplyOK(pack, 3))
+            {
+                return false;
+            }
+            audioControl = pack.Data[0];
+            dviSelected = pack.Data[1];
+            hdEnable = pack.Data[2];
+            return true;
+        }
+
+        /// <summary>
+        /// 读发送卡调制方式（1字节）
+        /// </summary>
+        public static PackageRequestReadData ReadSenderModulation(string portName, byte senderIndex, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+        {
+            return BuildRead(DeviceTypeCode.SenderCard, portName, senderIndex, 0, 0, SENDER_MODULATION_HIGH, 0x00, 1,
+                timeout, tag, beginHandler, completeHandler);
+        }
+
+        /// <summary>
+        /// 解析发送卡调制方式
+        /// </summary>
+        public static bool ParseSenderModulation(PackageRequestReadData pack, out byte modulationType)
+        {
+            modulationType = 0;
+            if (!IsReplyOK(pack, 1))
+            {
+                return false;
+            }
+            modulationType = pack.Data[0];
+            return true;
+        }
+
+        /// <summary>
+        /// 读屏体信息（软件空间）数据块：length 为 BLOB_LENGTH_BYTES 时只读长度字段，否则读整个数据块
+        /// </summary>
+        public static PackageRequestReadData ReadScreenInfo(string portName, byte senderIndex, ushort length, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+        {
+            return BuildRead(DeviceTypeCode.SenderCard, portName, senderIndex, 0, 0, SENDER_SCREENINFO_HIGH, 0x00, length,
+                timeout, tag, beginHandler, completeHandler);
+        }
+
+        /// <summary>
+        /// 读冗余信息数据块：length 为 BLOB_LENGTH_BYTES 时只读长度字段，否则读整个数据块
+        /// </summary>
+        public static PackageRequestReadData ReadRedundancyInfo(string portName, byte senderIndex, ushort length, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+        {
+            return BuildRead(DeviceTypeCode.SenderCard, portName, senderIndex, 0, 0, SENDER_REDUNDANCY_HIGH, 0x00, length,
+                timeout, tag, beginHandler, completeHandler);
+        }
+
+        /// <summary>
+        /// 解析数据块开头的长度字段
+        /// </summary>
+        public static bool ParseBlobLength(PackageRequestReadData pack, out ushort length)
+        {
+            length = 0;
+            if (!IsReplyOK(pack, BLOB_LENGTH_BYTES))
+            {
+                return false;
+            }
+            length = (ushort)(pack.Data[0] | (pack.Data[1] << 8));
+            return length >= BLOB_LENGTH_BYTES;
+        }
+
+        /// <summary>
+        /// 应答是否成功并带有至少 length 字节的数据
+        /// </summary>
+        public static bool IsReplyOK(PackageRequestReadData pack, int length)
+        {
+            return pack != null
+                && pack.PackResult == Nova.Message.Common.PackageResults.Success
+                && pack.CommResult == Nova.Message.Common.CommResults.OK
+                && pack.AckCode == (byte)Nova.Message.Common.AckResult.Success
+                && pack.Data != null
+                && pack.Data.Length >= length;
+        }
+
+        /// <summary>
+        /// 解析控制器型号（型号ID寄存器）
+        /// </summary>
+        public static void ParseControllerModelId(PackageRequestReadData pack, out int modelId)
+        {
+            modelId = pack.Data[0] | (pack.Data[1] << 8);
+        }
+
+        private static PackageRequestReadData BuildRead(DeviceTypeCode device, string portName, byte senderIndex, byte portIndex,
+            ushort scanBoardIndex, ushort highAddr, ushort lowAddr, int length, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+        {
+            PackageRequestReadData pack = new PackageRequestReadData(length);
+            pack.DeviceType = (byte)device;
+            pack.PortName = portName;
+            pack.DesAddr = senderIndex;
+            pack.PortIndex = portIndex;
+            pack.ScanBoardIndex = scanBoardIndex;
+            pack.HighAddr = highAddr;
+            pack.LowAddr = lowAddr;
+            pack.TimeOut = timeout;
+            pack.Tag = tag;
+            pack.BeginRequestHandler = beginHandler;
+            pack.CompleteRequestHandler = completeHandler;
+            return pack;
+        }
+
+        #endregion
+
+        #region Registers reserved above, implemented by later work
+
+        public static bool ParseControllerSnHigh(PackageRequestReadData pack, out byte[] sn, out int length)
         {
             throw new NotImplementedException();
         }
-        public static bool ParseControllerSnHigh(PackageRequestReadData p0, out byte[] p1, out int p2)
+
+        public static void ParseCorrectionOn(PackageRequestReadData pack, ref bool isOn)
         {
             throw new NotImplementedException();
         }
-        public static void ParseCorrectionOn(PackageRequestReadData p0, ref bool p1)
+
+        public static bool ParseDriverType(PackageRequestReadData pack, out ChipType chipType)
         {
             throw new NotImplementedException();
         }
-        public static bool ParseDriverType(PackageRequestReadData p0, out ChipType p1)
+
+        public static void ParseSender_HWBrightAdjustType(PackageRequestReadData pack, out HWBrightAdjustType adjustType)
         {
             throw new NotImplementedException();
         }
-        public static void ParseSender_HWBrightAdjustType(PackageRequestReadData p0, out HWBrightAdjustType p1)
+
+        public static void ParseVirtualEnable(PackageRequestReadData pack, ref VirtualModeType mode)
         {
             throw new NotImplementedException();
         }
-        public static void ParseVirtualEnable(PackageRequestReadData p0, ref VirtualModeType p1)
+
+        public static PackageRequestReadData ReadControllerSnHigh(string portName, byte senderIndex, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestReadData ReadControllerSnHigh(string p0, byte p1, object p2, string p3, object p4, CompletePackageRequestEventHandler p5)
+
+        public static PackageRequestReadData ReadCorrectionOn(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
+            int timeout, string tag, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestReadData ReadCorrectionOn(string p0, byte p1, byte p2, ushort p3, object p4, string p5, object p6, CompletePackageRequestEventHandler p7)
+
+        public static PackageRequestReadData ReadDriverType(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
+            int timeout, string tag, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestReadData ReadDriverType(string p0, byte p1, byte p2, ushort p3, object p4, string p5, object p6, CompletePackageRequestEventHandler p7)
+
+        public static PackageRequestReadData ReadSender_HWBrightAdjustType(string portName, byte senderIndex, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestReadData ReadSender_HWBrightAdjustType(string p0, int p1, object p2, string p3, object p4, CompletePackageRequestEventHandler p5)
+
+        public static PackageRequestReadData ReadVirtualEnable(string portName, byte senderIndex, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestReadData ReadVirtualEnable(string p0, byte p1, object p2, string p3, object p4, CompletePackageRequestEventHandler p5)
+
+        public static PackageRequestWriteData SetConfigRegister(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
+            int timeout, string tag, bool isBroadcast, byte[] data,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestWriteData SetConfigRegister(string p0, byte p1, byte p2, ushort p3, object p4, string p5, bool p6, byte[] p7, BeginPackageRequestEventHandler p8, CompletePackageRequestEventHandler p9)
+
+        public static PackageRequestWriteData SetConfigRegisterWrite3(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
+            int timeout, string tag, bool isBroadcast, byte[] data,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestWriteData SetConfigRegisterWrite3(string p0, byte p1, byte p2, ushort p3, object p4, string p5, bool p6, byte[] p7, BeginPackageRequestEventHandler p8, CompletePackageRequestEventHandler p9)
+
+        public static PackageRequestWriteData SetCorrectionOn(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
+            int timeout, string tag, bool isBroadcast, bool isOn,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestWriteData SetCorrectionOn(string p0, byte p1, byte p2, object p3, object p4, string p5, bool p6, bool p7, object p8, CompletePackageRequestEventHandler p9)
+
+        public static PackageRequestWriteData SetParameterStore2SpiFlash(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
+            int timeout, string tag, bool isBroadcast, int value,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestWriteData SetParameterStore2SpiFlash(string p0, object p1, object p2, object p3, object p4, string p5, bool p6, int p7, object p8, CompletePackageRequestEventHandler p9)
+
+        public static PackageRequestWriteData SetSaveSendCardsParameters(string portName, byte senderIndex, int timeout, string tag,
+            bool isBroadcast, int value, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestWriteData SetSaveSendCardsParameters(string p0, object p1, object p2, string p3, bool p4, int p5, object p6, CompletePackageRequestEventHandler p7)
+
+        public static PackageRequestWriteData SetVirtualEnable(string portName, byte senderIndex, int timeout, string tag,
+            bool isBroadcast, VirtualModeType mode, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestWriteData SetVirtualEnable(string p0, byte p1, object p2, string p3, bool p4, VirtualModeType p5, object p6, CompletePackageRequestEventHandler p7)
+
+        public static PackageRequestWriteData SetVirtualFrameRate(string portName, byte senderIndex, int timeout, string tag,
+            bool isBroadcast, int frameRate, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
-        public static PackageRequestWriteData SetVirtualFrameRate(string p0, byte p1, object p2, string p3, bool p4, int p5, object p6, CompletePackageRequestEventHandler p7)
-        {
-            throw new NotImplementedException();
-        }
+
+        #endregion
     }
 }

@@ -1,48 +1,15 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's request timeouts (milliseconds), as the protocol builders take them.
 namespace SyveTra.GigabitSystem.Common
 {
-    public enum CommandTimeOut
+    /// <summary>
+    /// 命令超时时间（毫秒）
+    /// </summary>
+    public static class CommandTimeOut
     {
-        SENDER_SAVEPARAMS_TIMEOUT,
-        SENDER_SIMPLYCOMMAND_TIMEOUT
+        /// <summary>简单命令的超时</summary>
+        public const int SENDER_SIMPLYCOMMAND_TIMEOUT = 2000;
+
+        /// <summary>保存参数命令的超时</summary>
+        public const int SENDER_SAVEPARAMS_TIMEOUT = 30000;
     }
 }

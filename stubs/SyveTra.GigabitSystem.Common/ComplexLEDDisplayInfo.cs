@@ -1,46 +1,55 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's screen made of freely placed scan boards (the screen kind this
+// layout describes; see the screen-information blob in TGProtocolParser).
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
 using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class ComplexLEDDisplayInfo
+    /// <summary>
+    /// 由任意位置的扫描板组成的显示屏
+    /// </summary>
+    public class ComplexLEDDisplayInfo : ILEDDisplayInfo
     {
+        private List<ScanBoardRegionInfo> _scanBoardList = new List<ScanBoardRegionInfo>();
+
+        public int X { get; set; }
+
+        public int Y { get; set; }
+
+        public int Width { get; set; }
+
+        public int Height { get; set; }
+
+        /// <summary>组成显示屏的扫描板</summary>
+        public List<ScanBoardRegionInfo> ScanBoardList
+        {
+            get { return _scanBoardList; }
+        }
+
+        public int GetFirstScanBoardInList(out ScanBoardRegionInfo scanBoard)
+        {
+            if (_scanBoardList.Count == 0)
+            {
+                scanBoard = null;
+                return -1;
+            }
+            scanBoard = _scanBoardList[0];
+            return 0;
+        }
+
+        public void GetScreenPortAddrInfo(out List<ScreenPortAddrInfo> portAddrList)
+        {
+            portAddrList = new List<ScreenPortAddrInfo>();
+            foreach (ScanBoardRegionInfo scanBoard in _scanBoardList)
+            {
+                if (!portAddrList.Exists(p => p.SenderIndex == scanBoard.SenderIndex && p.PortIndex == scanBoard.PortIndex))
+                {
+                    ScreenPortAddrInfo portAddr = new ScreenPortAddrInfo();
+                    portAddr.SenderIndex = scanBoard.SenderIndex;
+                    portAddr.PortIndex = scanBoard.PortIndex;
+                    portAddrList.Add(portAddr);
+                }
+            }
+        }
     }
 }

@@ -1,48 +1,36 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's screen (LED display) description: a rectangle of the graphics
+// output, lit by scan boards that hang on the ports of the sending cards.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
 using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 一个显示屏的信息
+    /// </summary>
     public interface ILEDDisplayInfo
     {
-        int GetFirstScanBoardInList(out ScanBoardRegionInfo p0);
-        void GetScreenPortAddrInfo(out List<ScreenPortAddrInfo> p0);
+        /// <summary>显示屏在显卡输出中的横坐标</summary>
+        int X { get; }
+
+        /// <summary>显示屏在显卡输出中的纵坐标</summary>
+        int Y { get; }
+
+        /// <summary>显示屏宽度（像素）</summary>
+        int Width { get; }
+
+        /// <summary>显示屏高度（像素）</summary>
+        int Height { get; }
+
+        /// <summary>
+        /// 取扫描板列表中的第一块扫描板
+        /// </summary>
+        /// <returns>其在列表中的索引；没有扫描板时为 -1</returns>
+        int GetFirstScanBoardInList(out ScanBoardRegionInfo scanBoard);
+
+        /// <summary>
+        /// 取显示屏用到的（发送卡, 网口）对，每对一次
+        /// </summary>
+        void GetScreenPortAddrInfo(out List<ScreenPortAddrInfo> portAddrList);
     }
 }

@@ -1,50 +1,24 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's physical display: one screen of one port, or a combined display
+// made of screens of several ports.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 物理屏信息
+    /// </summary>
     public class PhysicalDisplayInfo
     {
-        public dynamic CurConfigLedInfoIndexDic { get; set; }
-        public dynamic LedInfoDic { get; set; }
-        public dynamic PhysicalScreenName { get; set; }
-        public dynamic ScreenCombineInfo { get; set; }
+        /// <summary>物理屏名称</summary>
+        public string PhysicalScreenName { get; set; }
+
+        /// <summary>组合屏信息；普通显示屏为 null</summary>
+        public SupperDisplayInfo ScreenCombineInfo { get; set; }
+
+        /// <summary>通信口 → 该口上属于本物理屏的显示屏</summary>
+        public Dictionary<string, List<ILEDDisplayInfo>> LedInfoDic { get; set; }
+
+        /// <summary>通信口 → 这些显示屏在该口显示屏列表中的索引（与 LedInfoDic 一一对应）</summary>
+        public Dictionary<string, List<int>> CurConfigLedInfoIndexDic { get; set; }
     }
 }

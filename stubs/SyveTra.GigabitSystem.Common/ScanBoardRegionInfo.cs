@@ -1,49 +1,29 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's scan-board entry of a screen: where the board hangs (sending card,
+// port, place in the port's chain) and the part of the screen it lights.
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 显示屏中的一块扫描板
+    /// </summary>
     public class ScanBoardRegionInfo
     {
-        public ushort ConnectIndex { get; set; }
-        public byte PortIndex { get; set; }
+        /// <summary>发送卡序号</summary>
         public byte SenderIndex { get; set; }
+
+        /// <summary>发送卡网口序号</summary>
+        public byte PortIndex { get; set; }
+
+        /// <summary>在网口级联中的序号</summary>
+        public ushort ConnectIndex { get; set; }
+
+        /// <summary>在显示屏中的横坐标</summary>
+        public int X { get; set; }
+
+        /// <summary>在显示屏中的纵坐标</summary>
+        public int Y { get; set; }
+
+        public int Width { get; set; }
+
+        public int Height { get; set; }
     }
 }

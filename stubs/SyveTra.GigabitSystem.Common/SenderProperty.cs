@@ -1,52 +1,27 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's sending-card properties: what the card is and its HDMI settings.
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 发送卡属性
+    /// </summary>
     public class SenderProperty
     {
-        public dynamic AudioControl { get; set; }
-        public dynamic CompanyID { get; set; }
-        public dynamic DviSelect { get; set; }
+        /// <summary>公司ID</summary>
+        public byte CompanyID { get; set; }
+
+        /// <summary>型号ID</summary>
+        public ushort ModalID { get; set; }
+
+        /// <summary>HDMI音频控制</summary>
+        public byte AudioControl { get; set; }
+
+        /// <summary>DVI选择</summary>
+        public byte DviSelect { get; set; }
+
+        /// <summary>HD使能类型</summary>
+        public byte HDEnable { get; set; }
+
+        /// <summary>场频</summary>
         public int FieldRate { get; set; }
-        public dynamic HDEnable { get; set; }
-        public dynamic ModalID { get; set; }
     }
 }

@@ -1,50 +1,28 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's redundancy entry: a sending-card port backed up by another one.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
-    public class SenderRedundancyInfo
+    /// <summary>
+    /// 发送卡网口冗余（备份）信息
+    /// </summary>
+    public class SenderRedundancyInfo : ICloneable
     {
-        public dynamic Clone()
+        /// <summary>主发送卡序号</summary>
+        public byte MasterSenderIndex { get; set; }
+
+        /// <summary>主网口序号</summary>
+        public byte MasterPortIndex { get; set; }
+
+        /// <summary>备份发送卡序号</summary>
+        public byte BackupSenderIndex { get; set; }
+
+        /// <summary>备份网口序号</summary>
+        public byte BackupPortIndex { get; set; }
+
+        public object Clone()
         {
-            throw new NotImplementedException();
+            return MemberwiseClone();
         }
     }
 }

@@ -1,46 +1,32 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's combined display: a named display made of screens of several ports.
+// Stored in the combined-display file (see SupperDisplayConfigFile).
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
+using System.Xml.Serialization;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 组合屏（超级显示屏）信息
+    /// </summary>
     public class SupperDisplayInfo
     {
+        private List<SupperDisplayScreenInfo> _screenList = new List<SupperDisplayScreenInfo>();
+
+        /// <summary>组合屏名称</summary>
+        public string DisplayName { get; set; }
+
+        /// <summary>组成组合屏的显示屏</summary>
+        public List<SupperDisplayScreenInfo> ScreenList
+        {
+            get { return _screenList; }
+            set { _screenList = value; }
+        }
+
+        /// <summary>组成组合屏的显示屏个数</summary>
+        [XmlIgnore]
+        public int ScreenCount
+        {
+            get { return _screenList == null ? 0 : _screenList.Count; }
+        }
     }
 }

@@ -1,53 +1,62 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's redundancy reader: reads the redundancy blob of a port's first
+// sending card and decodes it into redundancy entries.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.CommonInfoAccessor
 {
+    /// <summary>
+    /// 读取一个通信口的发送卡冗余信息
+    /// </summary>
     public class RedundancyInfoAccessor
     {
-        public RedundancyInfoAccessor(object p0, NSCardType p1, string p2)
+        /// <summary>冗余信息存放在通信口上第一张发送卡的软件空间</summary>
+        private const byte REDUNDANCY_SENDER_INDEX = 0;
+
+        private readonly ILCTServerBaseProxy _proxy;
+        private readonly string _portName;
+        private LoadCommonInfoCompeleteCallBack _callBack;
+
+        public RedundancyInfoAccessor(ILCTServerBaseProxy proxy, NSCardType cardType, string portName)
         {
+            _proxy = proxy;
+            _portName = portName;
         }
-        public dynamic LoadReduInfoFromHW(LoadCommonInfoCompeleteCallBack p0)
+
+        /// <summary>
+        /// 从硬件读冗余信息，读完后调用 callBack
+        /// </summary>
+        /// <returns>请求已发出时为 Succeeded；否则不会有回调</returns>
+        public HWSoftwareSpaceRes LoadReduInfoFromHW(LoadCommonInfoCompeleteCallBack callBack)
         {
-            throw new NotImplementedException();
+            _callBack = callBack;
+            SoftwareSpaceReader reader = new SoftwareSpaceReader(_proxy, BuildRequest, OnBlobRead);
+            return reader.Start() ? HWSoftwareSpaceRes.Succeeded : HWSoftwareSpaceRes.Failed;
+        }
+
+        private PackageRequestReadData BuildRequest(ushort length, CompletePackageRequestEventHandler completeHandler)
+        {
+            return TGProtocolParser.ReadRedundancyInfo(_portName, REDUNDANCY_SENDER_INDEX, length,
+                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadRedundancyInfo", null, completeHandler);
+        }
+
+        private void OnBlobRead(byte[] blob)
+        {
+            List<SenderRedundancyInfo> reduInfoList = null;
+            ushort reduCount;
+            if (blob != null && SoftWareSpaceAnalyser.ArrayToSenderRedundanceInfo(blob, ref reduInfoList, out reduCount))
+            {
+                RedundancyInfoObject reduInfo = new RedundancyInfoObject();
+                reduInfo.SenderReduInfoList = reduInfoList;
+                _callBack(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.Success, reduInfo));
+            }
+            else
+            {
+                _callBack(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.Failed, null));
+            }
         }
     }
 }

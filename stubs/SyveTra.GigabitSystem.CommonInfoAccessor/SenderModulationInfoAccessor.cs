@@ -1,53 +1,74 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's modulation reader: reads the modulation register of every sending
+// card on a port, one after the other.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.CommonInfoAccessor
 {
+    /// <summary>
+    /// 读取一个通信口上各发送卡的调制方式
+    /// </summary>
     public class SenderModulationInfoAccessor
     {
-        public SenderModulationInfoAccessor(ILCTServerBaseProxy p0, NSCardType p1, string p2)
+        private readonly ILCTServerBaseProxy _proxy;
+        private readonly string _portName;
+        private LoadCommonInfoCompeleteCallBack _callBack;
+        private List<SenderModulationInfo> _modulationList;
+        private int _senderCount;
+
+        public SenderModulationInfoAccessor(ILCTServerBaseProxy proxy, NSCardType cardType, string portName)
         {
+            _proxy = proxy;
+            _portName = portName;
         }
-        public void LoadSenderModulationInfoFromHW(LoadCommonInfoCompeleteCallBack p0)
+
+        /// <summary>
+        /// 依次读该通信口上每张发送卡（个数取自设备表）的调制方式，读完或失败后调用 callBack
+        /// </summary>
+        public void LoadSenderModulationInfoFromHW(LoadCommonInfoCompeleteCallBack callBack)
         {
-            throw new NotImplementedException();
+            _callBack = callBack;
+            _modulationList = new List<SenderModulationInfo>();
+            lock (_proxy.EquimentObject)
+            {
+                EquipmentInfo equipment;
+                _senderCount = _proxy.EquipmentTable.TryGetValue(_portName, out equipment) ? equipment.EquipTypeCount : 0;
+            }
+            ReadSender(0);
+        }
+
+        private void ReadSender(int senderIndex)
+        {
+            if (senderIndex >= _senderCount)
+            {
+                SenderModulationInfoObject modulationInfo = new SenderModulationInfoObject();
+                modulationInfo.SenderModulationInfoList = _modulationList;
+                _callBack(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.Success, modulationInfo));
+                return;
+            }
+            PackageRequestReadData pack = TGProtocolParser.ReadSenderModulation(_portName, (byte)senderIndex,
+                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadSenderModulation", null, OnModulationRead);
+            if (!_proxy.SendRequestReadData(pack))
+            {
+                _callBack(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.Failed, null));
+            }
+        }
+
+        private void OnModulationRead(object sender, CompletePackageRequestEventArgs e)
+        {
+            byte modulationType;
+            if (!TGProtocolParser.ParseSenderModulation(e.Request as PackageRequestReadData, out modulationType))
+            {
+                _callBack(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.Failed, null));
+                return;
+            }
+            SenderModulationInfo info = new SenderModulationInfo();
+            info.SenderIndex = e.Request.DesAddr;
+            info.ModulationType = modulationType;
+            _modulationList.Add(info);
+            ReadSender(e.Request.DesAddr + 1);
         }
     }
 }
