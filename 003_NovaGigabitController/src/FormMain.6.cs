@@ -967,7 +967,7 @@ namespace Nova.GigabitController
                 // The broadcast sends the window name as UTF-16 bytes on the shared port, and runs
                 // on every click even when the system type is already asynchronous.
                 byte[] Nbytes = Encoding.Unicode.GetBytes(_windowsName);
-                IPEndPoint ep = new IPEndPoint(IPAddress.Parse("255.255.255.255"), _port);
+                IPEndPoint ep = new IPEndPoint(IPAddress.Parse(System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(FormMain).Assembly.Location).AppSettings.Settings["AsySystemSearchAddress"]?.Value ?? "255.255.255.255"), _port);
                 _udpper.Send(Nbytes, ep);
             }
         }

@@ -1,48 +1,24 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's UDP receive event data: one datagram and where it came from.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
+using System.Net;
 
 namespace Nova.Net.Udp
 {
+    /// <summary>
+    /// 收到的 UDP 数据
+    /// </summary>
     public class ReceiveDataEventArgs : EventArgs
     {
-        public dynamic Buffer { get; set; }
-        public dynamic RemoteIP { get; set; }
+        public ReceiveDataEventArgs(byte[] buffer, IPEndPoint remoteIP)
+        {
+            Buffer = buffer;
+            RemoteIP = remoteIP;
+        }
+
+        /// <summary>数据报的内容</summary>
+        public byte[] Buffer { get; private set; }
+
+        /// <summary>发送方的地址与端口</summary>
+        public IPEndPoint RemoteIP { get; private set; }
     }
 }

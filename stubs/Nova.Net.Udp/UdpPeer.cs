@@ -1,62 +1,76 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's UDP peer: a UDP socket on a local address and port that raises
+// ReceiveData for every datagram it receives, on its own receive thread.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 
 namespace Nova.Net.Udp
 {
+    /// <summary>
+    /// UDP 收发端
+    /// </summary>
     public class UdpPeer : IDisposable
     {
-        public UdpPeer(string p0, int p1)
+        #region Fields
+
+        private readonly UdpClient _udpClient;
+
+        #endregion
+
+        /// <summary>
+        /// 绑定本地地址与端口
+        /// </summary>
+        public UdpPeer(string localIp, int port)
         {
+            _udpClient = new UdpClient(new IPEndPoint(IPAddress.Parse(localIp), port));
+            _udpClient.EnableBroadcast = true;
         }
+
+        /// <summary>收到一个数据报（在接收线程上触发）</summary>
         public event ReceiveDataEventHandler ReceiveData;
-        public void Send(byte[] p0, System.Net.IPEndPoint p1)
-        {
-            throw new NotImplementedException();
-        }
-        public void Dispose()
-        {
-            throw new NotImplementedException();
-        }
+
+        #region Methods
+
+        /// <summary>
+        /// 开始接收
+        /// </summary>
         public void Start()
         {
-            throw new NotImplementedException();
+            Thread receiveThread = new Thread(ReceiveThread);
+            receiveThread.IsBackground = true;
+            receiveThread.Start();
         }
+
+        public void Send(byte[] data, IPEndPoint remoteIP)
+        {
+            _udpClient.Send(data, data.Length, remoteIP);
+        }
+
+        /// <summary>
+        /// 关闭套接字，接收线程随之结束
+        /// </summary>
+        public void Dispose()
+        {
+            _udpClient.Close();
+        }
+
+        private void ReceiveThread()
+        {
+            try
+            {
+                while (true)
+                {
+                    IPEndPoint remoteIP = new IPEndPoint(IPAddress.Any, 0);
+                    byte[] buffer = _udpClient.Receive(ref remoteIP);
+                    ReceiveData?.Invoke(this, new ReceiveDataEventArgs(buffer, remoteIP));
+                }
+            }
+            catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException)
+            {
+            }
+        }
+
+        #endregion
     }
 }

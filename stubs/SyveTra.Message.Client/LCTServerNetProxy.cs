@@ -1,70 +1,28 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-
+// Replacement for the maker's client of an asynchronous system (one found by the UDP search): it
+// registers over TCP at the address and port it is given. The client code is shared with
+// LCTServerMessageProxy in LCTServerClientBase; the frames are described in ServerFrame.cs.
 namespace SyveTra.Message.Client
 {
-    public class LCTServerNetProxy : ILCTServerBaseProxy
+    /// <summary>
+    /// 与异步系统通讯的消息代理
+    /// </summary>
+    public class LCTServerNetProxy : LCTServerClientBase
     {
-        public event EventHandler CompleteConnectAllController;
-        public event ConnectEquipmentEventHandler CompleteConnectEquipment;
-        public event EventHandler EquipmentChangeEvent;
-        public event NotifyRegisterErrEventHandler NotifyRegisterErrEvent;
-        public Dictionary<string, EquipmentInfo> EquipmentTable { get { throw new NotImplementedException(); } }
-        public object EquimentObject { get { throw new NotImplementedException(); } }
-        public int HandshakeServerProviderInterval { get; set; }
-        public bool IsRegisted { get { throw new NotImplementedException(); } }
-        public bool ConnectController() { throw new NotImplementedException(); }
-        public void Initalize() { throw new NotImplementedException(); }
-        public void Terminate() { throw new NotImplementedException(); }
-        public bool SendRequestReadData(PackageRequestReadData pack) { throw new NotImplementedException(); }
-        public bool SendRequestWriteData(PackageRequestWriteData pack) { throw new NotImplementedException(); }
-        public bool SendStartRequestSpecialPacke(SpecialPackageRequest pack, out int result) { throw new NotImplementedException(); }
-        public bool SendEndRequestSpecialPacke(SpecialPackageRequest pack, out int result) { throw new NotImplementedException(); }
-        public bool Register(string p0, int p1)
+        /// <summary>登录到的服务的版本</summary>
+        public string ServerVer { get; private set; }
+
+        /// <summary>
+        /// 登录异步系统
+        /// </summary>
+        /// <param name="ip">异步系统的地址</param>
+        /// <param name="port">异步系统的端口</param>
+        /// <returns>是否登录成功；没有服务应答时为 false</returns>
+        public bool Register(string ip, int port)
         {
-            throw new NotImplementedException();
-        }
-        public string ServerVer { get; set; }
-        public void UnRegister()
-        {
-            throw new NotImplementedException();
+            string serverVer;
+            bool result = Connect(ip, port, out serverVer);
+            ServerVer = serverVer;
+            return result;
         }
     }
 }
