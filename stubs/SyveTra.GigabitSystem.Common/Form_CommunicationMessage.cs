@@ -1,4 +1,5 @@
-// Plain stand-in for the communication message window: keeps and shows the proxy it is handed.
+// Plain stand-in for the communication message window: keeps and shows the proxy it is handed. The
+// main window creates it once and only shows and hides it, so closing it only hides it.
 using SyveTra.GigabitSystem.UI;
 
 namespace SyveTra.GigabitSystem.Common
@@ -11,6 +12,7 @@ namespace SyveTra.GigabitSystem.Common
         public Form_CommunicationMessage(ILCTServerBaseProxy serverProxy)
             : base("Communication messages")
         {
+            IsHiddenOnClose = true;
             ServerProxy = serverProxy;
         }
 
