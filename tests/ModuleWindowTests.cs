@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
+using SyveTra.GigabitSystem.CorrectionConfig;
 using SyveTra.GigabitSystem.UI;
 using Xunit;
 
@@ -91,6 +93,61 @@ namespace NovaGigabitController.Tests
                 ComboBox deviceTypes = selfTest.Controls.OfType<ComboBox>().Single();
                 Assert.Equal(DeviceTypes.BlockSender, deviceTypes.SelectedValue);
                 Assert.Contains("Port: COM4", Lines(selfTest));
+            }
+        }
+
+        [Fact]
+        public void PointDetectSettingsHandedToTheWindowAreSavedWithTheProgramConfig()
+        {
+            using (MainWindow main = StartDemo())
+            {
+                main.Click("toolStripButton_pointDetect");
+                FrmPointDetect.PointDetectConfigDict.Add("COM4", new PointDetectConfig());
+                ProgramConfig config = main.Field<ProgramConfig>("_programConfig");
+                string file = Path.GetTempFileName();
+                try
+                {
+                    Assert.True(ProgramConfig.SaveConfigFile(file, config));
+                    ProgramConfig loaded = null;
+                    Assert.True(ProgramConfig.LoadConfigFile(file, ref loaded));
+                    Assert.Equal(new[] { "COM4" }, loaded.PointDetectConfigDict.Keys);
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+            }
+        }
+
+        [Fact]
+        public void ExternalProgramListIsShownAndWrittenBackOnOk()
+        {
+            string file = ConstValue.External_Program_CONFIG_FILE;
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "<ArrayOfExternalProgramInfo><ExternalProgramInfo><PageName>Tools</PageName>"
+                + "<FilePath>C:\\tools\\a.exe</FilePath></ExternalProgramInfo></ArrayOfExternalProgramInfo>");
+            try
+            {
+                using (MainWindow main = StartDemo())
+                using (DialogAnswerer answerer = new DialogAnswerer())
+                {
+                    List<string> shown = null;
+                    answerer.OnDialog = dialog =>
+                    {
+                        shown = Lines(dialog);
+                        dialog.DialogResult = DialogResult.OK;
+                    };
+                    File.SetLastWriteTime(file, new System.DateTime(2000, 1, 1));
+                    main.Click("EToolStripMenuItem_externalProgram");
+
+                    Assert.Contains("Tools: C:\\tools\\a.exe", shown);
+                    Assert.NotEqual(2000, File.GetLastWriteTime(file).Year);
+                    Assert.Contains("<PageName>Tools</PageName>", File.ReadAllText(file));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 

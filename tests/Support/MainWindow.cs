@@ -82,6 +82,15 @@ namespace NovaGigabitController.Tests
 
         public void Dispose()
         {
+            // The window's own closing ends the process (Environment.Exit), so its threads are
+            // stopped here: the proxy's, the UDP receiver and the re-register timer.
+            Call(Form, "TerminateServerProxy");
+            Call(Form, "UnInitializeUDP");
+            System.Threading.Timer reRegisterTimer = Field<System.Threading.Timer>("_reRegisterTimer");
+            if (reRegisterTimer != null)
+            {
+                reRegisterTimer.Dispose();
+            }
             Form.Dispose();
             // The window starts the server and the brightness tool; neither outlives the test.
             foreach (string name in new[] { "MarsServerProvider", "BrightAdjustTool" })
