@@ -22,7 +22,7 @@
 // | Sender  | 300   | 0x0300 | 0x00  | 2+n   | redundancy information (blob B)             | redundancy read          |
 // | Sender  | 310   | 0x0310 | 0x00  | 1     | modulation type of this sending card        | modulation read          |
 // | Sender  | 400   | 0x0400 | 0x00  | 1     | virtual mode                                | reserved: global setting |
-// | Sender  | 410   | 0x0410 | 0x00  | 1     | virtual frame rate                          | reserved: system config  |
+// | Sender  | 410   | 0x0410 | 0x00  | 1     | virtual frame rate                          | system config (write)    |
 // | Sender  | 500   | 0x0500 | 0x00  | 1     | save sending-card parameters (command)      | reserved: global setting |
 // | Sender  | 800   | 0x0800 | 0x00  | 16    | sending-card serial number                  | reserved: brightness tool|
 // | Sender  | 900   | 0x0900 | 0x00  | 1     | hardware-brightness switch                  | reserved: brightness tool|
@@ -34,6 +34,7 @@
 // | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip                                 | reserved: brightness tool|
 // | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value                            | reserved: brightness tool|
 // | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | reserved: global setting |
+// | Scanner | 700   | 0x0700 | 0x00  | 2+n   | scan-board parameters (blob C)              | system config (write)    |
 // | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | reserved: brightness tool|
 // | FunCard | 0000  | 0x0000 | 0x02  | -     | answered by the demo controller itself      | not to be used           |
 // | FunCard | 900   | -      | -     | -     | left free (the demo controller's own test)  | not to be used           |
@@ -52,7 +53,14 @@
 //   0 ushort total length of the blob in bytes, these two included
 //   2 ushort entry count, then per entry (4 bytes):
 //     0 byte master sender  1 byte master port  2 byte backup sender  3 byte backup port
+// Blob C, scan-board parameters (ScannerPropertyAccessor):
+//   0 ushort total length of the blob in bytes, these two included
+//   2 the ScanBoardProperty as UTF-8 XML (XmlSerializer: the form of the scan-board page file)
 // A blob is read in two steps: its two length bytes, then the whole blob from low 0x00.
+// The system configuration (FrmSysConfigMode) writes blob A and each sending card's modulation
+// type (ScreenCofigAccessor), blob B (ReduCofigAccessor), blob C (ScannerPropertyAccessor) and the
+// virtual frame rate, each whole in one write; blobs A and B go to sender 0 of the port, where
+// the readers read them.
 using System;
 using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
@@ -63,7 +71,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
     /// <summary>
     /// 协议组包与解析
     /// </summary>
-    public static class TGProtocolParser
+    public static partial class TGProtocolParser
     {
         #region Register addresses
 
@@ -329,12 +337,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
 
         public static PackageRequestWriteData SetVirtualEnable(string portName, byte senderIndex, int timeout, string tag,
             bool isBroadcast, VirtualModeType mode, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetVirtualFrameRate(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, int frameRate, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }

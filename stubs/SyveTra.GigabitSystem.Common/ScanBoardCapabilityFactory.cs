@@ -1,50 +1,33 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's choice of a scan board's capability from its parameters.
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 按扫描板参数取扫描板能力
+    /// </summary>
     public static class ScanBoardCapabilityFactory
     {
-        public static IScanBoardCapability GetScanBoardCapability(ref ScanBoardProperty p0, SenderProperty p1)
+        /// <summary>
+        /// 取扫描板参数对应的能力
+        /// </summary>
+        /// <param name="scanBdProp">扫描板参数</param>
+        /// <param name="senderProp">发送卡参数（在此布局中不影响扫描板能力）</param>
+        public static IScanBoardCapability GetScanBoardCapability(ref ScanBoardProperty scanBdProp, SenderProperty senderProp)
         {
-            throw new NotImplementedException();
+            return new ScanBoardCapability(scanBdProp);
+        }
+
+        /// <summary>
+        /// The scan board switches OE in units of its data clock, so its shortest OE is one unit
+        /// cycle.
+        /// </summary>
+        private class ScanBoardCapability : IScanBoardCapability
+        {
+            public ScanBoardCapability(ScanBoardProperty scanBdProp)
+            {
+                MinimumOE = scanBdProp.DclkUnitCycle;
+            }
+
+            public int MinimumOE { get; private set; }
         }
     }
 }

@@ -1,49 +1,19 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's address of a scan board: sending card, port and place in the port's
+// chain (0xFF, 0xFF, 0xFFFF address every one). A value type: callers fill default(ScanBoardPosition).
 namespace SyveTra.GigabitSystem.Common
 {
-    public class ScanBoardPosition
+    /// <summary>
+    /// 扫描板地址
+    /// </summary>
+    public struct ScanBoardPosition
     {
-        public int PortIndex { get; set; }
-        public int ScanBdIndex { get; set; }
-        public int SenderIndex { get; set; }
+        /// <summary>发送卡序号</summary>
+        public byte SenderIndex { get; set; }
+
+        /// <summary>网口序号</summary>
+        public byte PortIndex { get; set; }
+
+        /// <summary>扫描板序号</summary>
+        public ushort ScanBdIndex { get; set; }
     }
 }

@@ -17,6 +17,12 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>备份发送卡序号</summary>
         public byte BackupSenderIndex { get; set; }
 
+        /// <summary>备份发送卡序号（BackupSenderIndex 的另一写法）</summary>
+        public byte SlaveSenderIndex
+        {
+            get { return BackupSenderIndex; }
+        }
+
         /// <summary>备份网口序号</summary>
         public byte BackupPortIndex { get; set; }
 

@@ -1,5 +1,6 @@
-// Replacement for the maker's decoder of the sending card's software space: turns the screen and
-// redundancy blobs (format in TGProtocolParser's layout table) into their data classes.
+// Replacement for the maker's decoder and encoder of the sending card's software space: turns the
+// screen and redundancy blobs (format in TGProtocolParser's layout table) into their data classes
+// and back.
 using System.Collections.Generic;
 
 namespace SyveTra.GigabitSystem.Common
@@ -125,6 +126,73 @@ namespace SyveTra.GigabitSystem.Common
             return true;
         }
 
+        /// <summary>
+        /// 把显卡输出信息与显示屏组成屏体信息数据块（ArrayToDviScreenInfo 的逆过程）
+        /// </summary>
+        /// <param name="dviInfo">显卡输出信息</param>
+        /// <param name="ledDisplayList">显示屏，均为由扫描板组成的 ComplexLEDDisplayInfo</param>
+        /// <returns>数据块（含开头的长度字段）</returns>
+        public static byte[] DviScreenInfoToArray(GraphicsDVIPortInfo dviInfo, List<ILEDDisplayInfo> ledDisplayList)
+        {
+            int length = SCREENINFO_HEAD_BYTES;
+            foreach (ILEDDisplayInfo screen in ledDisplayList)
+            {
+                length += SCREEN_HEAD_BYTES + ((ComplexLEDDisplayInfo)screen).ScanBoardList.Count * SCANBOARD_BYTES;
+            }
+            byte[] data = new byte[length];
+            WriteUShort(data, 0, length);
+            WriteUShort(data, 2, dviInfo.GraphicsWidth);
+            WriteUShort(data, 4, dviInfo.GraphicsHeight);
+            data[6] = (byte)dviInfo.DviPortCols;
+            data[7] = (byte)dviInfo.DviPortRows;
+            WriteUShort(data, 8, ledDisplayList.Count);
+            int offset = SCREENINFO_HEAD_BYTES;
+            foreach (ILEDDisplayInfo info in ledDisplayList)
+            {
+                ComplexLEDDisplayInfo screen = (ComplexLEDDisplayInfo)info;
+                WriteUShort(data, offset, screen.X);
+                WriteUShort(data, offset + 2, screen.Y);
+                WriteUShort(data, offset + 4, screen.Width);
+                WriteUShort(data, offset + 6, screen.Height);
+                WriteUShort(data, offset + 8, screen.ScanBoardList.Count);
+                offset += SCREEN_HEAD_BYTES;
+                foreach (ScanBoardRegionInfo scanBoard in screen.ScanBoardList)
+                {
+                    data[offset] = scanBoard.SenderIndex;
+                    data[offset + 1] = scanBoard.PortIndex;
+                    WriteUShort(data, offset + 2, scanBoard.ConnectIndex);
+                    WriteUShort(data, offset + 4, scanBoard.X);
+                    WriteUShort(data, offset + 6, scanBoard.Y);
+                    WriteUShort(data, offset + 8, scanBoard.Width);
+                    WriteUShort(data, offset + 10, scanBoard.Height);
+                    offset += SCANBOARD_BYTES;
+                }
+            }
+            return data;
+        }
+
+        /// <summary>
+        /// 把冗余信息组成冗余信息数据块（ArrayToSenderRedundanceInfo 的逆过程）
+        /// </summary>
+        /// <returns>数据块（含开头的长度字段）</returns>
+        public static byte[] SenderRedundanceInfoToArray(List<SenderRedundancyInfo> reduInfoList)
+        {
+            int length = REDUNDANCY_HEAD_BYTES + reduInfoList.Count * REDUNDANCY_ENTRY_BYTES;
+            byte[] data = new byte[length];
+            WriteUShort(data, 0, length);
+            WriteUShort(data, 2, reduInfoList.Count);
+            int offset = REDUNDANCY_HEAD_BYTES;
+            foreach (SenderRedundancyInfo info in reduInfoList)
+            {
+                data[offset] = info.MasterSenderIndex;
+                data[offset + 1] = info.MasterPortIndex;
+                data[offset + 2] = info.BackupSenderIndex;
+                data[offset + 3] = info.BackupPortIndex;
+                offset += REDUNDANCY_ENTRY_BYTES;
+            }
+            return data;
+        }
+
         private static bool CheckBlobLength(byte[] data, int headBytes, out int length)
         {
             length = 0;
@@ -139,6 +207,12 @@ namespace SyveTra.GigabitSystem.Common
         private static ushort ReadUShort(byte[] data, int offset)
         {
             return (ushort)(data[offset] | (data[offset + 1] << 8));
+        }
+
+        private static void WriteUShort(byte[] data, int offset, int value)
+        {
+            data[offset] = (byte)value;
+            data[offset + 1] = (byte)(value >> 8);
         }
     }
 }

@@ -1,53 +1,40 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's redundancy writer: writes a port's redundancy entries (the
+// redundancy blob) where RedundancyInfoAccessor reads them back.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.CommonInfoAccessor
 {
+    /// <summary>
+    /// 把一个通信口的冗余信息写入硬件
+    /// </summary>
     public class ReduCofigAccessor
     {
-        public ReduCofigAccessor(ILCTServerBaseProxy p0, string p1)
+        /// <summary>冗余信息存放在通信口上第一张发送卡的软件空间</summary>
+        private const byte REDUNDANCY_SENDER_INDEX = 0;
+
+        private readonly ILCTServerBaseProxy _proxy;
+        private readonly string _portName;
+
+        public ReduCofigAccessor(ILCTServerBaseProxy proxy, string portName)
         {
+            _proxy = proxy;
+            _portName = portName;
         }
-        public void SendReduInfo(List<SenderRedundancyInfo> p0, System.Action<WriteConfigRes> p1)
+
+        /// <summary>
+        /// 写冗余信息数据块，写完或失败后调用 writeCompleted（在代理应答的线程上）
+        /// </summary>
+        public void SendReduInfo(List<SenderRedundancyInfo> reduInfoList, Action<WriteConfigRes> writeCompleted)
         {
-            throw new NotImplementedException();
+            PackageRequestWriteData request = TGProtocolParser.WriteRedundancyInfo(_portName, REDUNDANCY_SENDER_INDEX,
+                SoftWareSpaceAnalyser.SenderRedundanceInfoToArray(reduInfoList),
+                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteRedundancyInfo", null, null);
+            new WriteSequence(_proxy, new[] { request }, writeCompleted).Start();
         }
     }
 }

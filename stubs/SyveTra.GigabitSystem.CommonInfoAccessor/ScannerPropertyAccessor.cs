@@ -1,54 +1,79 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's scan-board parameter writer: writes the scan-board parameters (blob C
+// of the register layout in TGProtocolParser) to the scan boards at the given positions.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
+using System.IO;
+using System.Xml.Serialization;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.CommonInfoAccessor
 {
+    /// <summary>
+    /// 把扫描板参数写入扫描板
+    /// </summary>
     public class ScannerPropertyAccessor
     {
-        public ScannerPropertyAccessor(ILCTServerBaseProxy p0, ScanBoardProperty p1, string p2, object p3, Dictionary<ChipType,ChipInfo> p4, bool p5, object p6, System.Action<WriteConfigRes> p7)
+        private readonly ILCTServerBaseProxy _proxy;
+        private readonly ScanBoardProperty _scanBdProperty;
+        private readonly string _portName;
+        private readonly BeginPackageRequestEventHandler _beginHandler;
+        private readonly Action<WriteConfigRes> _writeCompleted;
+
+        /// <param name="minimumOE">扫描板能给出的最短OE（此布局的参数块按原样存放参数，不另写）</param>
+        /// <param name="chipInherentDict">驱动芯片内建参数（同上，不另写）</param>
+        /// <param name="isBroadcast">every caller passes false; the package has no field for it</param>
+        /// <param name="beginHandler">每个请求开始处理时的回调</param>
+        /// <param name="writeCompleted">写完或失败后调用（在代理应答的线程上）</param>
+        public ScannerPropertyAccessor(ILCTServerBaseProxy proxy, ScanBoardProperty scanBdProperty, string portName, int minimumOE,
+            Dictionary<ChipType, ChipInfo> chipInherentDict, bool isBroadcast, BeginPackageRequestEventHandler beginHandler,
+            Action<WriteConfigRes> writeCompleted)
         {
+            _proxy = proxy;
+            _scanBdProperty = scanBdProperty;
+            _portName = portName;
+            _beginHandler = beginHandler;
+            _writeCompleted = writeCompleted;
         }
+
+        /// <summary>
+        /// 是否同时发送扩展Gamma（此布局中Gamma随参数块一起发送）
+        /// </summary>
         public bool IsSendGammaEx { get; set; }
-        public void SendParametersToAllScanBd(bool p0, List<ScanBoardPosition> p1)
+
+        /// <summary>
+        /// 把参数块依次写到每个位置的扫描板
+        /// </summary>
+        /// <param name="isStoreToFlash">every caller passes false; storing is the separate command of the global setting</param>
+        /// <param name="positionList">扫描板地址（0xFF、0xFF、0xFFFF 为所有扫描板）</param>
+        public void SendParametersToAllScanBd(bool isStoreToFlash, List<ScanBoardPosition> positionList)
         {
-            throw new NotImplementedException();
+            byte[] blob = ToArray(_scanBdProperty);
+            List<PackageRequestWriteData> requests = new List<PackageRequestWriteData>();
+            foreach (ScanBoardPosition position in positionList)
+            {
+                requests.Add(TGProtocolParser.WriteScanBdParameters(_portName, position.SenderIndex, position.PortIndex, position.ScanBdIndex,
+                    blob, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteScanBdParameters", _beginHandler, null));
+            }
+            new WriteSequence(_proxy, requests, _writeCompleted).Start();
+        }
+
+        /// <summary>
+        /// 参数块：两字节的总长度，其后为参数的XML
+        /// </summary>
+        private static byte[] ToArray(ScanBoardProperty scanBdProperty)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                stream.Write(new byte[TGProtocolParser.BLOB_LENGTH_BYTES], 0, TGProtocolParser.BLOB_LENGTH_BYTES);
+                new XmlSerializer(typeof(ScanBoardProperty)).Serialize(stream, scanBdProperty);
+                byte[] blob = stream.ToArray();
+                blob[0] = (byte)blob.Length;
+                blob[1] = (byte)(blob.Length >> 8);
+                return blob;
+            }
         }
     }
 }

@@ -1,50 +1,25 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's system profile: what a "*.scfg" file holds (XML through
+// XmlSerializer), loaded by the screen configuration (FrmSysConfigMode) and sent to the hardware.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
+    /// <summary>
+    /// 系统配置文件的内容
+    /// </summary>
     public class SystemParameterConfig
     {
-        public int CaptureScreenFrame { get; set; }
-        public dynamic ReduInfoList { get; set; }
-        public ScanBoardProperty SacnBdProp { get; set; }
+        /// <summary>屏体信息数据块（格式见 TGProtocolParser 的寄存器表，数据块 A）</summary>
         public byte[] ScreenCfgInfo { get; set; }
+
+        /// <summary>冗余信息</summary>
+        public List<SenderRedundancyInfo> ReduInfoList { get; set; }
+
+        /// <summary>扫描板参数</summary>
+        public ScanBoardProperty SacnBdProp { get; set; }
+
+        /// <summary>采集画面的帧率（早期 VDC150 的虚拟帧率）</summary>
+        public int CaptureScreenFrame { get; set; }
     }
 }
