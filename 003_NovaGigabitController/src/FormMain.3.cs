@@ -826,8 +826,9 @@ namespace Nova.GigabitController
             }
             else
             {
-                // In synchronous and test systems, every entry counts either as a controller or as
-                // another device. With no controller, the title shows the no-hardware note.
+                // In synchronous and test systems, every entry counts either as a controller (whose
+                // card type becomes HWCardType, as in the asynchronous branch) or as another device.
+                // With no controller, the title shows the no-hardware note.
                 if (_curSystemType == SystemType.Synchronize || _curSystemType == SystemType.TestSystem)
                 {
                     _controlSystemCount = 0;
@@ -839,6 +840,7 @@ namespace Nova.GigabitController
                         if (CustomTransform.IsSystemController((int)equipInfo.ModuleID))
                         {
                             _controlSystemCount++;
+                            this.HWCardType = CustomTransform.ModelIdToNSCarType((int)equipInfo.ModuleID);
                         }
                         else
                         {
