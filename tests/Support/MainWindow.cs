@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Nova.GigabitController;
@@ -82,17 +83,44 @@ namespace NovaGigabitController.Tests
 
         public void Dispose()
         {
+            // The window's connections end first, as its closing would end them, so that no notice
+            // of the server stopped below reaches the closed window.
+            Call(Form, "TerminateServerProxy");
+            Call(Form, "UnInitializeUDP");
+            Field<System.Threading.Timer>("_reRegisterTimer")?.Dispose();
             Form.Dispose();
             // The window starts the server and the brightness tool; neither outlives the test.
-            foreach (string name in new[] { "MarsServerProvider", "BrightAdjustTool" })
+            Stop("MarsServerProvider");
+            Stop("BrightAdjustTool");
+        }
+
+        /// <summary>
+        /// Ends the processes of the named program that the window started from this folder. Under
+        /// Mono their process name is the runtime's, so they are found by the .exe they run.
+        /// </summary>
+        public static void Stop(string programName)
+        {
+            foreach (string folder in Directory.GetDirectories("/proc"))
             {
-                foreach (Process process in Process.GetProcessesByName(name))
+                int id;
+                string commandLine;
+                try
+                {
+                    commandLine = File.ReadAllText(Path.Combine(folder, "cmdline"));
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                {
+                    continue;
+                }
+                if (int.TryParse(Path.GetFileName(folder), out id) && commandLine.Contains(Application.StartupPath) && commandLine.Contains(programName + ".exe"))
                 {
                     try
                     {
+                        Process process = Process.GetProcessById(id);
                         process.Kill();
+                        process.WaitForExit(5000);
                     }
-                    catch (InvalidOperationException)
+                    catch (Exception ex) when (ex is ArgumentException || ex is InvalidOperationException)
                     {
                     }
                 }

@@ -1,0 +1,117 @@
+using System.Linq;
+using System.Windows.Forms;
+using Nova.GigabitController;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.Message.Client;
+using Xunit;
+using Screens = System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<SyveTra.GigabitSystem.Common.ILEDDisplayInfo>>;
+
+namespace NovaGigabitController.Tests
+{
+    /// <summary>
+    /// The main window and the server it starts (the stand-in MarsServerProvider): registration at
+    /// start-up, reconnect, the search for asynchronous systems and back to the local system, the
+    /// connection details, and a lost server.
+    /// </summary>
+    public class ServerTests
+    {
+        [Fact]
+        public void StartupRegistersWithTheServerItStartedAndReadsTheDemoScreen()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                Assert.True(window.Field<object>("_proxy") is LCTServerMessageProxy && window.Field<bool>("_isConnectServer"));
+                Screens served = ReadScreens(window);
+
+                window.Click("ToolStripMenuItem_enterDemo");
+
+                Assert.Equal(Describe(served), Describe(ReadScreens(window, served)));
+            }
+        }
+
+        [Fact]
+        public void ReconnectShowsTheControllersAgain()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                Screens before = ReadScreens(window);
+                Label count = window.Field<Label>("label_ControlSystemCount");
+
+                window.Field<ToolStripItem>("toolStripMenuItem_Reconnect").PerformClick();
+
+                Assert.NotEqual("1", count.Text);
+                Assert.True(MainWindow.WaitFor(() => count.Text == "1"));
+                ReadScreens(window, before);
+            }
+        }
+
+        [Fact]
+        public void SearchFindsTheServerOnThisMachineAndTheLocalSystemRegistersAgain()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                Screens local = ReadScreens(window);
+                Assert.True(MainWindow.WaitFor(() => window.Field<object>("_udpper") != null));
+
+                window.Click("ToolStripMenuItem_searchAsySys");
+
+                Assert.True(MainWindow.WaitFor(() => window.Field<bool>("_isConnectServer") && window.Field<object>("_proxy") is LCTServerNetProxy));
+                ToolStripItem found = window.Field<ToolStripMenuItem>("toolStripMenuItem_changeDevice").DropDownItems[0];
+                Assert.True(found.Text == "127.0.0.1" && ((ToolStripMenuItem)found).Checked);
+                Assert.Equal("127.0.0.1:9966", window.Field<Label>("label_remoteAddr").Text);
+                Screens asynchronous = ReadScreens(window, local);
+
+                window.Click("ToolStripMenuItem_synchronized");
+
+                Assert.True(window.Field<object>("_proxy") is LCTServerMessageProxy && window.Field<bool>("_isConnectServer"));
+                ReadScreens(window, asynchronous);
+            }
+        }
+
+        [Fact]
+        public void ConnectionDetailsListTheServersEquipment()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                MainWindow.Call(window.Form, "linkLabel_DetailInfo_LinkClicked", null, null);
+
+                DataGridView grid = (DataGridView)MainWindow.Get(window.Field<FrmConnectInfo>("_frmConnectInfo"), "dataGridView_ConnectInfo");
+                Assert.Equal(new object[] { "COM4", 1 }, new[] { grid[0, 0].Value, grid[2, 0].Value });
+                ReadScreens(window);
+            }
+        }
+
+        [Fact]
+        public void WhenTheServerIsLostRegistrationFailsAndTheWindowShowsItIsNotConnected()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                ReadScreens(window);
+                ToolStripItem screenConfig = window.Field<ToolStripItem>("toolStripButton_LED");
+                Assert.True(screenConfig.Enabled);
+
+                MainWindow.Stop("MarsServerProvider");
+
+                // The window registers again 7 s after the loss, and fails without the server.
+                Assert.True(MainWindow.WaitFor(() => !screenConfig.Enabled, 15000));
+                Assert.False(window.Field<bool>("_isConnectServer") || window.Field<ILCTServerBaseProxy>("_proxy").IsRegisted);
+            }
+        }
+
+        /// <summary>
+        /// Waits until the window holds screens read after <paramref name="earlier"/> (a new list; the
+        /// reads it starts run on after the call that starts them) and returns them.
+        /// </summary>
+        private static Screens ReadScreens(MainWindow window, Screens earlier = null)
+        {
+            Screens read = null;
+            Assert.True(MainWindow.WaitFor(() => (read = window.Field<Screens>("_allCommPortLedDisplayDic")) != earlier && read.Values.Any(list => list.Count > 0)));
+            return read;
+        }
+
+        private static string Describe(Screens screens)
+        {
+            return string.Join("; ", screens.SelectMany(port => port.Value.Select(screen => port.Key + ": " + screen.X + "," + screen.Y + " " + screen.Width + "x" + screen.Height)));
+        }
+    }
+}
