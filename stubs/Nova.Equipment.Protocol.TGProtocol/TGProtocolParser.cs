@@ -26,18 +26,22 @@
 // | Sender  | 500   | 0x0500 | 0x00  | 1     | save sending-card parameters (command)      | reserved: global setting |
 // | Sender  | 800   | 0x0800 | 0x00  | 16    | sending-card serial number                  | reserved: brightness tool|
 // | Sender  | 900   | 0x0900 | 0x00  | 1     | hardware-brightness switch                  | reserved: brightness tool|
-// | Scanner | 200   | 0x0100 | 0x19  | 11    | config register 1, write (demo merges it    | reserved: debug page     |
-// |         |       |        |       |       | into block 200, low 0x8D..0x94)             |                          |
-// | Scanner | 200   | 0x0100 | 0x5E  | 11    | config register 2, write (demo merges it    | reserved: debug page     |
-// |         |       |        |       |       | into block 200, low 0xEA..0xF1)             |                          |
+// | Scanner | 200   | 0x0100 | 0x19  | 11    | config register 1 (write; the demo merges   | reserved: debug page     |
+// |         |       |        |       |       | it into block 200, low 0x8D..0x94)          |                          |
+// | Scanner | 200   | 0x0100 | 0x5E  | 11    | config register 2 (write; the demo merges   | reserved: debug page     |
+// |         |       |        |       |       | it into block 200, low 0xEA..0xF1)          |                          |
 // | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch             | reserved: global setting |
 // | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip                                 | reserved: brightness tool|
 // | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value                            | reserved: brightness tool|
 // | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | reserved: global setting |
 // | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | reserved: brightness tool|
-// | FunCard | 0000  | 0x0000 | 0x02  | -     | answered by the demo controller itself      | not to be used           |
-// | FunCard | 900   | -      | -     | -     | left free (the demo controller's own test)  | not to be used           |
-// | Scanner | 200   | -      | 0x8D..0x94, 0xEA..0xF1 | targets of the demo's redirects above | not to be used  |
+//
+// Not to be used for other registers: Scanner block 200 low 0x8D..0x94 and 0xEA..0xF1 (the demo's
+// redirect targets above; the demo drops a write to a block that has no file, so these land only
+// once a Scanner/200 file exists), FunCard 0x0000/0x02 (answered by the demo itself with
+// constants) and FunCard block 900 (left free for the demo controller's own test).
+// The reserved registers get their value encoding from the work that implements them; that work
+// also ships the block file of its register under CommonData/Demonstrate/, one file per block.
 //
 // Blob A, screen information (SoftWareSpaceAnalyser.ArrayToDviScreenInfo):
 //   0 ushort total length of the blob in bytes, these two included
@@ -294,47 +298,47 @@ namespace Nova.Equipment.Protocol.TGProtocol
         }
 
         public static PackageRequestWriteData SetConfigRegister(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, byte[] data,
+            int timeout, string tag, bool reserved, byte[] data,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
 
         public static PackageRequestWriteData SetConfigRegisterWrite3(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, byte[] data,
+            int timeout, string tag, bool reserved, byte[] data,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
 
         public static PackageRequestWriteData SetCorrectionOn(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, bool isOn,
+            int timeout, string tag, bool reserved, bool isOn,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
 
         public static PackageRequestWriteData SetParameterStore2SpiFlash(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, int value,
+            int timeout, string tag, bool reserved, int value,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
 
         public static PackageRequestWriteData SetSaveSendCardsParameters(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, int value, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+            bool reserved, int value, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
 
         public static PackageRequestWriteData SetVirtualEnable(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, VirtualModeType mode, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+            bool reserved, VirtualModeType mode, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
 
         public static PackageRequestWriteData SetVirtualFrameRate(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, int frameRate, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+            bool reserved, int frameRate, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
