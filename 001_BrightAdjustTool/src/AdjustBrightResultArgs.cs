@@ -11,6 +11,7 @@ namespace BrightAdjustTool
         Succeed = 0,
         Failed = 1,
         SomeScreenNotExit = 2,
+        AllSucceed = Succeed,
     }
 
     /// <summary>

@@ -2880,15 +2880,15 @@ namespace BrightAdjustTool
             ProtocalLangFileName = AppLangPath  + strLangType + @"\Protocal." + strLangType + ".resources";
             LanFileName = AppLangPath  + strLangType +  @"\BrightAdjustTool." + strLangType + ".resources";
 
-            MultiLanguageUtils.ReadLanguageResource(LanFileName, CLASS_NAME, ref LangHashTable);
+            MultiLanguageUtils.ReadLanguageResource(LanFileName, CLASS_NAME, out LangHashTable);
             ToolStripMenuItem_ReconnectServer.Text     = GetLangControlText("ToolStripMenuItem_ReconnectServer", "重新向服务注册");
             ToolStripMenuItem_ReadLEDInfo.Text			= GetLangControlText("ToolStripMenuItem_ReadLEDInfo", "重读屏体信息");
             ToolStripMenuItem_AdvancedConfig.Text      = GetLangControlText("ToolStripMenuItem_AdvancedConfig", "高级配置");
             ToolStripMenuItem_Exit.Text                = GetLangControlText("ToolStripMenuItem_Exit", "退出");
             ProtocalLangParser = new ProtocalLanguageParser(ProtocalLangFileName);
 
-            MultiLanguageUtils.ReadLanguageResource(LanFileName, "BrightAdjustToolInfo", ref LangHashTable);
-            MultiLanguageUtils.ReadLanguageResource(ProtocalLangFileName, "ProtocolEnum_Interface", ref ProtocalHashTable);
+            MultiLanguageUtils.ReadLanguageResource(LanFileName, "BrightAdjustToolInfo", out LangHashTable);
+            MultiLanguageUtils.ReadLanguageResource(ProtocalLangFileName, "ProtocolEnum_Interface", out ProtocalHashTable);
             CustomMessageBox.LangFileName = LanFileName;
             WriteText(@"结束+UpdateLanguage 2");
         }

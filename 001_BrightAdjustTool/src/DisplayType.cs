@@ -11,5 +11,6 @@ namespace BrightAdjustTool
         /// </summary>
         NormalScreen = 0,
         SupperDisplay = 1,
+        SingleScreen = NormalScreen,
     }
 }

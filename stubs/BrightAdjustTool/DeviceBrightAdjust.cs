@@ -1,118 +1,162 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's adjuster of one physical display (DeviceBrightAdjust), not yet done:
+// it keeps what the brightness tool hands it; the adjustment itself (AdjustBright and the file
+// and mode queries) is a later issue and throws NotImplementedException until then.
+// It raises the tool's own CompleteAdjustEventHandler, so it is compiled into the tool's project.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.BrightAdjustTool
 {
+    /// <summary>
+    /// 一个物理屏（普通屏或超级屏）的亮度调节对象
+    /// </summary>
     public class DeviceBrightAdjust
     {
-        public DeviceBrightAdjust(LCTServerMessageProxy p0, object p1, ChipType p2, object p3, Dictionary<string,List<SenderRedundancyInfo>> p4, string p5, bool p6, bool p7)
+        #region 属性
+
+        /// <summary>
+        /// 调节完成事件
+        /// </summary>
+        public event global::BrightAdjustTool.CompleteAdjustEventHandler CompleteAdjustEvent;
+
+        /// <summary>
+        /// 当前驱动芯片类型
+        /// </summary>
+        public ChipType CurDriverChipType { get; set; }
+
+        /// <summary>
+        /// 串口名与该串口上的屏信息列表
+        /// </summary>
+        public Dictionary<string, List<ILEDDisplayInfo>> CurLedInfoDic { get; set; }
+
+        /// <summary>
+        /// 串口名与该串口上的发送卡冗余信息
+        /// </summary>
+        public Dictionary<string, List<SenderRedundancyInfo>> CurSenderRedundancyDic { get; set; }
+
+        /// <summary>
+        /// 配置文件所在文件夹
+        /// </summary>
+        public string ConfigDirPath { get; set; }
+
+        /// <summary>
+        /// 调节日志所在文件夹
+        /// </summary>
+        public string AdjustLogDirPath { get; set; }
+
+        /// <summary>
+        /// 自动亮度检测周期（毫秒）
+        /// </summary>
+        public int AutoBrightDetectPeriod { get; set; }
+
+        /// <summary>
+        /// 每次读取光探头的次数
+        /// </summary>
+        public byte ReadLightSensorCnt { get; set; }
+
+        /// <summary>
+        /// 是否暂停调节
+        /// </summary>
+        public bool IsPauseAdjust { get; set; }
+
+        #endregion
+
+        #region 构造
+
+        /// <summary>
+        /// 创建一个物理屏的调节对象
+        /// </summary>
+        public DeviceBrightAdjust(global::SyveTra.Message.Client.LCTServerMessageProxy serverProxy, string displayName, ChipType chipType,
+                                  Dictionary<string, List<ILEDDisplayInfo>> ledInfoDic,
+                                  Dictionary<string, List<SenderRedundancyInfo>> senderRedundancyDic,
+                                  string configDirPath, bool isEnableHWProgrammed, bool isEnableHWAutoBright)
         {
+            CurDriverChipType = chipType;
+            CurLedInfoDic = ledInfoDic;
+            CurSenderRedundancyDic = senderRedundancyDic;
+            ConfigDirPath = configDirPath;
         }
+
+        #endregion
+
+        #region 调节（后续实现）
+
         public bool AdjustBright()
         {
             throw new NotImplementedException();
         }
-        public string AdjustLogDirPath { get; set; }
-        public dynamic AutoBrightDetectPeriod { get; set; }
-        public void AutoBrightFileIsChanged()
-        {
-            throw new NotImplementedException();
-        }
-        public event object CompleteAdjustEvent;
-        public string ConfigDirPath { get; set; }
-        public ChipType CurDriverChipType { get; set; }
-        public dynamic CurLedInfoDic { get; set; }
-        public Dictionary<string,List<SenderRedundancyInfo>> CurSenderRedundancyDic { get; set; }
+
         public DisplayAdjustmentType GetAdjustMode()
         {
             throw new NotImplementedException();
         }
-        public string GetAutoBrightFileName()
+
+        public bool SetAdjustMode(DisplayAdjustmentType adjustMode)
         {
             throw new NotImplementedException();
         }
-        public string GetColorTempFileName()
+
+        public int GetRetryTimes()
         {
             throw new NotImplementedException();
         }
-        public void GetIsEnableHWBrightAdjust()
+
+        public void SetRetryTimes(int retryTimes)
         {
             throw new NotImplementedException();
         }
-        public bool GetIsEnableHWProgrammed()
-        {
-            throw new NotImplementedException();
-        }
-        public string GetLowBrightFileName()
-        {
-            throw new NotImplementedException();
-        }
-        public dynamic GetRetryTimes()
-        {
-            throw new NotImplementedException();
-        }
+
         public string GetSchedualFileName()
         {
             throw new NotImplementedException();
         }
-        public bool IsPauseAdjust { get; set; }
-        public dynamic ReadLightSensorCnt { get; set; }
+
+        public string GetColorTempFileName()
+        {
+            throw new NotImplementedException();
+        }
+
+        public string GetAutoBrightFileName()
+        {
+            throw new NotImplementedException();
+        }
+
+        public string GetLowBrightFileName()
+        {
+            throw new NotImplementedException();
+        }
+
         public void SchedualFileIsChanged()
         {
             throw new NotImplementedException();
         }
-        public bool SetAdjustMode(DisplayAdjustmentType p0)
+
+        public void AutoBrightFileIsChanged()
         {
             throw new NotImplementedException();
         }
-        public void SetIsEnableHWAutoBright(bool p0)
+
+        public bool GetIsEnableHWProgrammed()
         {
             throw new NotImplementedException();
         }
-        public void SetIsEnableHWProgrammed(bool p0)
+
+        public void SetIsEnableHWProgrammed(bool isEnable)
         {
             throw new NotImplementedException();
         }
-        public void SetRetryTimes(int p0)
+
+        public bool GetIsEnableHWBrightAdjust()
         {
             throw new NotImplementedException();
         }
+
+        public void SetIsEnableHWAutoBright(bool isEnable)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
     }
 }

@@ -1,55 +1,28 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's enumeration of a display's brightness adjust mode. The brightness
+// tool names the modes two ways (its window: Manual/Schedual/SoftAuto/Programmed/HWProgrammed;
+// its message handling: NormalAdjust/StopAdjust/AutoAdjust/SchedualAdjust); the second spellings
+// are aliases of the first.
 namespace SyveTra.GigabitSystem.BrightAdjustTool
 {
+    /// <summary>
+    /// 显示屏的亮度调节模式
+    /// </summary>
     public enum DisplayAdjustmentType
     {
-        AutoAdjust,
-        HWProgrammed,
-        Manual,
-        NormalAdjust,
-        Programmed,
-        Schedual,
-        SchedualAdjust,
-        SoftAuto,
-        StopAdjust
+        /// <summary>手动（不自动调节）</summary>
+        Manual = 0,
+        /// <summary>定时调节</summary>
+        Schedual = 1,
+        /// <summary>软件自动调节</summary>
+        SoftAuto = 2,
+        /// <summary>程控</summary>
+        Programmed = 3,
+        /// <summary>硬件自动</summary>
+        HWProgrammed = 4,
+
+        NormalAdjust = Manual,
+        StopAdjust = Manual,
+        SchedualAdjust = Schedual,
+        AutoAdjust = SoftAuto,
     }
 }

@@ -1,49 +1,17 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's enumeration of a sending card's hardware brightness switch, as the
+// protocol parser reads it (ParseSender_HWBrightAdjustType).
 namespace SyveTra.GigabitSystem.BrightAdjustTool
 {
+    /// <summary>
+    /// 发送卡的硬件亮度调节开关
+    /// </summary>
     public enum HWBrightAdjustType
     {
-        Disable,
-        EnableAuto,
-        EnableHWProgrammed
+        /// <summary>未启用</summary>
+        Disable = 0,
+        /// <summary>启用硬件程控</summary>
+        EnableHWProgrammed = 1,
+        /// <summary>启用硬件自动亮度</summary>
+        EnableAuto = 2,
     }
 }

@@ -1,48 +1,25 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's hardware-programmed brightness operations: of it the brightness tool
+// uses only the request tags under which a client saves the switch (it follows the server's
+// broadcast of those writes).
 namespace SyveTra.GigabitSystem.HWProgrammedAccessor
 {
-    public enum HWProgrammedOperate
+    /// <summary>
+    /// 硬件程控亮度调节的操作
+    /// </summary>
+    public class HWProgrammedOperate
     {
-        SaveDisableHWProgrammedTag,
-        SaveEnableHWProgrammedTag
+        #region 请求标记
+
+        /// <summary>
+        /// 保存"启用硬件程控"的请求标记
+        /// </summary>
+        public const string SaveEnableHWProgrammedTag = "SaveEnableHWProgrammed";
+
+        /// <summary>
+        /// 保存"禁用硬件程控"的请求标记
+        /// </summary>
+        public const string SaveDisableHWProgrammedTag = "SaveDisableHWProgrammed";
+
+        #endregion
     }
 }

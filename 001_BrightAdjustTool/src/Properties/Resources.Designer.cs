@@ -55,5 +55,23 @@ namespace BrightAdjustTool.Properties
                 resourceCulture = value;
             }
         }
+
+        internal static global::System.Drawing.Bitmap Running
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Running", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap Stop
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Stop", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
