@@ -1,50 +1,18 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Plain stand-in for the maker's tray clean-up. On Windows it only refreshes the notification area
+// so that icons left by ended processes disappear; no such stale icons exist here, so it does
+// nothing.
 namespace Nova.Control.Tray
 {
+    /// <summary>
+    /// 清理系统托盘中已失效的图标
+    /// </summary>
     public static class TrayClear
     {
+        /// <summary>
+        /// 清理托盘中无效的图标（此处无须清理）
+        /// </summary>
         public static void ClearUnusedIcon()
         {
-            throw new NotImplementedException();
         }
     }
 }

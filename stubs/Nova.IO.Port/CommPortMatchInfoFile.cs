@@ -1,50 +1,44 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
+// Replacement for the maker's comm-port match file: the XML of CommPortMatchInfo
+// (DataContractSerializer, which writes its dictionary as it is).
+using System.IO;
+using System.Runtime.Serialization;
+using System.Xml;
 
 namespace Nova.IO.Port
 {
+    /// <summary>
+    /// 串口匹配文件
+    /// </summary>
     public static class CommPortMatchInfoFile
     {
-        public static void LoadMatchInfo(object p0, out CommPortMatchInfo p1)
+        /// <summary>
+        /// 读串口匹配文件
+        /// </summary>
+        /// <param name="fileName">文件路径</param>
+        /// <param name="matchInfo">匹配信息；没有文件或读不出时为 null</param>
+        public static void LoadMatchInfo(string fileName, out CommPortMatchInfo matchInfo)
         {
-            throw new NotImplementedException();
+            matchInfo = null;
+            if (!File.Exists(fileName))
+            {
+                return;
+            }
+            try
+            {
+                using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    matchInfo = (CommPortMatchInfo)new DataContractSerializer(typeof(CommPortMatchInfo)).ReadObject(stream);
+                }
+            }
+            catch (SerializationException)
+            {
+            }
+            catch (XmlException)
+            {
+            }
+            catch (IOException)
+            {
+            }
         }
     }
 }

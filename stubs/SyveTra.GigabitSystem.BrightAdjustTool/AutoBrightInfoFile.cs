@@ -1,54 +1,62 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's auto-brightness file (.autobf): the XML of AutoBrightInfo
+// (XmlSerializer). Opened with XmlFileFlag.Create, a missing file is created holding empty settings.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
+using System.IO;
+using System.Xml.Serialization;
 using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.BrightAdjustTool
 {
+    /// <summary>
+    /// 自动亮度配置文件
+    /// </summary>
     public class AutoBrightInfoFile
     {
-        public AutoBrightInfoFile(string p0, object p1, out bool p2)
+        private readonly AutoBrightInfo _autoBrightInfo;
+
+        /// <summary>
+        /// 打开自动亮度配置文件
+        /// </summary>
+        /// <param name="fileName">文件路径</param>
+        /// <param name="flag">打开方式</param>
+        /// <param name="isSucceed">是否打开成功</param>
+        public AutoBrightInfoFile(string fileName, XmlFile.XmlFileFlag flag, out bool isSucceed)
         {
-            throw new NotImplementedException();
+            isSucceed = false;
+            XmlSerializer serializer = new XmlSerializer(typeof(AutoBrightInfo));
+            try
+            {
+                if (!File.Exists(fileName) && flag == XmlFile.XmlFileFlag.Create)
+                {
+                    _autoBrightInfo = new AutoBrightInfo();
+                    using (FileStream stream = new FileStream(fileName, FileMode.Create))
+                    {
+                        serializer.Serialize(stream, _autoBrightInfo);
+                    }
+                }
+                else
+                {
+                    using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    {
+                        _autoBrightInfo = (AutoBrightInfo)serializer.Deserialize(stream);
+                    }
+                }
+                isSucceed = true;
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            catch (IOException)
+            {
+            }
         }
-        public void LoadAutoBrightInfo(out AutoBrightInfo p0)
+
+        /// <summary>
+        /// 取出文件中的自动亮度配置
+        /// </summary>
+        public void LoadAutoBrightInfo(out AutoBrightInfo autoBrightInfo)
         {
-            throw new NotImplementedException();
+            autoBrightInfo = _autoBrightInfo;
         }
     }
 }

@@ -1,106 +1,125 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's message service of the brightness tool (client programs register
+// with it, ask for and set each display's adjust mode and files, and get its broadcasts), not yet
+// done: it takes the tool's handler and starts and stops; the transport to the clients, the
+// replies and the broadcasts are a later issue and throw NotImplementedException until then.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.BrightAdjustTool
 {
+    /// <summary>
+    /// 亮度调节工具的消息服务端
+    /// </summary>
     public class MsgBrightAdjustServer
     {
-        public MsgBrightAdjustServer(object p0, uint p1)
+        #region 字段
+
+        private readonly string _serverName;
+        private readonly uint _timeOut;
+
+        #endregion
+
+        /// <summary>
+        /// 收到客户端消息
+        /// </summary>
+        public event ReceiveDataFromRemoteHandler ReceiveDataEvent;
+
+        /// <summary>
+        /// 创建消息服务端
+        /// </summary>
+        /// <param name="serverName">服务端名字（客户端按此名字找到它）</param>
+        /// <param name="timeOut">消息超时（毫秒）</param>
+        public MsgBrightAdjustServer(string serverName, uint timeOut)
         {
+            _serverName = serverName;
+            _timeOut = timeOut;
         }
-        public void BroadcastCurrentAdjustModeChange(int p0, MessageBaseInfo p1, DisplayAdjustmentType p2)
-        {
-            throw new NotImplementedException();
-        }
-        public void BroadcastIsEnableHWProgrammed(int p0, MessageBaseInfo p1, bool p2)
-        {
-            throw new NotImplementedException();
-        }
-        public void BroadcastRetryTimesChange(int p0, MessageBaseInfo p1, int p2)
-        {
-            throw new NotImplementedException();
-        }
-        public void BroadcastServerCompleteStart(int p0)
-        {
-            throw new NotImplementedException();
-        }
+
+        #region 启动与停止
+
+        /// <summary>
+        /// 启动服务
+        /// </summary>
         public void Initalize()
         {
-            throw new NotImplementedException();
         }
-        public event ReceiveDataFromRemoteHandler ReceiveDataEvent;
-        public MessageResult ReplyAutoBrightFileName(object p0, object p1, string p2)
-        {
-            throw new NotImplementedException();
-        }
-        public MessageResult ReplyColorTempFileName(object p0, object p1, string p2)
-        {
-            throw new NotImplementedException();
-        }
-        public MessageResult ReplyCurrentAdjustMode(object p0, object p1, DisplayAdjustmentType p2)
-        {
-            throw new NotImplementedException();
-        }
-        public MessageResult ReplyGetRetryTimes(object p0, object p1, int p2)
-        {
-            throw new NotImplementedException();
-        }
-        public MessageResult ReplyIsEnableHWProgrammed(object p0, object p1, bool p2)
-        {
-            throw new NotImplementedException();
-        }
-        public MessageResult ReplyLowBrightFileName(object p0, object p1, string p2)
-        {
-            throw new NotImplementedException();
-        }
-        public MessageResult ReplyStorageFileName(object p0, string p1)
-        {
-            throw new NotImplementedException();
-        }
-        public MessageResult ReplyTimedAdjustFileName(object p0, object p1, string p2)
-        {
-            throw new NotImplementedException();
-        }
+
+        /// <summary>
+        /// 停止服务
+        /// </summary>
         public void Terminate()
         {
+        }
+
+        #endregion
+
+        #region 广播（后续实现）
+
+        public void BroadcastServerCompleteStart(int hwnd)
+        {
             throw new NotImplementedException();
         }
+
+        public void BroadcastCurrentAdjustModeChange(int hwnd, MessageBaseInfo msgInfo, DisplayAdjustmentType adjustMode)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void BroadcastRetryTimesChange(int hwnd, MessageBaseInfo msgInfo, int retryTimes)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void BroadcastIsEnableHWProgrammed(int hwnd, MessageBaseInfo msgInfo, bool isEnable)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
+
+        #region 应答（后续实现）
+
+        public MessageResult ReplyCurrentAdjustMode(int hwnd, MessageBaseInfo msgInfo, DisplayAdjustmentType adjustMode)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MessageResult ReplyTimedAdjustFileName(int hwnd, MessageBaseInfo msgInfo, string fileName)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MessageResult ReplyColorTempFileName(int hwnd, MessageBaseInfo msgInfo, string fileName)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MessageResult ReplyAutoBrightFileName(int hwnd, MessageBaseInfo msgInfo, string fileName)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MessageResult ReplyLowBrightFileName(int hwnd, MessageBaseInfo msgInfo, string fileName)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MessageResult ReplyGetRetryTimes(int hwnd, MessageBaseInfo msgInfo, int retryTimes)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MessageResult ReplyIsEnableHWProgrammed(int hwnd, MessageBaseInfo msgInfo, bool isEnable)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MessageResult ReplyStorageFileName(int hwnd, string fileName)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
     }
 }

@@ -1,52 +1,29 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's table of shared configuration files: the super (combined) display
+// file, the sending-card serial number match and, for each program, its comm-port match and
+// sender serial number list. All lie in the program configuration folder.
 namespace SyveTra.GigabitSystem.Common
 {
-    public enum ConfigFile
+    /// <summary>
+    /// 共用的配置文件路径
+    /// </summary>
+    public static class ConfigFile
     {
-        BRIGHTTOOL_SENDERSNLIST_CONFIGFILE,
-        BRIGHTTOOL_SERIALMATCH_CONFIGFILE,
-        LCT_SENDERSNLIST_CONFIGFILE,
-        LCT_SERIALMATCH_CONFIGFILE,
-        SENDERSNMATCH_CONFIGFILE,
-        SUPPERDISPLAY_CONFIGFILE
+        /// <summary>超级显示屏（组合屏）配置文件</summary>
+        public static readonly string SUPPERDISPLAY_CONFIGFILE = ConstValue.CONFIG_FOLDER + "SupperDisplay.xml";
+
+        /// <summary>发送卡序列号匹配文件</summary>
+        public static readonly string SENDERSNMATCH_CONFIGFILE = ConstValue.CONFIG_FOLDER + "SenderSnMatch.xml";
+
+        /// <summary>亮度调节工具的串口匹配文件</summary>
+        public static readonly string BRIGHTTOOL_SERIALMATCH_CONFIGFILE = ConstValue.CONFIG_FOLDER + "BrightToolSerialMatch.xml";
+
+        /// <summary>亮度调节工具记下的发送卡序列号列表</summary>
+        public static readonly string BRIGHTTOOL_SENDERSNLIST_CONFIGFILE = ConstValue.CONFIG_FOLDER + "BrightToolSenderSnList.xml";
+
+        /// <summary>主程序的串口匹配文件</summary>
+        public static readonly string LCT_SERIALMATCH_CONFIGFILE = ConstValue.CONFIG_FOLDER + "LCTSerialMatch.xml";
+
+        /// <summary>主程序记下的发送卡序列号列表</summary>
+        public static readonly string LCT_SENDERSNLIST_CONFIGFILE = ConstValue.CONFIG_FOLDER + "LCTSenderSnList.xml";
     }
 }

@@ -48,7 +48,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             throw new NotImplementedException();
         }
-        public dynamic RecipientEmailList { get; set; }
+        public List<string> RecipientEmailList { get; } = new List<string>();
         public string SoftVersion { get; set; }
         public string SoftwareName { get; set; }
     }

@@ -1,58 +1,54 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's comm-port match of a program (which old comm port is which new one,
+// found from the sending cards' serial numbers), not yet done: it starts and stops; reading the
+// serial numbers through the server, writing the match file and raising
+// CommPortMatchInfoIsChangedEvent belong to the reading of the system (a later issue).
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 串口匹配：按发送卡序列号找出串口的新旧对应
+    /// </summary>
     public class SerialPortMatch
     {
-        public SerialPortMatch(object p0, object p1, object p2)
+        #region 字段
+
+        private readonly ILCTServerBaseProxy _serverProxy;
+        private readonly string _matchFileName;
+        private readonly string _senderSnListFileName;
+
+        #endregion
+
+        /// <summary>
+        /// 串口匹配信息已改变（匹配文件已写好）
+        /// </summary>
+        public event EventHandler CommPortMatchInfoIsChangedEvent;
+
+        /// <summary>
+        /// 创建串口匹配
+        /// </summary>
+        /// <param name="serverProxy">服务代理</param>
+        /// <param name="matchFileName">串口匹配文件</param>
+        /// <param name="senderSnListFileName">发送卡序列号列表文件</param>
+        public SerialPortMatch(ILCTServerBaseProxy serverProxy, string matchFileName, string senderSnListFileName)
         {
+            _serverProxy = serverProxy;
+            _matchFileName = matchFileName;
+            _senderSnListFileName = senderSnListFileName;
         }
-        public event System.EventHandler CommPortMatchInfoIsChangedEvent;
+
+        /// <summary>
+        /// 开始
+        /// </summary>
         public void Initalize()
         {
-            throw new NotImplementedException();
         }
+
+        /// <summary>
+        /// 结束
+        /// </summary>
         public void Terminate()
         {
-            throw new NotImplementedException();
         }
     }
 }

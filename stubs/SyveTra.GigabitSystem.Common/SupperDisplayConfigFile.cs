@@ -1,50 +1,42 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's reader of the super (combined) display file: the file is the XML of
+// the list of SupperDisplayInfo (XmlSerializer).
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
+using System.IO;
+using System.Xml.Serialization;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 超级显示屏配置文件
+    /// </summary>
     public static class SupperDisplayConfigFile
     {
-        public static void LoadAllSupperDisplayInfo(object p0, out List<SupperDisplayInfo> p1)
+        /// <summary>
+        /// 读出配置文件中的所有超级显示屏
+        /// </summary>
+        /// <param name="fileName">配置文件路径</param>
+        /// <param name="supperDisplayList">超级显示屏列表；没有配置文件时为空表，文件读不出时为 null</param>
+        public static void LoadAllSupperDisplayInfo(string fileName, out List<SupperDisplayInfo> supperDisplayList)
         {
-            throw new NotImplementedException();
+            supperDisplayList = null;
+            if (!File.Exists(fileName))
+            {
+                supperDisplayList = new List<SupperDisplayInfo>();
+                return;
+            }
+            try
+            {
+                using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    supperDisplayList = (List<SupperDisplayInfo>)new XmlSerializer(typeof(List<SupperDisplayInfo>)).Deserialize(stream);
+                }
+            }
+            catch (System.InvalidOperationException)
+            {
+            }
+            catch (IOException)
+            {
+            }
         }
     }
 }
