@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Nova.Diagnostics;
+using Xunit;
+
+namespace NovaGigabitController.Tests
+{
+    /// <summary>
+    /// The brightness tool as its Program.Main starts it: its start without a server, and its sweep
+    /// of old adjust logs.
+    /// </summary>
+    public class BrightToolTests
+    {
+        [Fact]
+        public void WithoutServerItKeepsRetryingAndSaysSoInItsWindow()
+        {
+            using (BrightTool tool = new BrightTool())
+            {
+                // Load made the first attempt; the 3 s timer makes the next ones.
+                Assert.True(MainWindow.WaitFor(() => tool.Field<int>("_curRegistServerCnt") >= 2, 5000));
+                Assert.False(tool.Field<bool>("_curServerIsValid"));
+                Assert.True(tool.Field<Timer>("timer_ReconnectController").Enabled);
+
+                MainWindow.Call(tool.Form, "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+                Label notice = (Label)MainWindow.Get(tool.Field<Form>("_displayInfoFrm"), "label_NoServer");
+                Assert.True(notice.Visible);
+                Assert.Equal("当前未连接到服务!", notice.Text);
+            }
+        }
+
+        [Fact]
+        public void LogSweepDeletesLogsOlderThanTheKeptDaysAndKeepsNewerOnes()
+        {
+            using (BrightTool tool = new BrightTool())
+            {
+                int keptDays = ((global::BrightAdjustTool.BrightAdjustToolConfig)tool.Field<object>("_currentDeviceConfig")).LogEffectiveDays;
+                string screenFolder = global::BrightAdjustTool.StaticCommonInfo.ADJUSTLOGFOLDER + "Display-0\\Screen1\\";
+                Directory.CreateDirectory(screenFolder);
+                string oldLog = screenFolder + LogName(DateTime.Now.AddDays(-keptDays - 1));
+                string newLog = screenFolder + LogName(DateTime.Now.AddDays(-keptDays + 1));
+                File.WriteAllText(oldLog, "old");
+                File.WriteAllText(newLog, "new");
+                try
+                {
+                    MainWindow.Call(tool.Form, "timer_DeleteInvalidFile_Tick", null, EventArgs.Empty);
+
+                    Assert.False(File.Exists(oldLog));
+                    Assert.True(File.Exists(newLog));
+                }
+                finally
+                {
+                    Directory.Delete(global::BrightAdjustTool.StaticCommonInfo.ADJUSTLOGFOLDER, true);
+                }
+            }
+        }
+
+        private static string LogName(DateTime day)
+        {
+            return day.Year + "-" + day.Month + "-" + day.Day + ".log";
+        }
+
+        /// <summary>
+        /// The tool's window shown as Application.Run shows it (its Load does the start), closed
+        /// through its own FormClosing at the end.
+        /// </summary>
+        private sealed class BrightTool : IDisposable
+        {
+            public BrightTool()
+            {
+                Form = new global::BrightAdjustTool.BrightAdjustTool();
+                Form.Show();
+                Application.DoEvents();
+            }
+
+            public Form Form { get; private set; }
+
+            public T Field<T>(string name)
+            {
+                return (T)MainWindow.Get(Form, name);
+            }
+
+            public void Dispose()
+            {
+                Form.Close();
+                Form.Dispose();
+                // Load hooked the tool to the process-wide exception events; unhook the closed tool.
+                foreach (string name in new[] { "UIExceptionEvent", "NonUIExceptionEvent" })
+                {
+                    System.Reflection.FieldInfo field = typeof(ExceptionHandle).GetField(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                    Delegate handlers = (Delegate)field.GetValue(null);
+                    foreach (Delegate handler in handlers == null ? new Delegate[0] : handlers.GetInvocationList())
+                    {
+                        if (handler.Target == Form)
+                        {
+                            handlers = Delegate.Remove(handlers, handler);
+                        }
+                    }
+                    field.SetValue(null, handlers);
+                }
+            }
+        }
+    }
+}
