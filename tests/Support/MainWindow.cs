@@ -15,11 +15,21 @@ namespace NovaGigabitController.Tests
     {
         private const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        private static Exception _uiException;
+
+        static MainWindow()
+        {
+            // An exception of the window's own code fails the test that caused it.
+            Application.ThreadException += (sender, e) => _uiException = _uiException ?? e.Exception;
+        }
+
         public MainWindow()
         {
+            _uiException = null;
             Form = new FormMain();
             Form.Show();
             Application.DoEvents();
+            ThrowUIException();
         }
 
         public FormMain Form { get; private set; }
@@ -35,6 +45,18 @@ namespace NovaGigabitController.Tests
         {
             Field<ToolStripItem>(itemName).PerformClick();
             Application.DoEvents();
+            ThrowUIException();
+        }
+
+        /// <summary>Rethrows the first exception the window's code raised on the UI thread.</summary>
+        public static void ThrowUIException()
+        {
+            Exception ex = _uiException;
+            _uiException = null;
+            if (ex != null)
+            {
+                throw new InvalidOperationException("The window's code failed", ex);
+            }
         }
 
         /// <summary>Runs the window's message loop until the condition holds (or the time is up).</summary>
