@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
@@ -66,7 +65,7 @@ namespace NovaGigabitController.Tests
             Directory.CreateDirectory(ConstValue.CONFIG_FOLDER);
             using (FormMain first = new FormMain())
             {
-                Invoke(first, "MainStartPosition");
+                MainWindow.Call(first, "MainStartPosition");
                 using (DialogAnswerer answerer = new DialogAnswerer())
                 {
                     answerer.OnDialog = form =>
@@ -74,15 +73,15 @@ namespace NovaGigabitController.Tests
                         Frm_SetMainPosition position = (Frm_SetMainPosition)form;
                         position.StartX = 50;
                         position.StartY = 40;
-                        Field<Button>(position, "crystalButton_ok").PerformClick();
+                        ((Button)MainWindow.Get(position, "crystalButton_ok")).PerformClick();
                     };
-                    Field<ToolStripMenuItem>(first, "ToolStripMenuItem_SetStart").PerformClick();
+                    ((ToolStripItem)MainWindow.Get(first, "ToolStripMenuItem_SetStart")).PerformClick();
                 }
             }
 
             using (FormMain next = new FormMain())
             {
-                Invoke(next, "MainStartPosition");
+                MainWindow.Call(next, "MainStartPosition");
                 Assert.Equal(new Point(50, 40), next.Location);
             }
         }
@@ -102,7 +101,7 @@ namespace NovaGigabitController.Tests
                     FileNameBox(dialog).Text = fileName;
                     ((Button)dialog.AcceptButton).PerformClick();
                 };
-                Invoke(frm, handler, null, EventArgs.Empty);
+                MainWindow.Call(frm, handler, null, EventArgs.Empty);
                 return answerer.Messages.ToArray();
             }
         }
@@ -130,16 +129,6 @@ namespace NovaGigabitController.Tests
                     Directory.Delete(folder, true);
                 }
             }
-        }
-
-        private static void Invoke(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
     }
 }
