@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
@@ -62,27 +65,71 @@ namespace NovaGigabitController.Tests
         [Fact]
         public void StartPositionSetInTheWindowIsReadAtTheNextStart()
         {
-            Directory.CreateDirectory(ConstValue.CONFIG_FOLDER);
-            using (FormMain first = new FormMain())
+            using (MainWindow first = new MainWindow())
+            using (DialogAnswerer answerer = new DialogAnswerer())
             {
-                MainWindow.Call(first, "MainStartPosition");
-                using (DialogAnswerer answerer = new DialogAnswerer())
+                answerer.OnDialog = form =>
                 {
-                    answerer.OnDialog = form =>
-                    {
-                        Frm_SetMainPosition position = (Frm_SetMainPosition)form;
-                        position.StartX = 50;
-                        position.StartY = 40;
-                        ((Button)MainWindow.Get(position, "crystalButton_ok")).PerformClick();
-                    };
-                    ((ToolStripItem)MainWindow.Get(first, "ToolStripMenuItem_SetStart")).PerformClick();
-                }
+                    Frm_SetMainPosition position = (Frm_SetMainPosition)form;
+                    position.StartX = 50;
+                    position.StartY = 40;
+                    ((Button)MainWindow.Get(position, "crystalButton_ok")).PerformClick();
+                };
+                first.Click("ToolStripMenuItem_SetStart");
+                Assert.Equal(new Point(50, 40), first.Form.Location);
             }
 
-            using (FormMain next = new FormMain())
+            using (MainWindow next = new MainWindow())
             {
-                MainWindow.Call(next, "MainStartPosition");
-                Assert.Equal(new Point(50, 40), next.Location);
+                Assert.Equal(new Point(50, 40), next.Form.Location);
+            }
+        }
+
+        [Fact]
+        public void ProgramConfigSavedOnExitIsTheOneReadAtTheNextStart()
+        {
+            // A config with the language chosen and no resolutions: the start puts the default
+            // resolutions in, the exit saves both.
+            ProgramConfig config = new ProgramConfig();
+            config.LastLangExtern = "en-US";
+            ProgramConfig.SaveConfigFile(ConstValue.APPLICATION_CONFIG_FILE, config);
+            File.Delete(ConstValue.SCANNER_PAGE_CONFIG_FILE);
+            // The start ends by writing the start position file when there is none.
+            string positionFile = ConstValue.CONFIG_FOLDER + "SyveTraexeconfig.xml";
+            File.Delete(positionFile);
+            try
+            {
+                ProcessStartInfo start = new ProcessStartInfo("mono", "NovaGigabitController.exe");
+                start.WorkingDirectory = Application.StartupPath;
+                start.UseShellExecute = false;
+                using (Process program = Process.Start(start))
+                {
+                    try
+                    {
+                        Assert.True(SpinWait.SpinUntil(() => File.Exists(positionFile), 60000));
+                        Assert.True(X11.CloseWindow("LED显示屏控制系统"));
+                        Assert.True(program.WaitForExit(30000));
+                    }
+                    finally
+                    {
+                        if (!program.HasExited)
+                        {
+                            program.Kill();
+                        }
+                    }
+                }
+
+                Assert.True(File.Exists(ConstValue.SCANNER_PAGE_CONFIG_FILE));
+                Type programType = typeof(FormMain).Assembly.GetType("Nova.GigabitController.Program");
+                MainWindow.Call(programType, "ReadConfigFile");
+                ProgramConfig loaded = (ProgramConfig)MainWindow.Get(programType, "_programConfig");
+                config.SetDefaultResolution();
+                Assert.Equal("en-US", loaded.LastLangExtern);
+                Assert.Equal(config.DviResolutionInfoList, loaded.DviResolutionInfoList);
+            }
+            finally
+            {
+                File.Delete(ConstValue.APPLICATION_CONFIG_FILE);
             }
         }
 
@@ -118,6 +165,101 @@ namespace NovaGigabitController.Tests
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Closes another program's window as its close box does: the X display sends it
+        /// WM_DELETE_WINDOW.
+        /// </summary>
+        private static class X11
+        {
+            private const int CLIENT_MESSAGE = 33;
+
+            [StructLayout(LayoutKind.Sequential)]
+            private struct ClientMessageEvent
+            {
+                public int Type;
+                public IntPtr Serial;
+                public bool SendEvent;
+                public IntPtr Display;
+                public IntPtr Window;
+                public IntPtr MessageType;
+                public int Format;
+                public IntPtr Data0, Data1, Data2, Data3, Data4;
+            }
+
+            [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+            [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+            [DllImport("libX11")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+            [DllImport("libX11")] private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+            [DllImport("libX11")] private static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+            [DllImport("libX11")] private static extern int XFree(IntPtr data);
+            [DllImport("libX11")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+            [DllImport("libX11")] private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref ClientMessageEvent e);
+
+            /// <summary>Closes the window whose title starts with the given text.</summary>
+            public static bool CloseWindow(string titleStart)
+            {
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                try
+                {
+                    IntPtr window = Find(display, XDefaultRootWindow(display), titleStart);
+                    if (window == IntPtr.Zero)
+                    {
+                        return false;
+                    }
+                    ClientMessageEvent e = new ClientMessageEvent();
+                    e.Type = CLIENT_MESSAGE;
+                    e.Window = window;
+                    e.MessageType = XInternAtom(display, "WM_PROTOCOLS", false);
+                    e.Format = 32;
+                    e.Data0 = XInternAtom(display, "WM_DELETE_WINDOW", false);
+                    return XSendEvent(display, window, false, IntPtr.Zero, ref e) != 0;
+                }
+                finally
+                {
+                    XCloseDisplay(display);
+                }
+            }
+
+            private static IntPtr Find(IntPtr display, IntPtr window, string titleStart)
+            {
+                IntPtr name;
+                if (XFetchName(display, window, out name) != 0 && name != IntPtr.Zero)
+                {
+                    string title = Marshal.PtrToStringAnsi(name);
+                    XFree(name);
+                    if (title.StartsWith(titleStart, StringComparison.Ordinal))
+                    {
+                        return window;
+                    }
+                }
+                IntPtr root, parent, children;
+                int count;
+                if (XQueryTree(display, window, out root, out parent, out children, out count) == 0)
+                {
+                    return IntPtr.Zero;
+                }
+                try
+                {
+                    for (int i = 0; i < count; i++)
+                    {
+                        IntPtr found = Find(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), titleStart);
+                        if (found != IntPtr.Zero)
+                        {
+                            return found;
+                        }
+                    }
+                    return IntPtr.Zero;
+                }
+                finally
+                {
+                    if (children != IntPtr.Zero)
+                    {
+                        XFree(children);
+                    }
+                }
+            }
         }
 
         private static void DeleteFolders(string[] folders)

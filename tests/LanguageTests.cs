@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
@@ -17,6 +18,40 @@ namespace NovaGigabitController.Tests
         private static string LangFile(string culture, string name)
         {
             return Application.StartupPath + "\\Lang\\" + culture + "\\" + name + "." + culture + ".resources";
+        }
+
+        [Fact]
+        public void ChoosingEnglishInTheLanguageMenuTurnsTheWindowsEnglish()
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                ToolStripMenuItem language = main.Field<ToolStripMenuItem>("ToolStripMenuItem_language");
+                List<ToolStripItem> items = language.DropDownItems.Cast<ToolStripItem>().OrderBy(i => (string)i.Tag).ToList();
+                Assert.Equal(new[] { "en-US", "zh-CN" }, items.Select(i => (string)i.Tag));
+                Assert.StartsWith("English", items[0].Text);
+                Assert.StartsWith("中文", items[1].Text);
+
+                items[0].PerformClick();
+
+                Assert.Equal("Language", language.Text);
+                Assert.Equal("Display Configuration", main.Field<ToolStripItem>("toolStripButton_LED").Text);
+                Assert.Equal("Local system", main.Field<Label>("label_sysTpey").Text);
+                Assert.Equal("en-US", main.Field<ProgramConfig>("_programConfig").LastLangExtern);
+                Assert.Equal("en-US", File.ReadAllText(ConstValue.CONFIG_FOLDER + "Lang.txt"));
+
+                string title = null;
+                using (DialogAnswerer answerer = new DialogAnswerer())
+                {
+                    answerer.OnDialog = form =>
+                    {
+                        title = form.Text;
+                        form.Close();
+                    };
+                    main.Click("ToolStripMenuItem_ConfigImpExp");
+                }
+                Assert.Equal("Configuration Files", title);
+                items[1].PerformClick();
+            }
         }
 
         [Fact]
