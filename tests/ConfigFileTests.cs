@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -107,6 +108,8 @@ namespace NovaGigabitController.Tests
                     try
                     {
                         Assert.True(SpinWait.SpinUntil(() => File.Exists(positionFile), 60000));
+                        // No main window of this process may carry the title: its exit would end the tests.
+                        Assert.Empty(Application.OpenForms.OfType<FormMain>());
                         Assert.True(X11.CloseWindow("LED显示屏控制系统"));
                         Assert.True(program.WaitForExit(30000));
                     }
@@ -168,7 +171,7 @@ namespace NovaGigabitController.Tests
         }
 
         /// <summary>
-        /// Closes another program's window as its close box does: the X display sends it
+        /// Closes another program's window as its close box does: the X display sends the window
         /// WM_DELETE_WINDOW.
         /// </summary>
         private static class X11
@@ -197,67 +200,41 @@ namespace NovaGigabitController.Tests
             [DllImport("libX11")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
             [DllImport("libX11")] private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref ClientMessageEvent e);
 
-            /// <summary>Closes the window whose title starts with the given text.</summary>
+            /// <summary>Closes the top-level window whose title starts with the given text.</summary>
             public static bool CloseWindow(string titleStart)
             {
                 IntPtr display = XOpenDisplay(IntPtr.Zero);
-                try
-                {
-                    IntPtr window = Find(display, XDefaultRootWindow(display), titleStart);
-                    if (window == IntPtr.Zero)
-                    {
-                        return false;
-                    }
-                    ClientMessageEvent e = new ClientMessageEvent();
-                    e.Type = CLIENT_MESSAGE;
-                    e.Window = window;
-                    e.MessageType = XInternAtom(display, "WM_PROTOCOLS", false);
-                    e.Format = 32;
-                    e.Data0 = XInternAtom(display, "WM_DELETE_WINDOW", false);
-                    return XSendEvent(display, window, false, IntPtr.Zero, ref e) != 0;
-                }
-                finally
-                {
-                    XCloseDisplay(display);
-                }
-            }
-
-            private static IntPtr Find(IntPtr display, IntPtr window, string titleStart)
-            {
-                IntPtr name;
-                if (XFetchName(display, window, out name) != 0 && name != IntPtr.Zero)
-                {
-                    string title = Marshal.PtrToStringAnsi(name);
-                    XFree(name);
-                    if (title.StartsWith(titleStart, StringComparison.Ordinal))
-                    {
-                        return window;
-                    }
-                }
-                IntPtr root, parent, children;
+                IntPtr root, parent, children, name;
                 int count;
-                if (XQueryTree(display, window, out root, out parent, out children, out count) == 0)
-                {
-                    return IntPtr.Zero;
-                }
+                XQueryTree(display, XDefaultRootWindow(display), out root, out parent, out children, out count);
                 try
                 {
                     for (int i = 0; i < count; i++)
                     {
-                        IntPtr found = Find(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), titleStart);
-                        if (found != IntPtr.Zero)
+                        IntPtr window = Marshal.ReadIntPtr(children, i * IntPtr.Size);
+                        if (XFetchName(display, window, out name) == 0 || name == IntPtr.Zero)
                         {
-                            return found;
+                            continue;
+                        }
+                        string title = Marshal.PtrToStringAnsi(name);
+                        XFree(name);
+                        if (title.StartsWith(titleStart, StringComparison.Ordinal))
+                        {
+                            ClientMessageEvent e = new ClientMessageEvent();
+                            e.Type = CLIENT_MESSAGE;
+                            e.Window = window;
+                            e.MessageType = XInternAtom(display, "WM_PROTOCOLS", false);
+                            e.Format = 32;
+                            e.Data0 = XInternAtom(display, "WM_DELETE_WINDOW", false);
+                            return XSendEvent(display, window, false, IntPtr.Zero, ref e) != 0;
                         }
                     }
-                    return IntPtr.Zero;
+                    return false;
                 }
                 finally
                 {
-                    if (children != IntPtr.Zero)
-                    {
-                        XFree(children);
-                    }
+                    XFree(children);
+                    XCloseDisplay(display);
                 }
             }
         }
