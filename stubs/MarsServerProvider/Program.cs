@@ -1,7 +1,6 @@
 // Plain stand-in for the server (MarsServerProvider) and the device behind it: the program's entry
 // point. The server itself is in Server.cs.
 using System;
-using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -14,7 +13,7 @@ namespace MarsServerProvider
     {
         private static void Main()
         {
-            AppDomain.CurrentDomain.AssemblyResolve += ResolveBesideExe;
+            BesideExeResolver.Attach();
             Start();
         }
 
@@ -23,17 +22,6 @@ namespace MarsServerProvider
         private static void Start()
         {
             Server.Run();
-        }
-
-        /// <summary>
-        /// Started as StartupPath + "\MarsServerProvider\MarsServerProvider.exe", Mono takes the
-        /// folder above the backslashes for the application base, so the libraries beside the .exe
-        /// are loaded from here.
-        /// </summary>
-        private static Assembly ResolveBesideExe(object sender, ResolveEventArgs e)
-        {
-            string file = Path.Combine(Application.StartupPath, new AssemblyName(e.Name).Name + ".dll");
-            return File.Exists(file) ? Assembly.LoadFrom(file) : null;
         }
     }
 }
