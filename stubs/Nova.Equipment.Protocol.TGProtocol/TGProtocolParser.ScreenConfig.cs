@@ -58,9 +58,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <summary>
         /// 设置虚拟显示的帧率（1字节）
         /// </summary>
-        /// <param name="isBroadcast">every caller passes false; the package has no field for it</param>
+        /// <param name="reserved">every caller passes false; the layout has no use for it</param>
         public static PackageRequestWriteData SetVirtualFrameRate(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, int frameRate, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+            bool reserved, int frameRate, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             return BuildWrite(DeviceTypeCode.SenderCard, portName, senderIndex, 0, 0, SENDER_VIRTUALFRAMERATE_HIGH, 0x00,
                 new byte[] { (byte)frameRate }, timeout, tag, beginHandler, completeHandler);

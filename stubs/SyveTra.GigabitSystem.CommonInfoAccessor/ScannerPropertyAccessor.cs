@@ -24,11 +24,11 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
 
         /// <param name="minimumOE">扫描板能给出的最短OE（此布局的参数块按原样存放参数，不另写）</param>
         /// <param name="chipInherentDict">驱动芯片内建参数（同上，不另写）</param>
-        /// <param name="isBroadcast">every caller passes false; the package has no field for it</param>
+        /// <param name="reserved">every caller passes false; the layout has no use for it</param>
         /// <param name="beginHandler">每个请求开始处理时的回调</param>
         /// <param name="writeCompleted">写完或失败后调用（在代理应答的线程上）</param>
         public ScannerPropertyAccessor(ILCTServerBaseProxy proxy, ScanBoardProperty scanBdProperty, string portName, int minimumOE,
-            Dictionary<ChipType, ChipInfo> chipInherentDict, bool isBroadcast, BeginPackageRequestEventHandler beginHandler,
+            Dictionary<ChipType, ChipInfo> chipInherentDict, bool reserved, BeginPackageRequestEventHandler beginHandler,
             Action<WriteConfigRes> writeCompleted)
         {
             _proxy = proxy;
@@ -46,9 +46,9 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         /// <summary>
         /// 把参数块依次写到每个位置的扫描板
         /// </summary>
-        /// <param name="isStoreToFlash">every caller passes false; storing is the separate command of the global setting</param>
+        /// <param name="reserved">every caller passes false; the layout has no use for it</param>
         /// <param name="positionList">扫描板地址（0xFF、0xFF、0xFFFF 为所有扫描板）</param>
-        public void SendParametersToAllScanBd(bool isStoreToFlash, List<ScanBoardPosition> positionList)
+        public void SendParametersToAllScanBd(bool reserved, List<ScanBoardPosition> positionList)
         {
             byte[] blob = ToArray(_scanBdProperty);
             List<PackageRequestWriteData> requests = new List<PackageRequestWriteData>();
