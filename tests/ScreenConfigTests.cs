@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Test;
+using SyveTra.GigabitSystem.UI;
 using Xunit;
 
 namespace NovaGigabitController.Tests
@@ -24,17 +25,36 @@ namespace NovaGigabitController.Tests
         private const string PORT = "COM4";
 
         [Fact]
-        public void ProfileLoadedAndSentIsReadBackAsTheNewScreen()
+        public void ProfileSentInDemoModeBecomesTheScreenOfTheWindowAndOfTheDevice()
         {
             ComplexLEDDisplayInfo screen = NewScreen();
             string profile = WriteProfile(screen, 0);
-            RunDialog((proxy, dialog, answerer) =>
+            string expected = Describe(new[] { screen });
+            RunInDemoMode((window, answerer) =>
             {
-                Assert.Equal(DialogResult.OK, Drive(dialog, answerer, profile, "crystalButton_LoadFromFile", "crystalButton_sendToHW"));
+                answerer.OnDialog = Drive(profile, "crystalButton_LoadFromFile", "crystalButton_sendToHW");
+                window.Click("toolStripButton_LED");
 
-                Assert.Equal(FrmSysConfigMode.SendSysConfigRes.Success, dialog.SendSysCfgRes);
                 Assert.Equal(new[] { "完成显示屏配置！" }, answerer.Messages);
-                Assert.Equal(Describe(screen), Describe(ReadBack(proxy)));
+                Assert.Equal(expected, Describe(window.Form.AllCommPortLedDisplayDic[PORT]));
+                Assert.Equal(expected, Describe(window.Form.LEDDisplayInfoList));
+                Assert.Equal(expected, Describe(ReadBack(window.Form.Proxy)));
+            });
+        }
+
+        [Fact]
+        public void ManualChoiceOpensTheScreenConfigurationWindowHoldingTheCurrentScreen()
+        {
+            RunInDemoMode((window, answerer) =>
+            {
+                answerer.OnDialog = Drive(null, "crystalButton_sendToHW");
+                window.Click("toolStripButton_LED");
+
+                Form_LEDScreenConfig screenConfig = window.Field<Form_LEDScreenConfig>("_ledScreenConfig");
+                Assert.True(screenConfig.Visible);
+                Assert.Equal(PORT, screenConfig.SelectedPortName);
+                Assert.Same(window.Form.AllCommPortLedDisplayDic[PORT], screenConfig.LEDDisplayInfo);
+                screenConfig.Dispose();
             });
         }
 
@@ -42,14 +62,15 @@ namespace NovaGigabitController.Tests
         public void ProfileNeedingMoreSendersIsRefusedAndNextAsksForAProfile()
         {
             string profile = WriteProfile(NewScreen(), 1);
-            RunDialog((proxy, dialog, answerer) =>
+            RunDialog((dialog, answerer) =>
             {
-                byte[] screenBlob = File.ReadAllBytes(LCTServerProxyTest.APPDATA_PATH + @"Sender\200");
+                byte[] screenBlock = File.ReadAllBytes(LCTServerProxyTest.APPDATA_PATH + @"Sender\200");
+                answerer.OnDialog = Drive(profile, "crystalButton_LoadFromFile", "crystalButton_sendToHW", "crystalButton_closeFrm");
 
-                Assert.Equal(DialogResult.Cancel, Drive(dialog, answerer, profile, "crystalButton_LoadFromFile", "crystalButton_sendToHW", "crystalButton_closeFrm"));
+                Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
 
                 Assert.Equal(new[] { "系统配置文件错误，请重新选择系统配置文件!", "请选择系统配置文件！" }, answerer.Messages);
-                Assert.Equal(screenBlob, File.ReadAllBytes(LCTServerProxyTest.APPDATA_PATH + @"Sender\200"));
+                Assert.Equal(screenBlock, File.ReadAllBytes(LCTServerProxyTest.APPDATA_PATH + @"Sender\200"));
             });
         }
 
@@ -89,16 +110,58 @@ namespace NovaGigabitController.Tests
         }
 
         /// <summary>
-        /// Opens the dialog on the demo controller as the main window does, and puts the demo
-        /// controller's register files and the scan-board page file back afterwards.
+        /// Starts the main window, waits for its first read of the system, enters demo mode and
+        /// waits for the demo system to be read anew; the demo controller's register blocks are put
+        /// back afterwards.
         /// </summary>
-        private static void RunDialog(Action<LCTServerProxyTest, FrmSysConfigMode, DialogAnswerer> test)
+        private static void RunInDemoMode(Action<MainWindow, DialogAnswerer> test)
+        {
+            try
+            {
+                using (MainWindow window = new MainWindow())
+                using (DialogAnswerer answerer = new DialogAnswerer())
+                {
+                    try
+                    {
+                        Assert.True(MainWindow.WaitFor(() => IsRead(window.Form, null, null)));
+                        object screens = window.Form.AllCommPortLedDisplayDic;
+                        object modulations = window.Form.SenderModulationInfoDic;
+
+                        window.Click("ToolStripMenuItem_enterDemo");
+
+                        Assert.True(MainWindow.WaitFor(() => IsRead(window.Form, screens, modulations)));
+                        test(window, answerer);
+                    }
+                    finally
+                    {
+                        window.Form.Proxy.Terminate();
+                    }
+                }
+            }
+            finally
+            {
+                RestoreDemoBlocks();
+            }
+        }
+
+        /// <summary>
+        /// Whether the window holds screens and modulation types of the port read after the given
+        /// ones (the reads replace the dictionaries).
+        /// </summary>
+        private static bool IsRead(FormMain window, object screens, object modulations)
+        {
+            return window.AllCommPortLedDisplayDic != null && window.AllCommPortLedDisplayDic != screens
+                && window.AllCommPortLedDisplayDic.ContainsKey(PORT) && window.SenderModulationInfoDic != modulations
+                && window.SenderModulationInfoDic.ContainsKey(PORT);
+        }
+
+        /// <summary>
+        /// Opens the dialog on the demo controller with what the main window hands it.
+        /// </summary>
+        private static void RunDialog(Action<FrmSysConfigMode, DialogAnswerer> test)
         {
             LCTServerProxyTest proxy = new LCTServerProxyTest();
             proxy.Initalize();
-            string[] files = new[] { @"Sender\200", @"Sender\300", @"Sender\310", @"Scanner\700" }
-                .Select(name => LCTServerProxyTest.APPDATA_PATH + name).Concat(new[] { ConstValue.SCANNER_PAGE_CONFIG_FILE }).ToArray();
-            Dictionary<string, byte[]> kept = files.Where(File.Exists).ToDictionary(file => file, File.ReadAllBytes);
             try
             {
                 using (FrmSysConfigMode dialog = new FrmSysConfigMode())
@@ -106,58 +169,62 @@ namespace NovaGigabitController.Tests
                 {
                     dialog.ServerProxy = proxy;
                     dialog.ScanBoardProp = new ScanBoardProperty();
-                    dialog.SenderReduInfoDic = new Dictionary<string, List<SenderRedundancyInfo>>();
-                    dialog.SenderModulationInfoDic = new Dictionary<string, List<SenderModulationInfo>>();
                     dialog.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
-                    test(proxy, dialog, answerer);
+                    test(dialog, answerer);
                 }
             }
             finally
             {
                 proxy.Terminate();
-                foreach (string file in files)
-                {
-                    if (kept.ContainsKey(file))
-                    {
-                        File.WriteAllBytes(file, kept[file]);
-                    }
-                    else
-                    {
-                        File.Delete(file);
-                    }
-                }
+                RestoreDemoBlocks();
             }
         }
 
         /// <summary>
-        /// Shows the dialog and clicks its buttons one after the other, each once the window it
-        /// opened before is closed again; the file dialog is answered with the profile's name.
+        /// Puts the shipped register blocks the configuration writes back in place of the demo
+        /// controller's per-user copies, which it never overwrites itself.
         /// </summary>
-        private static DialogResult Drive(FrmSysConfigMode dialog, DialogAnswerer answerer, string profile, params string[] buttons)
+        private static void RestoreDemoBlocks()
+        {
+            foreach (string block in new[] { "Sender/200", "Sender/300", "Sender/310", "Scanner/700" })
+            {
+                File.Copy(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", block),
+                    LCTServerProxyTest.APPDATA_PATH.Replace('\\', '/') + block, true);
+            }
+        }
+
+        /// <summary>
+        /// Returns an answer for the modal windows that clicks the dialog's buttons one after the
+        /// other (in file mode when a profile is given), each once the click before has ended, and
+        /// answers the file dialog with the profile's name as a user would type it.
+        /// </summary>
+        private static Action<Form> Drive(string profile, params string[] buttons)
         {
             Queue<string> next = new Queue<string>(buttons);
             bool isBusy = false;
-            answerer.OnDialog = form =>
+            return form =>
             {
-                if (form != dialog && form.AcceptButton != null && form.Controls.OfType<ComboBox>().Any(IsFileNameBox))
-                {
-                    form.Controls.OfType<ComboBox>().First(IsFileNameBox).Text = profile;
-                    form.AcceptButton.PerformClick();
-                }
-                else if (form == dialog && !isBusy && next.Count > 0)
+                FrmSysConfigMode dialog = form as FrmSysConfigMode;
+                if (dialog != null && !isBusy && next.Count > 0)
                 {
                     isBusy = true;
-                    RadioButton fileMode = (RadioButton)MainWindow.Get(dialog, "radioButton_loadCfgFile");
                     string button = next.Dequeue();
                     dialog.BeginInvoke((Action)(() =>
                     {
-                        fileMode.PerformClick();
+                        if (profile != null)
+                        {
+                            ((RadioButton)MainWindow.Get(dialog, "radioButton_loadCfgFile")).PerformClick();
+                        }
                         ((Button)MainWindow.Get(dialog, button)).PerformClick();
                         isBusy = false;
                     }));
                 }
+                else if (dialog == null && form.AcceptButton != null && form.Controls.OfType<ComboBox>().Any(IsFileNameBox))
+                {
+                    form.Controls.OfType<ComboBox>().First(IsFileNameBox).Text = profile;
+                    form.AcceptButton.PerformClick();
+                }
             };
-            return dialog.ShowDialog();
         }
 
         private static bool IsFileNameBox(ComboBox box)
@@ -168,7 +235,7 @@ namespace NovaGigabitController.Tests
         /// <summary>
         /// Reads the port's screens from the demo controller as the main window does.
         /// </summary>
-        private static List<ILEDDisplayInfo> ReadBack(LCTServerProxyTest proxy)
+        private static List<ILEDDisplayInfo> ReadBack(ILCTServerBaseProxy proxy)
         {
             List<ILEDDisplayInfo> screens = null;
             ManualResetEvent done = new ManualResetEvent(false);
@@ -181,16 +248,11 @@ namespace NovaGigabitController.Tests
             return screens;
         }
 
-        private static string Describe(params ILEDDisplayInfo[] screens)
+        private static string Describe(IEnumerable<ILEDDisplayInfo> screens)
         {
             return string.Join("; ", screens.Select(screen => screen.X + "," + screen.Y + " " + screen.Width + "x" + screen.Height + ": "
                 + string.Join(" ", ((ComplexLEDDisplayInfo)screen).ScanBoardList.Select(board => board.SenderIndex + "/" + board.PortIndex + " "
                     + board.X + "," + board.Y + " " + board.Width + "x" + board.Height))));
-        }
-
-        private static string Describe(List<ILEDDisplayInfo> screens)
-        {
-            return Describe(screens.ToArray());
         }
     }
 }
