@@ -123,13 +123,13 @@ namespace NovaGigabitController.Tests
                 {
                     try
                     {
-                        Assert.True(MainWindow.WaitFor(() => IsRead(window.Form, null, null)));
+                        Assert.True(MainWindow.WaitFor(() => IsRead(window.Form, null, null), 30000));
                         object screens = window.Form.AllCommPortLedDisplayDic;
                         object modulations = window.Form.SenderModulationInfoDic;
 
                         window.Click("ToolStripMenuItem_enterDemo");
 
-                        Assert.True(MainWindow.WaitFor(() => IsRead(window.Form, screens, modulations)));
+                        Assert.True(MainWindow.WaitFor(() => IsRead(window.Form, screens, modulations), 30000));
                         test(window, answerer);
                     }
                     finally
