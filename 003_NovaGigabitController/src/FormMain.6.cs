@@ -824,11 +824,14 @@ namespace Nova.GigabitController
             {
                 ToolStripMenuItem_UpdatePassWord.Visible = false;
             }
-            // The debug page is hidden for every level except SuperAdvanced, but it is never made
-            // visible here.
+            // The debug page is shown for SuperAdvanced only.
             if (curUserType != UserLoginType.SuperAdvanced)
             {
                 ToolStripMenuItem_debugPage.Visible = false;
+            }
+            else
+            {
+                ToolStripMenuItem_debugPage.Visible = true;
             }
             // The asynchronous system keeps its buttons disabled after any login change,
             // overriding the visibility just set.

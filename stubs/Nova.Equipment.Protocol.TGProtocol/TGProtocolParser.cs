@@ -40,7 +40,7 @@ using SyveTra.Message.Client;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {
-    public static class TGProtocolParser
+    public static partial class TGProtocolParser
     {
         public static void ParseControllerModelId(PackageRequestReadData p0, out int p1)
         {
@@ -83,14 +83,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
             throw new NotImplementedException();
         }
         public static PackageRequestReadData ReadVirtualEnable(string p0, byte p1, object p2, string p3, object p4, CompletePackageRequestEventHandler p5)
-        {
-            throw new NotImplementedException();
-        }
-        public static PackageRequestWriteData SetConfigRegister(string p0, byte p1, byte p2, ushort p3, object p4, string p5, bool p6, byte[] p7, BeginPackageRequestEventHandler p8, CompletePackageRequestEventHandler p9)
-        {
-            throw new NotImplementedException();
-        }
-        public static PackageRequestWriteData SetConfigRegisterWrite3(string p0, byte p1, byte p2, ushort p3, object p4, string p5, bool p6, byte[] p7, BeginPackageRequestEventHandler p8, CompletePackageRequestEventHandler p9)
         {
             throw new NotImplementedException();
         }
