@@ -23,12 +23,12 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <param name="scanBoardIndex">接收卡序号（0xFFFF 为所有）</param>
         /// <param name="timeout">超时（毫秒）</param>
         /// <param name="tag">请求标记，完成回调据此识别请求</param>
-        /// <param name="isBroadcast">every caller passes false; the package has no field for it</param>
+        /// <param name="reserved">every caller passes false; the package has no field for it</param>
         /// <param name="data">寄存器数据：芯片类型、两个掩码字节、红绿蓝配置字节</param>
         /// <param name="beginHandler">开始处理请求的回调</param>
         /// <param name="completeHandler">请求完成的回调</param>
         public static PackageRequestWriteData SetConfigRegister(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, byte[] data,
+            int timeout, string tag, bool reserved, byte[] data,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             return ScanBdConfigRegisterWrite(SCANBD_CONFIGREGISTER1_LOW, portName, senderIndex, portIndex, scanBoardIndex,
@@ -39,7 +39,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// 写接收卡芯片配置寄存器（第二组），参数同 <see cref="SetConfigRegister"/>
         /// </summary>
         public static PackageRequestWriteData SetConfigRegisterWrite3(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, byte[] data,
+            int timeout, string tag, bool reserved, byte[] data,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             return ScanBdConfigRegisterWrite(SCANBD_CONFIGREGISTER2_LOW, portName, senderIndex, portIndex, scanBoardIndex,
