@@ -51,10 +51,9 @@ namespace NovaGigabitController.Tests
                 }
                 Assert.Equal(Convert.ToBase64String(Encoding.Default.GetBytes("led2012")), File.ReadAllText(PasswordFile));
 
-                using (FormMain main = new FormMain())
+                using (MainWindow main = new MainWindow())
                 {
-                    MainWindow.Call(main, "GetPassWord");
-                    Assert.Equal("led2012", MainWindow.Get(main, "ADVANCED_USER_PW"));
+                    Assert.Equal("led2012", main.Field<string>("ADVANCED_USER_PW"));
                 }
             }
             finally
@@ -123,6 +122,64 @@ namespace NovaGigabitController.Tests
             {
                 proxy.Terminate();
             }
+        }
+
+        [Fact]
+        public void AdvancedLoginShowsTheAdvancedMenusUntilLogout()
+        {
+            using (MainWindow main = new MainWindow())
+            using (DialogAnswerer answerer = LoginAnswerer("666"))
+            {
+                ToolStripItem screenConfig = main.Field<ToolStripItem>("toolStripButton_LED");
+                ToolStripItem updatePassword = main.Field<ToolStripItem>("ToolStripMenuItem_UpdatePassWord");
+                main.Click("ToolStripMenuItem_AdvanceLogin");
+                Assert.True(screenConfig.Available && updatePassword.Available);
+                Assert.False(main.Field<ToolStripItem>("ToolStripMenuItem_debugPage").Available);
+
+                main.Click("ToolStripMenuItem_AdvanceLogout");
+                Assert.False(screenConfig.Available || updatePassword.Available);
+            }
+        }
+
+        [Fact]
+        public void DebuggerLoginOpensTheDebugPage()
+        {
+            using (MainWindow main = new MainWindow())
+            using (DialogAnswerer answerer = LoginAnswerer("555"))
+            {
+                ToolStripItem debugPage = main.Field<ToolStripItem>("ToolStripMenuItem_debugPage");
+                Assert.False(debugPage.Available);
+                main.Click("ToolStripMenuItem_debugerLogin");
+                Assert.True(debugPage.Available);
+
+                main.Click("ToolStripMenuItem_debugPage");
+                Assert.True(main.Field<FrmDebuger>("_frmDebuger").Visible);
+            }
+        }
+
+        [Fact]
+        public void DemoEntryWithTheDemoPasswordEntersDemoMode()
+        {
+            using (MainWindow main = new MainWindow())
+            using (DialogAnswerer answerer = LoginAnswerer("888"))
+            {
+                main.Click("ToolStripMenuItem_Demo");
+                Assert.IsType<LCTServerProxyTest>(main.Field<object>("_proxy"));
+            }
+        }
+
+        /// <summary>Answers the login window with the password, and any message box with OK.</summary>
+        private static DialogAnswerer LoginAnswerer(string password)
+        {
+            DialogAnswerer answerer = new DialogAnswerer();
+            answerer.OnDialog = form =>
+            {
+                if (form is Frm_UserLogin && form.DialogResult != DialogResult.OK)
+                {
+                    Enter(form, answerer, "textBox_password", password, "crystalButton_ok");
+                }
+            };
+            return answerer;
         }
 
         /// <summary>Sets a text box of a window.</summary>
