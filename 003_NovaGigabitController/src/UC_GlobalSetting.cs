@@ -555,7 +555,7 @@ namespace Nova.GigabitController
             if (InvokeRequired)
             {
                 ShowProcessFormDele dele = new ShowProcessFormDele(ShowProcessForm);
-                this.Invoke(dele, new object[] { msg });
+                this.Invoke(dele, new object[] { msg, isShowCancelButton });
             }
             else
             {

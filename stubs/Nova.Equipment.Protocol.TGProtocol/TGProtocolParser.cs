@@ -21,19 +21,19 @@
 // | Sender  | 200   | 0x0200 | 0x00  | 2+n   | screen information (software space, blob A) | screen read              |
 // | Sender  | 300   | 0x0300 | 0x00  | 2+n   | redundancy information (blob B)             | redundancy read          |
 // | Sender  | 310   | 0x0310 | 0x00  | 1     | modulation type of this sending card        | modulation read          |
-// | Sender  | 400   | 0x0400 | 0x00  | 1     | virtual mode                                | reserved: global setting |
+// | Sender  | 400   | 0x0400 | 0x00  | 1     | virtual mode (a VirtualModeType value)      | global setting           |
 // | Sender  | 410   | 0x0410 | 0x00  | 1     | virtual frame rate                          | reserved: system config  |
-// | Sender  | 500   | 0x0500 | 0x00  | 1     | save sending-card parameters (command)      | reserved: global setting |
+// | Sender  | 500   | 0x0500 | 0x00  | 1     | save sending-card parameters (command)      | global setting           |
 // | Sender  | 800   | 0x0800 | 0x00  | 16    | sending-card serial number                  | reserved: brightness tool|
 // | Sender  | 900   | 0x0900 | 0x00  | 1     | hardware-brightness switch                  | reserved: brightness tool|
 // | Scanner | 200   | 0x0100 | 0x19  | 11    | config register 1, write (demo merges it    | reserved: debug page     |
 // |         |       |        |       |       | into block 200, low 0x8D..0x94)             |                          |
 // | Scanner | 200   | 0x0100 | 0x5E  | 11    | config register 2, write (demo merges it    | reserved: debug page     |
 // |         |       |        |       |       | into block 200, low 0xEA..0xF1)             |                          |
-// | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch             | reserved: global setting |
+// | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch, 0 = off    | global setting           |
 // | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip                                 | reserved: brightness tool|
 // | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value                            | reserved: brightness tool|
-// | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | reserved: global setting |
+// | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | global setting           |
 // | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | reserved: brightness tool|
 // | FunCard | 0000  | 0x0000 | 0x02  | -     | answered by the demo controller itself      | not to be used           |
 // | FunCard | 900   | -      | -     | -     | left free (the demo controller's own test)  | not to be used           |
@@ -63,7 +63,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
     /// <summary>
     /// 协议组包与解析
     /// </summary>
-    public static class TGProtocolParser
+    public static partial class TGProtocolParser
     {
         #region Register addresses
 
@@ -234,16 +234,30 @@ namespace Nova.Equipment.Protocol.TGProtocol
             return pack;
         }
 
+        private static PackageRequestWriteData BuildWrite(DeviceTypeCode device, string portName, byte senderIndex, byte portIndex,
+            ushort scanBoardIndex, ushort highAddr, ushort lowAddr, byte[] data, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+        {
+            PackageRequestWriteData pack = new PackageRequestWriteData(data);
+            pack.DeviceType = (byte)device;
+            pack.PortName = portName;
+            pack.DesAddr = senderIndex;
+            pack.PortIndex = portIndex;
+            pack.ScanBoardIndex = scanBoardIndex;
+            pack.HighAddr = highAddr;
+            pack.LowAddr = lowAddr;
+            pack.TimeOut = timeout;
+            pack.Tag = tag;
+            pack.BeginRequestHandler = beginHandler;
+            pack.CompleteRequestHandler = completeHandler;
+            return pack;
+        }
+
         #endregion
 
         #region Registers reserved above, implemented by later work
 
         public static bool ParseControllerSnHigh(PackageRequestReadData pack, out byte[] sn, out int length)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static void ParseCorrectionOn(PackageRequestReadData pack, ref bool isOn)
         {
             throw new NotImplementedException();
         }
@@ -258,19 +272,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             throw new NotImplementedException();
         }
 
-        public static void ParseVirtualEnable(PackageRequestReadData pack, ref VirtualModeType mode)
-        {
-            throw new NotImplementedException();
-        }
-
         public static PackageRequestReadData ReadControllerSnHigh(string portName, byte senderIndex, int timeout, string tag,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestReadData ReadCorrectionOn(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }
@@ -287,12 +290,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
             throw new NotImplementedException();
         }
 
-        public static PackageRequestReadData ReadVirtualEnable(string portName, byte senderIndex, int timeout, string tag,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
         public static PackageRequestWriteData SetConfigRegister(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
             int timeout, string tag, bool isBroadcast, byte[] data,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
@@ -303,32 +300,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static PackageRequestWriteData SetConfigRegisterWrite3(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
             int timeout, string tag, bool isBroadcast, byte[] data,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetCorrectionOn(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, bool isOn,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetParameterStore2SpiFlash(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, int value,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetSaveSendCardsParameters(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, int value, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetVirtualEnable(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, VirtualModeType mode, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             throw new NotImplementedException();
         }

@@ -1,51 +1,26 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's virtual-pixel modes of the sending card: the value is the byte of
+// the virtual-mode register (see the register layout in TGProtocolParser.cs). The values rise in
+// the order of the mode list in UC_GlobalSetting, which lists them by Enum.GetValues.
 namespace SyveTra.GigabitSystem.Common
 {
-    public enum VirtualModeType
+    /// <summary>
+    /// 虚拟方式
+    /// </summary>
+    public enum VirtualModeType : byte
     {
-        FourTypeOne,
-        FourTypeTwo,
-        None,
-        ThreeVirtual,
-        VirtualModeUnknown
+        /// <summary>不虚拟</summary>
+        None = 0x00,
+
+        /// <summary>3灯虚拟</summary>
+        ThreeVirtual = 0x81,
+
+        /// <summary>4灯虚拟模式一</summary>
+        FourTypeOne = 0x82,
+
+        /// <summary>4灯虚拟模式二</summary>
+        FourTypeTwo = 0x83,
+
+        /// <summary>未知（寄存器中不是上面的值）</summary>
+        VirtualModeUnknown = 0xFF
     }
 }
