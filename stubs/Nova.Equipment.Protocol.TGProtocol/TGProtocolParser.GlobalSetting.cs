@@ -39,9 +39,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <summary>
         /// 设置接收卡校正开关
         /// </summary>
-        /// <param name="isBroadcast">every caller passes false; the package has no field for it</param>
         public static PackageRequestWriteData SetCorrectionOn(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, bool isOn,
+            int timeout, string tag, bool reserved, bool isOn,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             return BuildWrite(DeviceTypeCode.ScanBd, portName, senderIndex, portIndex, scanBoardIndex, SCANBD_CORRECTIONON_HIGH, 0x00,
@@ -83,9 +82,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <summary>
         /// 设置发送卡虚拟方式
         /// </summary>
-        /// <param name="isBroadcast">every caller passes false; the package has no field for it</param>
         public static PackageRequestWriteData SetVirtualEnable(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, VirtualModeType mode, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+            bool reserved, VirtualModeType mode, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             return BuildWrite(DeviceTypeCode.SenderCard, portName, senderIndex, 0, 0, SENDER_VIRTUALMODE_HIGH, 0x00,
                 new byte[] { (byte)mode }, timeout, tag, beginHandler, completeHandler);
@@ -94,10 +92,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <summary>
         /// 命令发送卡保存参数
         /// </summary>
-        /// <param name="isBroadcast">every caller passes false; the package has no field for it</param>
         /// <param name="value">命令字节</param>
         public static PackageRequestWriteData SetSaveSendCardsParameters(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, int value, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+            bool reserved, int value, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             return BuildWrite(DeviceTypeCode.SenderCard, portName, senderIndex, 0, 0, SENDER_SAVEPARAMS_HIGH, 0x00,
                 new byte[] { (byte)value }, timeout, tag, beginHandler, completeHandler);
@@ -106,10 +103,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <summary>
         /// 命令接收卡把参数存入SPI Flash
         /// </summary>
-        /// <param name="isBroadcast">every caller passes false; the package has no field for it</param>
         /// <param name="value">命令字节</param>
         public static PackageRequestWriteData SetParameterStore2SpiFlash(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, int value,
+            int timeout, string tag, bool reserved, int value,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             return BuildWrite(DeviceTypeCode.ScanBd, portName, senderIndex, portIndex, scanBoardIndex, SCANBD_STORE2SPIFLASH_HIGH, 0x00,
