@@ -261,10 +261,7 @@ namespace SyveTra.GigabitSystem.Test
                         package.OnCompletePackageRequest(this, new CompletePackageRequestEventArgs(package));
                         // The broadcast event fires after the package's own completion callback,
                         // with a fresh args object for the same package.
-                        if (BroadcastRecvedReplyEvent1 != null)
-                        {
-                            BroadcastRecvedReplyEvent1(this, new CompletePackageRequestEventArgs(package));
-                        }
+                        OnBroadcastRecvedReply(new CompletePackageRequestEventArgs(package));
                     }
                 }
             }

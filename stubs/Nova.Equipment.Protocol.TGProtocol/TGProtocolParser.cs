@@ -32,9 +32,9 @@
 // |         |       |        |       |       | into block 200, low 0xEA..0xF1)             |                          |
 // | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch             | reserved: global setting |
 // | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip                                 | reserved: brightness tool|
-// | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value                            | reserved: brightness tool|
+// | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value, in percent (0..100)       | brightness tool (adjust) |
 // | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | reserved: global setting |
-// | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | reserved: brightness tool|
+// | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | brightness tool (adjust) |
 // | FunCard | 0000  | 0x0000 | 0x02  | -     | answered by the demo controller itself      | not to be used           |
 // | FunCard | 900   | -      | -     | -     | left free (the demo controller's own test)  | not to be used           |
 // | Scanner | 200   | -      | 0x8D..0x94, 0xEA..0xF1 | targets of the demo's redirects above | not to be used  |
@@ -63,7 +63,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
     /// <summary>
     /// 协议组包与解析
     /// </summary>
-    public static class TGProtocolParser
+    public static partial class TGProtocolParser
     {
         #region Register addresses
 
@@ -220,6 +220,25 @@ namespace Nova.Equipment.Protocol.TGProtocol
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
             PackageRequestReadData pack = new PackageRequestReadData(length);
+            pack.DeviceType = (byte)device;
+            pack.PortName = portName;
+            pack.DesAddr = senderIndex;
+            pack.PortIndex = portIndex;
+            pack.ScanBoardIndex = scanBoardIndex;
+            pack.HighAddr = highAddr;
+            pack.LowAddr = lowAddr;
+            pack.TimeOut = timeout;
+            pack.Tag = tag;
+            pack.BeginRequestHandler = beginHandler;
+            pack.CompleteRequestHandler = completeHandler;
+            return pack;
+        }
+
+        private static PackageRequestWriteData BuildWrite(DeviceTypeCode device, string portName, byte senderIndex, byte portIndex,
+            ushort scanBoardIndex, ushort highAddr, ushort lowAddr, byte[] data, int timeout, string tag,
+            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
+        {
+            PackageRequestWriteData pack = new PackageRequestWriteData(data);
             pack.DeviceType = (byte)device;
             pack.PortName = portName;
             pack.DesAddr = senderIndex;

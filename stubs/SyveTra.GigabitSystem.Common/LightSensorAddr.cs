@@ -1,5 +1,5 @@
-// Replacement for the maker's address of a light sensor: of it the brightness tool uses the comm
-// port of the function card the sensor hangs on.
+// Replacement for the maker's address of a light sensor: the function card it hangs on (comm port,
+// sending card, output port and the card's position on that port). Kept in AutoBrightInfo's file.
 namespace SyveTra.GigabitSystem.Common
 {
     /// <summary>
@@ -11,5 +11,20 @@ namespace SyveTra.GigabitSystem.Common
         /// 光探头所在多功能卡的串口
         /// </summary>
         public string FCCommPort { get; set; }
+
+        /// <summary>
+        /// 多功能卡所连的发送卡序号
+        /// </summary>
+        public byte SenderIndex { get; set; }
+
+        /// <summary>
+        /// 多功能卡所连的网口序号
+        /// </summary>
+        public byte PortIndex { get; set; }
+
+        /// <summary>
+        /// 多功能卡在网口上的序号
+        /// </summary>
+        public ushort FunCardIndex { get; set; }
     }
 }

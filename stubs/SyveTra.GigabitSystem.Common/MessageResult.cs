@@ -1,51 +1,21 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's result of a message to the brightness tool's message service
+// (MsgBrightAdjustServer), as the tool's handler sets it.
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 消息的处理结果
+    /// </summary>
     public enum MessageResult
     {
+        /// <summary>处理成功</summary>
+        Normalresult,
+        /// <summary>消息的数据无效</summary>
         ErrData,
+        /// <summary>发消息的客户端未注册</summary>
         ErrHwnd,
+        /// <summary>没有消息所指的显示屏</summary>
         ErrNoScreen,
-        ErrWaiteResult,
-        Normalresult
+        /// <summary>服务正忙（读屏体信息中），稍后再试</summary>
+        ErrWaiteResult
     }
 }

@@ -1,61 +1,36 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's operations of the brightness tool's message service: what a client
+// asks (the tool's ManageReceiveMessage handles each), and what the service broadcasts to the
+// registered clients.
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 消息的操作
+    /// </summary>
     public enum OperationProgress
     {
-        AutoBrightFileIsChanged,
-        GetAdjustMode,
-        GetAutoBrightFile,
-        GetColorTempFile,
-        GetIsEnableHWProgrammed,
-        GetLowBrightFile,
-        GetRetryTimes,
-        GetSchedualFile,
-        GetStorageFile,
-        PauseAutoAdjust,
         RegistSoftWare,
-        SchedualFileIsChanged,
+        UnRegistSoftWare,
         SetAdjustMode,
         SetRetryTimes,
-        UnRegistSoftWare
+        GetAdjustMode,
+        GetSchedualFile,
+        GetColorTempFile,
+        GetAutoBrightFile,
+        GetLowBrightFile,
+        GetRetryTimes,
+        SchedualFileIsChanged,
+        AutoBrightFileIsChanged,
+        GetStorageFile,
+        PauseAutoAdjust,
+        GetIsEnableHWProgrammed,
+
+        /// <summary>广播：服务端初始化完成</summary>
+        ServerCompleteStart,
+        /// <summary>广播：显示屏的调节模式被改变</summary>
+        AdjustModeChanged,
+        /// <summary>广播：显示屏调节失败后重复调节的次数被改变</summary>
+        RetryTimesChanged,
+        /// <summary>广播：显示屏是否启用硬件程控被改变</summary>
+        IsEnableHWProgrammedChanged
     }
 }

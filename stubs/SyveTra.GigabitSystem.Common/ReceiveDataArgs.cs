@@ -1,50 +1,34 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's message between the brightness tool's message service and its
+// clients: a client's request as the service hands it to the tool, and a reply or broadcast as the
+// client receives it.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 收到的消息
+    /// </summary>
     public class ReceiveDataArgs : EventArgs
     {
-        public dynamic Data { get; set; }
-        public dynamic DesHwnd { get; set; }
-        public dynamic MsgInfo { get; set; }
-        public dynamic Operation { get; set; }
+        /// <summary>
+        /// 消息的操作
+        /// </summary>
+        public OperationProgress Operation { get; set; }
+
+        /// <summary>
+        /// 客户端的句柄（服务端收到时为发消息的客户端，客户端收到时为它自己）
+        /// </summary>
+        public IntPtr DesHwnd { get; set; }
+
+        /// <summary>
+        /// 消息所指的显示屏
+        /// </summary>
+        public MessageBaseInfo MsgInfo { get; set; }
+
+        /// <summary>
+        /// 消息的数据（如调节模式的名字、次数、文件路径）
+        /// </summary>
+        public string Data { get; set; }
     }
 }
