@@ -32,9 +32,9 @@
 // |         |       |        |       |       | it into block 200, low 0xEA..0xF1)          |                          |
 // | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch, 0 = off    | global setting           |
 // | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip                                 | reserved: brightness tool|
-// | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value                            | reserved: brightness tool|
+// | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value, in percent (0..100)       | brightness tool (adjust) |
 // | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | global setting           |
-// | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | reserved: brightness tool|
+// | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | brightness tool (adjust) |
 //
 // Not to be used for other registers: Scanner block 200 low 0x8D..0x94 and 0xEA..0xF1 (the demo's
 // redirect targets above; the demo drops a write to a block that has no file, so these land only
