@@ -77,25 +77,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
                 && pack.AckCode == (byte)Nova.Message.Common.AckResult.Success;
         }
 
-        private static PackageRequestWriteData BuildWrite(DeviceTypeCode device, string portName, byte senderIndex, byte portIndex,
-            ushort scanBoardIndex, ushort highAddr, ushort lowAddr, byte[] data, int timeout, string tag,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            PackageRequestWriteData pack = new PackageRequestWriteData(data);
-            pack.DeviceType = (byte)device;
-            pack.PortName = portName;
-            pack.DesAddr = senderIndex;
-            pack.PortIndex = portIndex;
-            pack.ScanBoardIndex = scanBoardIndex;
-            pack.HighAddr = highAddr;
-            pack.LowAddr = lowAddr;
-            pack.TimeOut = timeout;
-            pack.Tag = tag;
-            pack.BeginRequestHandler = beginHandler;
-            pack.CompleteRequestHandler = completeHandler;
-            return pack;
-        }
-
         #endregion
     }
 }

@@ -1,14 +1,13 @@
-// Replacement for the login state of the main window: the type of the user logged in, Normal until
-// a login changes it.
+// Replacement for the maker's login record: the level of the user logged in to the main window.
 namespace SyveTra.GigabitSystem.Common
 {
     /// <summary>
-    /// 用户登录信息
+    /// 当前登录用户的信息
     /// </summary>
     public class UserLoginInfo
     {
         /// <summary>
-        /// 当前用户类型
+        /// 当前用户级别，初始为 Normal
         /// </summary>
         public UserLoginType UserLoginType { get; set; } = UserLoginType.Normal;
     }
