@@ -1,17 +1,56 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
+using BrightAdjustTool;
+using SyveTra.GigabitSystem.BrightAdjustTool;
 using Nova.Diagnostics;
+using SyveTra.GigabitSystem.Common;
 using Xunit;
 
 namespace NovaGigabitController.Tests
 {
     /// <summary>
-    /// The brightness tool as its Program.Main starts it: its start without a server, and its sweep
-    /// of old adjust logs.
+    /// The brightness tool as its Program.Main starts it: its start without a server, its reading of
+    /// the system served by the server stand-in, and its sweep of old adjust logs.
     /// </summary>
     public class BrightToolTests
     {
+        [Fact]
+        public void WithTheServerItBuildsOneAdjusterPerDisplayInAFolderNamedAfterTheSendingCardsSerialNumber()
+        {
+            // The demo sending card's serial number (CommonData/Demonstrate/Sender/800) as the tool writes it.
+            const string SN = "0123-4567-89AB-CDEF-0123-4567-89AB-CDEF";
+            Process.Start(Path.Combine(Application.StartupPath, "MarsServerProvider", "MarsServerProvider.exe")).Dispose();
+            try
+            {
+                using (BrightTool tool = new BrightTool())
+                {
+                    Dictionary<string, DeviceBrightAdjust> adjusters = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic");
+                    Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
+
+                    Assert.Equal(ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + SN + "\\Screen1", adjusters.Values.Single().ConfigDirPath);
+                    using (FileStream saved = File.OpenRead(StaticCommonInfo.DEVICECONFIGFILE))
+                    {
+                        BrightAdjustToolConfig config = (BrightAdjustToolConfig)new XmlSerializer(typeof(BrightAdjustToolConfig)).Deserialize(saved);
+                        Assert.Contains(config.NormalScreenFolderInfoList, folder => folder.DeviceFolderName == SN && folder.SnList.Contains(SN));
+                    }
+
+                    // The tray icon's left click shows the display with the chip read from its receiving card.
+                    MainWindow.Call(tool.Form, "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    DataGridView grid = (DataGridView)MainWindow.Get(tool.Field<Form>("_displayInfoFrm"), "dataGridView_ScreenInfo");
+                    Assert.Equal(new object[] { "COM4-屏1", "MBI5026" }, new[] { grid[0, 0].Value, grid[3, 0].Value });
+                }
+            }
+            finally
+            {
+                MainWindow.Stop("MarsServerProvider");
+            }
+        }
+
         [Fact]
         public void WithoutServerItKeepsRetryingAndSaysSoInItsWindow()
         {

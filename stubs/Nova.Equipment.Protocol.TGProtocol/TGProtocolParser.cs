@@ -24,14 +24,15 @@
 // | Sender  | 400   | 0x0400 | 0x00  | 1     | virtual mode (a VirtualModeType value)      | global setting           |
 // | Sender  | 410   | 0x0410 | 0x00  | 1     | virtual frame rate                          | system config (write)    |
 // | Sender  | 500   | 0x0500 | 0x00  | 1     | save sending-card parameters (command)      | global setting           |
-// | Sender  | 800   | 0x0800 | 0x00  | 16    | sending-card serial number                  | reserved: brightness tool|
-// | Sender  | 900   | 0x0900 | 0x00  | 1     | hardware-brightness switch                  | reserved: brightness tool|
+// | Sender  | 800   | 0x0800 | 0x00  | 16    | sending-card serial number                  | brightness tool (read)   |
+// | Sender  | 900   | 0x0900 | 0x00  | 1     | hardware-brightness switch (a               | brightness tool (read)   |
+// |         |       |        |       |       | HWBrightAdjustType value)                   |                          |
 // | Scanner | 200   | 0x0100 | 0x19  | 11    | config register 1 (write; the demo merges   | reserved: debug page     |
 // |         |       |        |       |       | it into block 200, low 0x8D..0x94)          |                          |
 // | Scanner | 200   | 0x0100 | 0x5E  | 11    | config register 2 (write; the demo merges   | reserved: debug page     |
 // |         |       |        |       |       | it into block 200, low 0xEA..0xF1)          |                          |
 // | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch, 0 = off    | global setting           |
-// | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip                                 | reserved: brightness tool|
+// | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip (a ChipType value)              | brightness tool (read)   |
 // | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value, in percent (0..100)       | brightness tool (adjust) |
 // | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | global setting           |
 // | Scanner | 700   | 0x0700 | 0x00  | 2+n   | scan-board parameters (blob C)              | system config (write)    |
@@ -65,9 +66,10 @@
 // type (ScreenCofigAccessor), blob B (ReduCofigAccessor), blob C (ScannerPropertyAccessor) and the
 // virtual frame rate, each whole in one write; blobs A and B go to sender 0 of the port, where
 // the readers read them.
-using System;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
+// The brightness tool reads the serial number (16 bytes as they are), the switch and the driver
+// chip (TGProtocolParser.BrightTool.cs): a switch value that is no HWBrightAdjustType reads as
+// Disable, a chip value that is no ChipType as InvalidChip (an unwritten register reads 0xFF,
+// which is InvalidChip).
 using SyveTra.Message.Client;
 
 namespace Nova.Equipment.Protocol.TGProtocol
@@ -263,43 +265,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
             pack.BeginRequestHandler = beginHandler;
             pack.CompleteRequestHandler = completeHandler;
             return pack;
-        }
-
-        #endregion
-
-        #region Registers reserved above, implemented by later work
-
-        public static bool ParseControllerSnHigh(PackageRequestReadData pack, out byte[] sn, out int length)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static bool ParseDriverType(PackageRequestReadData pack, out ChipType chipType)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static void ParseSender_HWBrightAdjustType(PackageRequestReadData pack, out HWBrightAdjustType adjustType)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestReadData ReadControllerSnHigh(string portName, byte senderIndex, int timeout, string tag,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestReadData ReadDriverType(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestReadData ReadSender_HWBrightAdjustType(string portName, byte senderIndex, int timeout, string tag,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
         }
 
         #endregion

@@ -1,51 +1,38 @@
-// SKELETON (generated from the callers; to be replaced)
+// Replacement for the maker's arguments of ReadScanBoardParameters.BeginReadScanBoardParamtersEvent:
+// the scan board to read and the completion handler its read request must carry.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 开始读一块扫描板的参数
+    /// </summary>
     public class BeginReadScanBoardParametersArgs : EventArgs
     {
-        public string CommPort { get; set; }
-        public byte PortIndex { get; set; }
-        public CompletePackageRequestEventHandler ReadOneScanBoardCompleteEvent { get; set; }
-        public ushort ScanBoardIndex { get; set; }
-        public byte SenderIndex { get; set; }
+        public BeginReadScanBoardParametersArgs(string commPort, byte senderIndex, byte portIndex, ushort scanBoardIndex,
+            CompletePackageRequestEventHandler readOneScanBoardCompleteEvent)
+        {
+            CommPort = commPort;
+            SenderIndex = senderIndex;
+            PortIndex = portIndex;
+            ScanBoardIndex = scanBoardIndex;
+            ReadOneScanBoardCompleteEvent = readOneScanBoardCompleteEvent;
+        }
+
+        /// <summary>通信口</summary>
+        public string CommPort { get; private set; }
+
+        /// <summary>发送卡序号</summary>
+        public byte SenderIndex { get; private set; }
+
+        /// <summary>网口序号</summary>
+        public byte PortIndex { get; private set; }
+
+        /// <summary>扫描板在网口级联中的序号</summary>
+        public ushort ScanBoardIndex { get; private set; }
+
+        /// <summary>读请求的完成回调</summary>
+        public CompletePackageRequestEventHandler ReadOneScanBoardCompleteEvent { get; private set; }
     }
 }

@@ -1,62 +1,31 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
-
+// Replacement for the maker's enumeration of LED driver chips. The value is what the driver-chip
+// register holds (TGProtocolParser.ReadDriverType) and what the chip broadcast carries; 0 is the
+// common chip (CommonCaculator.GetHWDriverFunction), 0xFF an unwritten register.
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 驱动芯片类型
+    /// </summary>
     public enum ChipType
     {
-        Common,
-        DM13A,
-        InvalidChip,
-        MBI5026,
-        MBI5028,
-        MBI5030,
-        MBI5036,
-        MBI5040,
-        MBI5042,
-        MBI5050,
-        MBI5167,
-        P2510,
-        P2518,
-        RFT3630,
-        SUM2017,
-        Unknown
+        /// <summary>通用芯片</summary>
+        Common = 0,
+        DM13A = 1,
+        MBI5026 = 2,
+        MBI5028 = 3,
+        MBI5030 = 4,
+        MBI5036 = 5,
+        MBI5040 = 6,
+        MBI5042 = 7,
+        MBI5050 = 8,
+        MBI5167 = 9,
+        P2510 = 10,
+        P2518 = 11,
+        RFT3630 = 12,
+        SUM2017 = 13,
+        /// <summary>未知芯片</summary>
+        Unknown = 0xFE,
+        /// <summary>无效（未读到）</summary>
+        InvalidChip = 0xFF,
     }
 }

@@ -1,50 +1,37 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
-using SyveTra.Message.Client;
+// Plain stand-in for the maker's registry helper that writes a program's start-with-Windows entry
+// with raised privileges: it writes the Run value (named after the program) without raising any
+// privilege. Only the tool's AutoRunWhenStart calls it, and nothing calls that.
+using System.IO;
+using Microsoft.Win32;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 注册表写入（开机启动项）
+    /// </summary>
     public static class RaisePrivilege
     {
-        public static void ApplicateRegister(string p0, bool p1)
+        private const string RUN_KEY = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
+
+        /// <summary>
+        /// 设置或删除程序的开机启动项
+        /// </summary>
+        /// <param name="exePath">程序路径；值名为程序名</param>
+        /// <param name="isAutoRun">true：写入；false：删除</param>
+        public static void ApplicateRegister(string exePath, bool isAutoRun)
         {
-            throw new NotImplementedException();
+            using (RegistryKey runKey = Registry.LocalMachine.CreateSubKey(RUN_KEY))
+            {
+                string name = Path.GetFileNameWithoutExtension(exePath);
+                if (isAutoRun)
+                {
+                    runKey.SetValue(name, exePath);
+                }
+                else
+                {
+                    runKey.DeleteValue(name, false);
+                }
+            }
         }
     }
 }

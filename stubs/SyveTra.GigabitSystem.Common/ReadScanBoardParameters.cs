@@ -1,55 +1,71 @@
-// SKELETON (generated from the callers; to be replaced)
-using System;
+// Replacement for the maker's reader of one screen's scan-board parameters: it takes the screen's
+// first scan board, lets its user send the read of that board (BeginReadScanBoardParamtersEvent
+// gives the board's address and the completion handler to put in the request) and reports the
+// reply (CompleteScanBoardParamtersEvent). The brightness tool reads the driver chip this way.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Nova.Message.Common;
-using SyveTra.Message.Client;
-using DistributeLoadProgram;
-using Nova.Control;
-using Nova.Control.Assist;
-using Nova.Control.DoubleBufferControl;
-using Nova.Control.ExternalProgram;
-using Nova.Control.GammaAdjust;
-using Nova.Control.ModuleCabinetControl;
-using Nova.Control.Panel;
-using Nova.Control.Panel.GradualColorPanel;
-using Nova.Control.Tray;
-using Nova.Diagnostics;
-using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.UI;
-using Nova.IO.Port;
-using Nova.Net.Udp;
-using Nova.Pluto.UI;
-using Nova.Resource.Language;
-using Nova.Windows.Forms;
-using Nova.Xml;
-using Nova.Xml.Serialization;
-using SyveTra.Common.HWMonitorProtocol;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWProgrammedAccessor;
-using SyveTra.GigabitSystem.LoadProgramControl;
-using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Dialog;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
+    /// <summary>
+    /// 读一个显示屏的扫描板参数
+    /// </summary>
     public class ReadScanBoardParameters
     {
-        public ReadScanBoardParameters(LCTServerMessageProxy p0, string p1, ILEDDisplayInfo p2, List<SenderRedundancyInfo> p3, bool p4)
+        #region 字段
+
+        private readonly string _commPort;
+        private readonly ILEDDisplayInfo _ledInfo;
+
+        #endregion
+
+        /// <summary>
+        /// 开始读一块扫描板：使用者按参数中的地址发出读请求
+        /// </summary>
+        public event BeginReadSBParametersEventHandler BeginReadScanBoardParamtersEvent;
+
+        /// <summary>
+        /// 该扫描板的读请求已完成
+        /// </summary>
+        public event CompleteReadSBParametersEventHandler CompleteScanBoardParamtersEvent;
+
+        /// <summary>
+        /// 创建读取
+        /// </summary>
+        /// <param name="serverProxy">服务代理（请求由使用者发出）</param>
+        /// <param name="commPort">显示屏所在的通信口</param>
+        /// <param name="ledInfo">显示屏</param>
+        /// <param name="senderRedundancyList">该口的冗余信息（读第一块扫描板用不到）</param>
+        /// <param name="reserved">the only caller passes false; the reading has no use for it</param>
+        public ReadScanBoardParameters(LCTServerMessageProxy serverProxy, string commPort, ILEDDisplayInfo ledInfo,
+            List<SenderRedundancyInfo> senderRedundancyList, bool reserved)
         {
+            _commPort = commPort;
+            _ledInfo = ledInfo;
         }
+
+        /// <summary>
+        /// 开始读显示屏第一块扫描板的参数
+        /// </summary>
+        /// <returns>显示屏没有扫描板时为 NoScanBoard</returns>
         public ReadScanBoardParametersResult BeginReadOneScreenScanBoardParamters()
         {
-            throw new NotImplementedException();
+            ScanBoardRegionInfo scanBoard;
+            if (_ledInfo.GetFirstScanBoardInList(out scanBoard) < 0)
+            {
+                return ReadScanBoardParametersResult.NoScanBoard;
+            }
+            BeginReadScanBoardParamtersEvent?.Invoke(this, new BeginReadScanBoardParametersArgs(_commPort, scanBoard.SenderIndex,
+                scanBoard.PortIndex, scanBoard.ConnectIndex, OnReadOneScanBoardComplete));
+            return ReadScanBoardParametersResult.Succeed;
         }
-        public event BeginReadSBParametersEventHandler BeginReadScanBoardParamtersEvent;
-        public event CompleteReadSBParametersEventHandler CompleteScanBoardParamtersEvent;
+
+        private void OnReadOneScanBoardComplete(object sender, CompletePackageRequestEventArgs e)
+        {
+            bool isReadSuccess = e.Request.PackResult == Nova.Message.Common.PackageResults.Success
+                && e.Request.CommResult == Nova.Message.Common.CommResults.OK
+                && e.Request.AckCode == (byte)Nova.Message.Common.AckResult.Success;
+            CompleteScanBoardParamtersEvent?.Invoke(this, new ReadScanBoardParametersCompleteArgs(isReadSuccess, e.Request));
+        }
     }
 }
