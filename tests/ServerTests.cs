@@ -1,3 +1,6 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Nova.GigabitController;
@@ -9,15 +12,16 @@ using Screens = System.Collections.Generic.Dictionary<string, System.Collections
 namespace NovaGigabitController.Tests
 {
     /// <summary>
-    /// The main window and the server it starts (the stand-in MarsServerProvider): registration at
-    /// start-up, reconnect, the search for asynchronous systems and back to the local system, the
-    /// connection details, and a lost server.
+    /// The main window and the server (the stand-in MarsServerProvider): registration at start-up
+    /// and without a server, reconnect, the search for asynchronous systems and back to the local
+    /// system, the connection details, and a lost server.
     /// </summary>
     public class ServerTests
     {
         [Fact]
-        public void StartupRegistersWithTheServerItStartedAndReadsTheDemoScreen()
+        public void StartupRegistersWithTheServerAndReadsTheDemoScreen()
         {
+            using (new Server())
             using (MainWindow window = new MainWindow())
             {
                 Assert.True(window.Field<object>("_proxy") is LCTServerMessageProxy && window.Field<bool>("_isConnectServer"));
@@ -30,8 +34,21 @@ namespace NovaGigabitController.Tests
         }
 
         [Fact]
+        public void WithoutServerRegistrationFailsAndTheWindowShowsItIsNotConnected()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                Assert.False(window.Field<bool>("_isConnectServer") || window.Field<ToolStripItem>("toolStripButton_LED").Enabled);
+                string notConnected;
+                Assert.True(CustomTransform.GetLanguageString("UnconnectedToServer", window.Field<Hashtable>("_hsLangTable"), out notConnected));
+                Assert.Equal(notConnected, window.Field<ToolStripStatusLabel>("toolStripStatusLabel_ServerStatus").Text);
+            }
+        }
+
+        [Fact]
         public void ReconnectShowsTheControllersAgain()
         {
+            using (new Server())
             using (MainWindow window = new MainWindow())
             {
                 Screens before = ReadScreens(window);
@@ -48,6 +65,7 @@ namespace NovaGigabitController.Tests
         [Fact]
         public void SearchFindsTheServerOnThisMachineAndTheLocalSystemRegistersAgain()
         {
+            using (new Server())
             using (MainWindow window = new MainWindow())
             {
                 Screens local = ReadScreens(window);
@@ -56,8 +74,8 @@ namespace NovaGigabitController.Tests
                 window.Click("ToolStripMenuItem_searchAsySys");
 
                 Assert.True(MainWindow.WaitFor(() => window.Field<bool>("_isConnectServer") && window.Field<object>("_proxy") is LCTServerNetProxy));
-                ToolStripItem found = window.Field<ToolStripMenuItem>("toolStripMenuItem_changeDevice").DropDownItems[0];
-                Assert.True(found.Text == "127.0.0.1" && ((ToolStripMenuItem)found).Checked);
+                ToolStripMenuItem found = (ToolStripMenuItem)window.Field<ToolStripMenuItem>("toolStripMenuItem_changeDevice").DropDownItems[0];
+                Assert.True(found.Text == "127.0.0.1" && found.Checked);
                 Assert.Equal("127.0.0.1:9966", window.Field<Label>("label_remoteAddr").Text);
                 Screens asynchronous = ReadScreens(window, local);
 
@@ -71,6 +89,7 @@ namespace NovaGigabitController.Tests
         [Fact]
         public void ConnectionDetailsListTheServersEquipment()
         {
+            using (new Server())
             using (MainWindow window = new MainWindow())
             {
                 MainWindow.Call(window.Form, "linkLabel_DetailInfo_LinkClicked", null, null);
@@ -82,17 +101,18 @@ namespace NovaGigabitController.Tests
         }
 
         [Fact]
-        public void WhenTheServerIsLostRegistrationFailsAndTheWindowShowsItIsNotConnected()
+        public void WhenTheServerIsLostTheWindowRegistersAgainAndFailsWithoutIt()
         {
+            using (Server server = new Server())
             using (MainWindow window = new MainWindow())
             {
                 ReadScreens(window);
                 ToolStripItem screenConfig = window.Field<ToolStripItem>("toolStripButton_LED");
                 Assert.True(screenConfig.Enabled);
 
-                MainWindow.Stop("MarsServerProvider");
+                server.Dispose();
 
-                // The window registers again 7 s after the loss, and fails without the server.
+                // The window registers again 7 s after the loss.
                 Assert.True(MainWindow.WaitFor(() => !screenConfig.Enabled, 15000));
                 Assert.False(window.Field<bool>("_isConnectServer") || window.Field<ILCTServerBaseProxy>("_proxy").IsRegisted);
             }
@@ -112,6 +132,25 @@ namespace NovaGigabitController.Tests
         private static string Describe(Screens screens)
         {
             return string.Join("; ", screens.SelectMany(port => port.Value.Select(screen => port.Key + ": " + screen.X + "," + screen.Y + " " + screen.Width + "x" + screen.Height)));
+        }
+
+        /// <summary>
+        /// The server, started as FormMain_Load starts it, before the window: under the test runner
+        /// the window's constructor stops before it sets the server's path (it parses
+        /// Application.ProductVersion, the runner's "2.9.3+…"), so the window starts none itself.
+        /// </summary>
+        private sealed class Server : IDisposable
+        {
+            private readonly Process _process = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
+
+            public void Dispose()
+            {
+                if (!_process.HasExited)
+                {
+                    _process.Kill();
+                    _process.WaitForExit();
+                }
+            }
         }
     }
 }

@@ -3,7 +3,8 @@
 // registrations of LCTServerMessageProxy and LCTServerNetProxy, reports its equipment table, and
 // serves each request by handing it to the demo controller LCTServerProxyTest (002), which answers
 // from the demo data. On the same port it answers the UDP search for asynchronous systems with its
-// name. The frames are described at the top of stubs/SyveTra.Message.Client/ServerFrame.cs.
+// name. It ends when no program has been registered with it for 30 s. The frames are described at
+// the top of stubs/SyveTra.Message.Client/ServerFrame.cs.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -30,8 +31,15 @@ namespace MarsServerProvider
         /// <summary>回答异步系统搜索时发送的名称</summary>
         private const string SERVER_NAME = "MarsServerProvider";
 
+        /// <summary>
+        /// 没有客户端登录这段时间（毫秒）后服务退出：启动它的程序按进程名结束它，而 Mono 下进程名是运行时的
+        /// </summary>
+        private const int IDLE_EXIT_TIME = 30000;
+
         private static readonly List<Connection> _registered = new List<Connection>();
         private static LCTServerProxyTest _device;
+        private static DateTime _idleSince = DateTime.Now;
+        private static Timer _idleTimer;
 
         #endregion
 
@@ -43,12 +51,14 @@ namespace MarsServerProvider
             _device = new LCTServerProxyTest();
             _device.Initalize();
 
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+
             UdpPeer search = new UdpPeer(IPAddress.Loopback.ToString(), port);
             search.ReceiveData += (sender, e) => search.Send(Encoding.Unicode.GetBytes(SERVER_NAME), e.RemoteIP);
             search.Start();
 
-            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
+            _idleTimer = new Timer(ExitWhenIdle, null, 1000, 1000);
             while (true)
             {
                 Thread thread = new Thread(Serve);
@@ -77,6 +87,10 @@ namespace MarsServerProvider
             lock (_registered)
             {
                 _registered.Remove(connection);
+                if (_registered.Count == 0)
+                {
+                    _idleSince = DateTime.Now;
+                }
             }
             connection.Close();
         }
@@ -193,6 +207,17 @@ namespace MarsServerProvider
                 JObject all = new JObject();
                 all["Cmd"] = "ConnectAllController";
                 connection.Send(all);
+            }
+        }
+
+        private static void ExitWhenIdle(object state)
+        {
+            lock (_registered)
+            {
+                if (_registered.Count == 0 && (DateTime.Now - _idleSince).TotalMilliseconds > IDLE_EXIT_TIME)
+                {
+                    Environment.Exit(0);
+                }
             }
         }
 
