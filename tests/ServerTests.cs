@@ -14,7 +14,7 @@ namespace NovaGigabitController.Tests
     /// <summary>
     /// The main window and the server (the stand-in MarsServerProvider): registration at start-up
     /// and without a server, reconnect, the search for asynchronous systems and back to the local
-    /// system, the connection details, and a lost server.
+    /// system, the connection details, and a lost server started anew.
     /// </summary>
     public class ServerTests
     {
@@ -101,20 +101,27 @@ namespace NovaGigabitController.Tests
         }
 
         [Fact]
-        public void WhenTheServerIsLostTheWindowRegistersAgainAndFailsWithoutIt()
+        public void WhenTheServerIsLostTheWindowRegistersAgainWithTheServerStartedAnew()
         {
-            using (Server server = new Server())
-            using (MainWindow window = new MainWindow())
+            Server server = new Server();
+            try
             {
-                ReadScreens(window);
-                ToolStripItem screenConfig = window.Field<ToolStripItem>("toolStripButton_LED");
-                Assert.True(screenConfig.Enabled);
+                using (MainWindow window = new MainWindow())
+                {
+                    Screens before = ReadScreens(window);
 
+                    server.Dispose();
+                    Assert.True(MainWindow.WaitFor(() => !window.Field<ILCTServerBaseProxy>("_proxy").IsRegisted));
+                    server = new Server();
+
+                    // The window registers again 7 s after the loss and reads the screens anew.
+                    ReadScreens(window, before, 20000);
+                    Assert.True(window.Field<ILCTServerBaseProxy>("_proxy").IsRegisted);
+                }
+            }
+            finally
+            {
                 server.Dispose();
-
-                // The window registers again 7 s after the loss.
-                Assert.True(MainWindow.WaitFor(() => !screenConfig.Enabled, 15000));
-                Assert.False(window.Field<bool>("_isConnectServer") || window.Field<ILCTServerBaseProxy>("_proxy").IsRegisted);
             }
         }
 
@@ -122,10 +129,10 @@ namespace NovaGigabitController.Tests
         /// Waits until the window holds screens read after <paramref name="earlier"/> (a new list; the
         /// reads it starts run on after the call that starts them) and returns them.
         /// </summary>
-        private static Screens ReadScreens(MainWindow window, Screens earlier = null)
+        private static Screens ReadScreens(MainWindow window, Screens earlier = null, int milliseconds = 10000)
         {
             Screens read = null;
-            Assert.True(MainWindow.WaitFor(() => (read = window.Field<Screens>("_allCommPortLedDisplayDic")) != earlier && read.Values.Any(list => list.Count > 0)));
+            Assert.True(MainWindow.WaitFor(() => (read = window.Field<Screens>("_allCommPortLedDisplayDic")) != earlier && read.Values.Any(list => list.Count > 0), milliseconds));
             return read;
         }
 

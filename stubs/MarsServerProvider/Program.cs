@@ -1,9 +1,7 @@
 // Plain stand-in for the server (MarsServerProvider) and the device behind it: the program's entry
 // point. The server itself is in Server.cs.
-using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 [assembly: AssemblyVersion("1.0.0.0")]
 

@@ -112,8 +112,8 @@ namespace NovaGigabitController.Tests
             Field<System.Threading.Timer>("_reRegisterTimer")?.Dispose();
             Form.Dispose();
             // The window starts the server and the brightness tool; neither outlives the test.
-            Stop("MarsServerProvider");
             Stop("BrightAdjustTool");
+            Stop("MarsServerProvider");
         }
 
         /// <summary>
