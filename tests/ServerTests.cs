@@ -1,3 +1,6 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Nova.GigabitController;
@@ -9,15 +12,16 @@ using Screens = System.Collections.Generic.Dictionary<string, System.Collections
 namespace NovaGigabitController.Tests
 {
     /// <summary>
-    /// The main window and the server it starts (the stand-in MarsServerProvider): registration at
-    /// start-up, reconnect, the search for asynchronous systems and back to the local system, the
-    /// connection details, and a lost server.
+    /// The main window and the server (the stand-in MarsServerProvider): registration at start-up
+    /// and without a server, reconnect, the search for asynchronous systems and back to the local
+    /// system, the connection details, and a lost server started anew.
     /// </summary>
     public class ServerTests
     {
         [Fact]
-        public void StartupRegistersWithTheServerItStartedAndReadsTheDemoScreen()
+        public void StartupRegistersWithTheServerAndReadsTheDemoScreen()
         {
+            using (new Server())
             using (MainWindow window = new MainWindow())
             {
                 Assert.True(window.Field<object>("_proxy") is LCTServerMessageProxy && window.Field<bool>("_isConnectServer"));
@@ -30,8 +34,21 @@ namespace NovaGigabitController.Tests
         }
 
         [Fact]
+        public void WithoutServerRegistrationFailsAndTheWindowShowsItIsNotConnected()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                Assert.False(window.Field<bool>("_isConnectServer") || window.Field<ToolStripItem>("toolStripButton_LED").Enabled);
+                string notConnected;
+                Assert.True(CustomTransform.GetLanguageString("UnconnectedToServer", window.Field<Hashtable>("_hsLangTable"), out notConnected));
+                Assert.Equal(notConnected, window.Field<ToolStripStatusLabel>("toolStripStatusLabel_ServerStatus").Text);
+            }
+        }
+
+        [Fact]
         public void ReconnectShowsTheControllersAgain()
         {
+            using (new Server())
             using (MainWindow window = new MainWindow())
             {
                 Screens before = ReadScreens(window);
@@ -48,6 +65,7 @@ namespace NovaGigabitController.Tests
         [Fact]
         public void SearchFindsTheServerOnThisMachineAndTheLocalSystemRegistersAgain()
         {
+            using (new Server())
             using (MainWindow window = new MainWindow())
             {
                 Screens local = ReadScreens(window);
@@ -56,8 +74,8 @@ namespace NovaGigabitController.Tests
                 window.Click("ToolStripMenuItem_searchAsySys");
 
                 Assert.True(MainWindow.WaitFor(() => window.Field<bool>("_isConnectServer") && window.Field<object>("_proxy") is LCTServerNetProxy));
-                ToolStripItem found = window.Field<ToolStripMenuItem>("toolStripMenuItem_changeDevice").DropDownItems[0];
-                Assert.True(found.Text == "127.0.0.1" && ((ToolStripMenuItem)found).Checked);
+                ToolStripMenuItem found = (ToolStripMenuItem)window.Field<ToolStripMenuItem>("toolStripMenuItem_changeDevice").DropDownItems[0];
+                Assert.True(found.Text == "127.0.0.1" && found.Checked);
                 Assert.Equal("127.0.0.1:9966", window.Field<Label>("label_remoteAddr").Text);
                 Screens asynchronous = ReadScreens(window, local);
 
@@ -71,6 +89,7 @@ namespace NovaGigabitController.Tests
         [Fact]
         public void ConnectionDetailsListTheServersEquipment()
         {
+            using (new Server())
             using (MainWindow window = new MainWindow())
             {
                 MainWindow.Call(window.Form, "linkLabel_DetailInfo_LinkClicked", null, null);
@@ -82,19 +101,27 @@ namespace NovaGigabitController.Tests
         }
 
         [Fact]
-        public void WhenTheServerIsLostRegistrationFailsAndTheWindowShowsItIsNotConnected()
+        public void WhenTheServerIsLostTheWindowRegistersAgainWithTheServerStartedAnew()
         {
-            using (MainWindow window = new MainWindow())
+            Server server = new Server();
+            try
             {
-                ReadScreens(window);
-                ToolStripItem screenConfig = window.Field<ToolStripItem>("toolStripButton_LED");
-                Assert.True(screenConfig.Enabled);
+                using (MainWindow window = new MainWindow())
+                {
+                    Screens before = ReadScreens(window);
 
-                MainWindow.Stop("MarsServerProvider");
+                    server.Dispose();
+                    Assert.True(MainWindow.WaitFor(() => !window.Field<ILCTServerBaseProxy>("_proxy").IsRegisted));
+                    server = new Server();
 
-                // The window registers again 7 s after the loss, and fails without the server.
-                Assert.True(MainWindow.WaitFor(() => !screenConfig.Enabled, 15000));
-                Assert.False(window.Field<bool>("_isConnectServer") || window.Field<ILCTServerBaseProxy>("_proxy").IsRegisted);
+                    // The window registers again 7 s after the loss and reads the screens anew.
+                    ReadScreens(window, before, 20000);
+                    Assert.True(window.Field<ILCTServerBaseProxy>("_proxy").IsRegisted);
+                }
+            }
+            finally
+            {
+                server.Dispose();
             }
         }
 
@@ -102,16 +129,35 @@ namespace NovaGigabitController.Tests
         /// Waits until the window holds screens read after <paramref name="earlier"/> (a new list; the
         /// reads it starts run on after the call that starts them) and returns them.
         /// </summary>
-        private static Screens ReadScreens(MainWindow window, Screens earlier = null)
+        private static Screens ReadScreens(MainWindow window, Screens earlier = null, int milliseconds = 10000)
         {
             Screens read = null;
-            Assert.True(MainWindow.WaitFor(() => (read = window.Field<Screens>("_allCommPortLedDisplayDic")) != earlier && read.Values.Any(list => list.Count > 0)));
+            Assert.True(MainWindow.WaitFor(() => (read = window.Field<Screens>("_allCommPortLedDisplayDic")) != earlier && read.Values.Any(list => list.Count > 0), milliseconds));
             return read;
         }
 
         private static string Describe(Screens screens)
         {
             return string.Join("; ", screens.SelectMany(port => port.Value.Select(screen => port.Key + ": " + screen.X + "," + screen.Y + " " + screen.Width + "x" + screen.Height)));
+        }
+
+        /// <summary>
+        /// The server, started as FormMain_Load starts it, before the window: under the test runner
+        /// the window's constructor stops before it sets the server's path (it parses
+        /// Application.ProductVersion, the runner's "2.9.3+…"), so the window starts none itself.
+        /// </summary>
+        private sealed class Server : IDisposable
+        {
+            private readonly Process _process = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
+
+            public void Dispose()
+            {
+                if (!_process.HasExited)
+                {
+                    _process.Kill();
+                    _process.WaitForExit();
+                }
+            }
         }
     }
 }
