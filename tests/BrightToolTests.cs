@@ -8,14 +8,17 @@ using System.Xml.Serialization;
 using BrightAdjustTool;
 using SyveTra.GigabitSystem.BrightAdjustTool;
 using Nova.Diagnostics;
+using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Test;
 using Xunit;
 
 namespace NovaGigabitController.Tests
 {
     /// <summary>
     /// The brightness tool as its Program.Main starts it: its start without a server, its reading of
-    /// the system served by the server stand-in, and its sweep of old adjust logs.
+    /// the system served by the server stand-in, the comm-port match it starts, and its sweep of old
+    /// adjust logs.
     /// </summary>
     public class BrightToolTests
     {
@@ -24,7 +27,7 @@ namespace NovaGigabitController.Tests
         {
             // The demo sending card's serial number (CommonData/Demonstrate/Sender/800) as the tool writes it.
             const string SN = "0123-4567-89AB-CDEF-0123-4567-89AB-CDEF";
-            Process.Start(Path.Combine(Application.StartupPath, "MarsServerProvider", "MarsServerProvider.exe")).Dispose();
+            Process server = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
             try
             {
                 using (BrightTool tool = new BrightTool())
@@ -47,7 +50,47 @@ namespace NovaGigabitController.Tests
             }
             finally
             {
-                MainWindow.Stop("MarsServerProvider");
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void ASendingCardNowOnAnotherPortMatchesItsOldPortToTheNewOne()
+        {
+            LCTServerProxyTest proxy = new LCTServerProxyTest();
+            proxy.Initalize();
+            string version;
+            proxy.Register("", out version);
+            string folder = Path.Combine(Path.GetTempPath(), "SerialPortMatch-" + Guid.NewGuid().ToString("N"));
+            string matchFile = Path.Combine(folder, "Match.xml");
+            string snListFile = Path.Combine(folder, "SnList.xml");
+            try
+            {
+                // The first start keeps the serial numbers it read; nothing has moved.
+                SerialPortMatch first = new SerialPortMatch(proxy, matchFile, snListFile);
+                first.Initalize();
+                Assert.True(MainWindow.WaitFor(() => File.Exists(snListFile) && File.ReadAllText(snListFile).Contains("COM4")));
+                first.Terminate();
+                Assert.False(File.Exists(matchFile));
+
+                // Last time the demo card was on COM3.
+                File.WriteAllText(snListFile, File.ReadAllText(snListFile).Replace("COM4", "COM3"));
+                bool changed = false;
+                SerialPortMatch next = new SerialPortMatch(proxy, matchFile, snListFile);
+                next.CommPortMatchInfoIsChangedEvent += (sender, e) => changed = true;
+                next.Initalize();
+                Assert.True(MainWindow.WaitFor(() => changed));
+                next.Terminate();
+
+                CommPortMatchInfo match;
+                CommPortMatchInfoFile.LoadMatchInfo(matchFile, out match);
+                Assert.Equal("COM4", match.CommPortMatchDic.Single(pair => pair.Key == "COM3").Value);
+            }
+            finally
+            {
+                proxy.Terminate();
+                Directory.Delete(folder, true);
             }
         }
 
