@@ -30,7 +30,7 @@ namespace NovaGigabitController.Tests
                     Assert.True(MainWindow.WaitFor(() => virtualMode.Text == "不虚拟") && !calibration.Checked);
 
                     bool written = false;
-                    proxy.BroadcastRecvedReplyEvent1 += (sender, e) => written |= e.Request.Tag == "SetVirtualEnable";
+                    proxy.BroadcastRecvedReplyEvent += (sender, e) => written |= e.Request.Tag == "SetVirtualEnable";
                     calibration.Checked = true;
                     virtualMode.SelectedIndex = 1;
                     ((Button)MainWindow.Get(tab, "crystalButton_setVirtual")).PerformClick();
