@@ -24,6 +24,7 @@ namespace NovaGigabitController.Tests
                     window.Click("ToolStripMenuItem_enterDemo");
 
                     Assert.True(MainWindow.WaitFor(() => window.Form.PhyDisplayInfoList.Count > 0));
+                    Assert.Equal("test", window.Field<string>("_serverVersion"));
                     Assert.Equal("1", window.Field<Label>("label_ControlSystemCount").Text);
                     Assert.False(window.Field<Panel>("panel_noScreenInfo").Visible);
                     ILEDDisplayInfo screen = Assert.Single(window.Form.AllCommPortLedDisplayDic["COM4"]);
