@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.BrightAdjustTool
 
         private void CompleteWriteBright(object sender, CompletePackageRequestEventArgs e)
         {
-            if (!TGProtocolParser.IsBrightnessWriteOK(e.Request))
+            if (!TGProtocolParser.IsWriteReplyOK(e.Request))
             {
                 _isAllWriteOK = false;
             }

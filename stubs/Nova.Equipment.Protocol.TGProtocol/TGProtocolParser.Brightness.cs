@@ -34,16 +34,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         }
 
         /// <summary>
-        /// 设置亮度的请求是否成功
-        /// </summary>
-        public static bool IsBrightnessWriteOK(PackageBase pack)
-        {
-            return pack.PackResult == Nova.Message.Common.PackageResults.Success
-                && pack.CommResult == Nova.Message.Common.CommResults.OK
-                && pack.AckCode == (byte)Nova.Message.Common.AckResult.Success;
-        }
-
-        /// <summary>
         /// 读多功能卡光探头的照度（2字节，单位 lux）
         /// </summary>
         /// <param name="funCardIndex">多功能卡在网口上的序号</param>

@@ -31,8 +31,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             int timeout, string tag, bool reserved, byte[] data,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
-            return ScanBdConfigRegisterWrite(SCANBD_CONFIGREGISTER1_LOW, portName, senderIndex, portIndex, scanBoardIndex,
-                timeout, tag, data, beginHandler, completeHandler);
+            return BuildWrite(DeviceTypeCode.ScanBd, portName, senderIndex, portIndex, scanBoardIndex, SCANBD_CONFIGREGISTER_HIGH,
+                SCANBD_CONFIGREGISTER1_LOW, data, timeout, tag, beginHandler, completeHandler);
         }
 
         /// <summary>
@@ -42,27 +42,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
             int timeout, string tag, bool reserved, byte[] data,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
-            return ScanBdConfigRegisterWrite(SCANBD_CONFIGREGISTER2_LOW, portName, senderIndex, portIndex, scanBoardIndex,
-                timeout, tag, data, beginHandler, completeHandler);
-        }
-
-        private static PackageRequestWriteData ScanBdConfigRegisterWrite(ushort lowAddr, string portName, byte senderIndex,
-            byte portIndex, ushort scanBoardIndex, int timeout, string tag, byte[] data,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            PackageRequestWriteData pack = new PackageRequestWriteData(data);
-            pack.DeviceType = (byte)DeviceTypeCode.ScanBd;
-            pack.HighAddr = SCANBD_CONFIGREGISTER_HIGH;
-            pack.LowAddr = lowAddr;
-            pack.PortName = portName;
-            pack.DesAddr = senderIndex;
-            pack.PortIndex = portIndex;
-            pack.ScanBoardIndex = scanBoardIndex;
-            pack.TimeOut = timeout;
-            pack.Tag = tag;
-            pack.BeginRequestHandler = beginHandler;
-            pack.CompleteRequestHandler = completeHandler;
-            return pack;
+            return BuildWrite(DeviceTypeCode.ScanBd, portName, senderIndex, portIndex, scanBoardIndex, SCANBD_CONFIGREGISTER_HIGH,
+                SCANBD_CONFIGREGISTER2_LOW, data, timeout, tag, beginHandler, completeHandler);
         }
 
         #endregion
