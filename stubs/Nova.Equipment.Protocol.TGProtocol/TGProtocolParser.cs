@@ -21,23 +21,29 @@
 // | Sender  | 200   | 0x0200 | 0x00  | 2+n   | screen information (software space, blob A) | screen read              |
 // | Sender  | 300   | 0x0300 | 0x00  | 2+n   | redundancy information (blob B)             | redundancy read          |
 // | Sender  | 310   | 0x0310 | 0x00  | 1     | modulation type of this sending card        | modulation read          |
-// | Sender  | 400   | 0x0400 | 0x00  | 1     | virtual mode                                | reserved: global setting |
-// | Sender  | 410   | 0x0410 | 0x00  | 1     | virtual frame rate                          | reserved: system config  |
-// | Sender  | 500   | 0x0500 | 0x00  | 1     | save sending-card parameters (command)      | reserved: global setting |
-// | Sender  | 800   | 0x0800 | 0x00  | 16    | sending-card serial number                  | reserved: brightness tool|
-// | Sender  | 900   | 0x0900 | 0x00  | 1     | hardware-brightness switch                  | reserved: brightness tool|
-// | Scanner | 200   | 0x0100 | 0x19  | 11    | config register 1, write (demo merges it    | reserved: debug page     |
-// |         |       |        |       |       | into block 200, low 0x8D..0x94)             |                          |
-// | Scanner | 200   | 0x0100 | 0x5E  | 11    | config register 2, write (demo merges it    | reserved: debug page     |
-// |         |       |        |       |       | into block 200, low 0xEA..0xF1)             |                          |
-// | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch             | reserved: global setting |
-// | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip                                 | reserved: brightness tool|
-// | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value                            | reserved: brightness tool|
-// | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | reserved: global setting |
-// | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | reserved: brightness tool|
-// | FunCard | 0000  | 0x0000 | 0x02  | -     | answered by the demo controller itself      | not to be used           |
-// | FunCard | 900   | -      | -     | -     | left free (the demo controller's own test)  | not to be used           |
-// | Scanner | 200   | -      | 0x8D..0x94, 0xEA..0xF1 | targets of the demo's redirects above | not to be used  |
+// | Sender  | 400   | 0x0400 | 0x00  | 1     | virtual mode (a VirtualModeType value)      | global setting           |
+// | Sender  | 410   | 0x0410 | 0x00  | 1     | virtual frame rate                          | system config (write)    |
+// | Sender  | 500   | 0x0500 | 0x00  | 1     | save sending-card parameters (command)      | global setting           |
+// | Sender  | 800   | 0x0800 | 0x00  | 16    | sending-card serial number                  | brightness tool (read)   |
+// | Sender  | 900   | 0x0900 | 0x00  | 1     | hardware-brightness switch (a               | brightness tool (read)   |
+// |         |       |        |       |       | HWBrightAdjustType value)                   |                          |
+// | Scanner | 200   | 0x0100 | 0x19  | 11    | config register 1 (write; the demo merges   | reserved: debug page     |
+// |         |       |        |       |       | it into block 200, low 0x8D..0x94)          |                          |
+// | Scanner | 200   | 0x0100 | 0x5E  | 11    | config register 2 (write; the demo merges   | reserved: debug page     |
+// |         |       |        |       |       | it into block 200, low 0xEA..0xF1)          |                          |
+// | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch, 0 = off    | global setting           |
+// | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip (a ChipType value)              | brightness tool (read)   |
+// | Scanner | 500   | 0x0500 | 0x00  | 1     | brightness value, in percent (0..100)       | brightness tool (adjust) |
+// | Scanner | 600   | 0x0600 | 0x00  | 1     | store parameters to SPI flash (command)     | global setting           |
+// | Scanner | 700   | 0x0700 | 0x00  | 2+n   | scan-board parameters (blob C)              | system config (write)    |
+// | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | brightness tool (adjust) |
+//
+// Not to be used for other registers: Scanner block 200 low 0x8D..0x94 and 0xEA..0xF1 (the demo's
+// redirect targets above; the demo drops a write to a block that has no file, so these land only
+// once a Scanner/200 file exists), FunCard 0x0000/0x02 (answered by the demo itself with
+// constants) and FunCard block 900 (left free for the demo controller's own test).
+// The reserved registers get their value encoding from the work that implements them; that work
+// also ships the block file of its register under CommonData/Demonstrate/, one file per block.
 //
 // Blob A, screen information (SoftWareSpaceAnalyser.ArrayToDviScreenInfo):
 //   0 ushort total length of the blob in bytes, these two included
@@ -52,10 +58,18 @@
 //   0 ushort total length of the blob in bytes, these two included
 //   2 ushort entry count, then per entry (4 bytes):
 //     0 byte master sender  1 byte master port  2 byte backup sender  3 byte backup port
+// Blob C, scan-board parameters (ScannerPropertyAccessor):
+//   0 ushort total length of the blob in bytes, these two included
+//   2 the ScanBoardProperty as UTF-8 XML (XmlSerializer: the form of the scan-board page file)
 // A blob is read in two steps: its two length bytes, then the whole blob from low 0x00.
-using System;
-using SyveTra.GigabitSystem.BrightAdjustTool;
-using SyveTra.GigabitSystem.Common;
+// The system configuration (FrmSysConfigMode) writes blob A and each sending card's modulation
+// type (ScreenCofigAccessor), blob B (ReduCofigAccessor), blob C (ScannerPropertyAccessor) and the
+// virtual frame rate, each whole in one write; blobs A and B go to sender 0 of the port, where
+// the readers read them.
+// The brightness tool reads the serial number (16 bytes as they are), the switch and the driver
+// chip (TGProtocolParser.BrightTool.cs): a switch value that is no HWBrightAdjustType reads as
+// Disable, a chip value that is no ChipType as InvalidChip (an unwritten register reads 0xFF,
+// which is InvalidChip).
 using SyveTra.Message.Client;
 
 namespace Nova.Equipment.Protocol.TGProtocol
@@ -63,7 +77,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
     /// <summary>
     /// 协议组包与解析
     /// </summary>
-    public static class TGProtocolParser
+    public static partial class TGProtocolParser
     {
         #region Register addresses
 
@@ -234,109 +248,23 @@ namespace Nova.Equipment.Protocol.TGProtocol
             return pack;
         }
 
-        #endregion
-
-        #region Registers reserved above, implemented by later work
-
-        public static bool ParseControllerSnHigh(PackageRequestReadData pack, out byte[] sn, out int length)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static void ParseCorrectionOn(PackageRequestReadData pack, ref bool isOn)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static bool ParseDriverType(PackageRequestReadData pack, out ChipType chipType)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static void ParseSender_HWBrightAdjustType(PackageRequestReadData pack, out HWBrightAdjustType adjustType)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static void ParseVirtualEnable(PackageRequestReadData pack, ref VirtualModeType mode)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestReadData ReadControllerSnHigh(string portName, byte senderIndex, int timeout, string tag,
+        private static PackageRequestWriteData BuildWrite(DeviceTypeCode device, string portName, byte senderIndex, byte portIndex,
+            ushort scanBoardIndex, ushort highAddr, ushort lowAddr, byte[] data, int timeout, string tag,
             BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
         {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestReadData ReadCorrectionOn(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestReadData ReadDriverType(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestReadData ReadSender_HWBrightAdjustType(string portName, byte senderIndex, int timeout, string tag,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestReadData ReadVirtualEnable(string portName, byte senderIndex, int timeout, string tag,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetConfigRegister(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, byte[] data,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetConfigRegisterWrite3(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, byte[] data,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetCorrectionOn(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, bool isOn,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetParameterStore2SpiFlash(string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex,
-            int timeout, string tag, bool isBroadcast, int value,
-            BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetSaveSendCardsParameters(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, int value, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetVirtualEnable(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, VirtualModeType mode, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
-        }
-
-        public static PackageRequestWriteData SetVirtualFrameRate(string portName, byte senderIndex, int timeout, string tag,
-            bool isBroadcast, int frameRate, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler)
-        {
-            throw new NotImplementedException();
+            PackageRequestWriteData pack = new PackageRequestWriteData(data);
+            pack.DeviceType = (byte)device;
+            pack.PortName = portName;
+            pack.DesAddr = senderIndex;
+            pack.PortIndex = portIndex;
+            pack.ScanBoardIndex = scanBoardIndex;
+            pack.HighAddr = highAddr;
+            pack.LowAddr = lowAddr;
+            pack.TimeOut = timeout;
+            pack.Tag = tag;
+            pack.BeginRequestHandler = beginHandler;
+            pack.CompleteRequestHandler = completeHandler;
+            return pack;
         }
 
         #endregion

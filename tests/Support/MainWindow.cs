@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Nova.GigabitController;
@@ -14,11 +15,21 @@ namespace NovaGigabitController.Tests
     {
         private const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        private static Exception _uiException;
+
+        static MainWindow()
+        {
+            // An exception of the window's own code fails the test that caused it.
+            Application.ThreadException += (sender, e) => _uiException = _uiException ?? e.Exception;
+        }
+
         public MainWindow()
         {
+            _uiException = null;
             Form = new FormMain();
             Form.Show();
             Application.DoEvents();
+            ThrowUIException();
         }
 
         public FormMain Form { get; private set; }
@@ -34,6 +45,18 @@ namespace NovaGigabitController.Tests
         {
             Field<ToolStripItem>(itemName).PerformClick();
             Application.DoEvents();
+            ThrowUIException();
+        }
+
+        /// <summary>Rethrows the first exception the window's code raised on the UI thread.</summary>
+        public static void ThrowUIException()
+        {
+            Exception ex = _uiException;
+            _uiException = null;
+            if (ex != null)
+            {
+                throw new InvalidOperationException("The window's code failed", ex);
+            }
         }
 
         /// <summary>Runs the window's message loop until the condition holds (or the time is up).</summary>
@@ -82,26 +105,44 @@ namespace NovaGigabitController.Tests
 
         public void Dispose()
         {
-            // The window's own closing ends the process (Environment.Exit), so its threads are
-            // stopped here: the proxy's, the UDP receiver and the re-register timer.
+            // The window's connections end first, as its closing would end them, so that no notice
+            // of the server stopped below reaches the closed window.
             Call(Form, "TerminateServerProxy");
             Call(Form, "UnInitializeUDP");
-            System.Threading.Timer reRegisterTimer = Field<System.Threading.Timer>("_reRegisterTimer");
-            if (reRegisterTimer != null)
-            {
-                reRegisterTimer.Dispose();
-            }
+            Field<System.Threading.Timer>("_reRegisterTimer")?.Dispose();
             Form.Dispose();
             // The window starts the server and the brightness tool; neither outlives the test.
-            foreach (string name in new[] { "MarsServerProvider", "BrightAdjustTool" })
+            Stop("BrightAdjustTool");
+            Stop("MarsServerProvider");
+        }
+
+        /// <summary>
+        /// Ends the processes of the named program that the window started from this folder. Under
+        /// Mono their process name is the runtime's, so they are found by the .exe they run.
+        /// </summary>
+        public static void Stop(string programName)
+        {
+            foreach (string folder in Directory.GetDirectories("/proc"))
             {
-                foreach (Process process in Process.GetProcessesByName(name))
+                int id;
+                string commandLine;
+                try
+                {
+                    commandLine = File.ReadAllText(Path.Combine(folder, "cmdline"));
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                {
+                    continue;
+                }
+                if (int.TryParse(Path.GetFileName(folder), out id) && commandLine.Contains(Application.StartupPath) && commandLine.Contains(programName + ".exe"))
                 {
                     try
                     {
+                        Process process = Process.GetProcessById(id);
                         process.Kill();
+                        process.WaitForExit(5000);
                     }
-                    catch (InvalidOperationException)
+                    catch (Exception ex) when (ex is ArgumentException || ex is InvalidOperationException)
                     {
                     }
                 }
