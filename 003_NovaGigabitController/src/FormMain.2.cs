@@ -118,7 +118,7 @@ namespace Nova.GigabitController
 
                 // The help folder is a sibling of the startup folder. For example, C:\App\Bin
                 // gives C:\App\help\.
-                int strPos = Application.StartupPath.LastIndexOf("\\");
+                int strPos = Application.StartupPath.LastIndexOf(Path.DirectorySeparatorChar);
                 HELP_FILE_PATH = Application.StartupPath.Substring(0, strPos) + "\\help\\";
                 MANUAL_FILE_NAME_EN = HELP_FILE_PATH + "Nova M3 LED Display Control System User Manual.pdf";
                 MANUAL_FILE_NAME_ZHCN = HELP_FILE_PATH + "Nova M3系列控制系统使用手册.pdf";

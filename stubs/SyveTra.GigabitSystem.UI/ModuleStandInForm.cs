@@ -13,6 +13,7 @@ namespace SyveTra.GigabitSystem.UI
     public class ModuleStandInForm : Form
     {
         #region 字段
+        private readonly Label _titleLabel = new Label();
         private readonly HeldItemList _heldList = new HeldItemList();
         private readonly Button _okButton = new Button();
         #endregion
@@ -20,8 +21,11 @@ namespace SyveTra.GigabitSystem.UI
         #region 构造函数
         public ModuleStandInForm(string title)
         {
-            Text = title;
             Size = new Size(480, 320);
+            // The title is also shown inside the window, for desktops that draw no title bar.
+            _titleLabel.Dock = DockStyle.Top;
+            _titleLabel.Font = new Font(Font, FontStyle.Bold);
+            Text = title;
             _heldList.Dock = DockStyle.Fill;
             _heldList.HorizontalScrollbar = true;
             _okButton.Text = "OK";
@@ -36,6 +40,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             };
             Controls.Add(_heldList);
+            Controls.Add(_titleLabel);
             Controls.Add(_okButton);
             AcceptButton = _okButton;
         }
@@ -86,6 +91,12 @@ namespace SyveTra.GigabitSystem.UI
         protected T Held<T>([CallerMemberName] string name = null)
         {
             return _heldList.Held<T>(name);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            _titleLabel.Text = Text;
+            base.OnTextChanged(e);
         }
 
         protected override void OnShown(EventArgs e)
