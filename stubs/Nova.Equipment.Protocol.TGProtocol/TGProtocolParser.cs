@@ -235,12 +235,21 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             PackageRequestReadData pack = new PackageRequestReadData(length);
             pack.DeviceType = (byte)device;
+            pack.HighAddr = highAddr;
+            pack.LowAddr = lowAddr;
+            return Address(pack, portName, senderIndex, portIndex, scanBoardIndex, timeout, tag, beginHandler, completeHandler);
+        }
+
+        /// <summary>
+        /// 填写封包的目标地址、超时、标记与回调
+        /// </summary>
+        private static T Address<T>(T pack, string portName, byte senderIndex, byte portIndex, ushort scanBoardIndex, int timeout,
+            string tag, BeginPackageRequestEventHandler beginHandler, CompletePackageRequestEventHandler completeHandler) where T : PackageBase
+        {
             pack.PortName = portName;
             pack.DesAddr = senderIndex;
             pack.PortIndex = portIndex;
             pack.ScanBoardIndex = scanBoardIndex;
-            pack.HighAddr = highAddr;
-            pack.LowAddr = lowAddr;
             pack.TimeOut = timeout;
             pack.Tag = tag;
             pack.BeginRequestHandler = beginHandler;
@@ -254,17 +263,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         {
             PackageRequestWriteData pack = new PackageRequestWriteData(data);
             pack.DeviceType = (byte)device;
-            pack.PortName = portName;
-            pack.DesAddr = senderIndex;
-            pack.PortIndex = portIndex;
-            pack.ScanBoardIndex = scanBoardIndex;
             pack.HighAddr = highAddr;
             pack.LowAddr = lowAddr;
-            pack.TimeOut = timeout;
-            pack.Tag = tag;
-            pack.BeginRequestHandler = beginHandler;
-            pack.CompleteRequestHandler = completeHandler;
-            return pack;
+            return Address(pack, portName, senderIndex, portIndex, scanBoardIndex, timeout, tag, beginHandler, completeHandler);
         }
 
         #endregion
