@@ -24,15 +24,18 @@ namespace NovaGigabitController.Tests
         public void ExportThenImportGivesBackTheConfigFolder()
         {
             string configFile = ConstValue.CONFIG_FOLDER + "ExportTest\\screen.xml";
-            string documentFile = ConstValue.MYDOCUMENT_PATH + "LCT\\ExportTest\\project.txt";
-            string[] folders = { ConstValue.CONFIG_FOLDER + "ExportTest", ConstValue.CONFIG_FOLDER + "LCT\\ExportTest", ConstValue.MYDOCUMENT_PATH + "LCT\\ExportTest" };
+            string documentFile = ConstValue.MYDOCUMENT_PATH + "LCT\\project.txt";
+            string[] folders = { ConstValue.CONFIG_FOLDER + "ExportTest", ConstValue.CONFIG_FOLDER + "LCT", ConstValue.MYDOCUMENT_PATH + "LCT" };
             Directory.CreateDirectory(Path.GetDirectoryName(configFile));
-            Directory.CreateDirectory(Path.GetDirectoryName(documentFile));
             File.WriteAllText(configFile, "<Screen Width=\"128\" />");
-            File.WriteAllText(documentFile, "project");
+            string freshZip = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".zip");
             string zip = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".zip");
             try
             {
+                // On a fresh home there is no project folder yet: the export makes it.
+                Assert.Equal(new[] { "导出配置成功!" }, ClickWithFile("crystalButton_Export_Click", freshZip));
+                Assert.True(File.Exists(freshZip));
+                File.WriteAllText(documentFile, "project");
                 Assert.Equal(new[] { "导出配置成功!" }, ClickWithFile("crystalButton_Export_Click", zip));
 
                 DeleteFolders(folders);
@@ -43,6 +46,7 @@ namespace NovaGigabitController.Tests
             }
             finally
             {
+                File.Delete(freshZip);
                 File.Delete(zip);
                 DeleteFolders(folders);
             }

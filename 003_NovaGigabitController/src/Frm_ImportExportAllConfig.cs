@@ -66,9 +66,9 @@ namespace Nova.GigabitController
         }
 
         /// <summary>
-        /// Export first copies the LCT folder under MYDOCUMENT_PATH into the config folder so the
-        /// archive holds the current files. The whole config folder is then zipped. If the copy
-        /// fails, no archive is written.
+        /// Export first copies the LCT folder under MYDOCUMENT_PATH, created when missing, into the
+        /// config folder so the archive holds the current files. The whole config folder is then
+        /// zipped. If the copy fails, no archive is written.
         /// </summary>
         private void crystalButton_Export_Click(object sender, EventArgs e)
         {
@@ -79,6 +79,7 @@ namespace Nova.GigabitController
                 {
                     //当前工程目录
                     string destFile = ConstValue.MYDOCUMENT_PATH + "\\LCT";
+                    Directory.CreateDirectory(destFile);
                     //拷贝文件到工程文件夹，然后压缩工程文件夹
                     if (!CopyDir(destFile, ConfigFilePath + "\\LCT"))
                     {
