@@ -87,12 +87,8 @@ namespace NovaGigabitController.Tests
             proxy.Initalize();
             string version;
             proxy.Register("", out version);
-            // The scan board's register block 0x200, as the demo data ships it (zero-filled if not yet).
+            // The per-user copy of the scan board's register block 0x200, as the demo data ships it.
             string block = Local(LCTServerProxyTest.APPDATA_PATH + "Scanner\\200");
-            if (!File.Exists(block))
-            {
-                File.WriteAllBytes(block, new byte[0x100]);
-            }
             // As FormMain holds it; the device keeps the payload's configuration bytes, not the chip type.
             ScanBoardProperty scanBoardProp = new ScanBoardProperty();
             try

@@ -27,9 +27,9 @@
 // | Sender  | 800   | 0x0800 | 0x00  | 16    | sending-card serial number                  | brightness tool (read)   |
 // | Sender  | 900   | 0x0900 | 0x00  | 1     | hardware-brightness switch (a               | brightness tool (read)   |
 // |         |       |        |       |       | HWBrightAdjustType value)                   |                          |
-// | Scanner | 200   | 0x0100 | 0x19  | 11    | config register 1 (write; the demo merges   | reserved: debug page     |
+// | Scanner | 200   | 0x0100 | 0x19  | 11    | config register 1 (write; the demo merges   | debug page               |
 // |         |       |        |       |       | it into block 200, low 0x8D..0x94)          |                          |
-// | Scanner | 200   | 0x0100 | 0x5E  | 11    | config register 2 (write; the demo merges   | reserved: debug page     |
+// | Scanner | 200   | 0x0100 | 0x5E  | 11    | config register 2 (write; the demo merges   | debug page               |
 // |         |       |        |       |       | it into block 200, low 0xEA..0xF1)          |                          |
 // | Scanner | 300   | 0x0300 | 0x00  | 1     | calibration (correction) switch, 0 = off    | global setting           |
 // | Scanner | 400   | 0x0400 | 0x00  | 1     | driver chip (a ChipType value)              | brightness tool (read)   |
@@ -39,11 +39,10 @@
 // | FunCard | 200   | 0x0200 | 0x00  | 2     | light-sensor lux                            | brightness tool (adjust) |
 //
 // Not to be used for other registers: Scanner block 200 low 0x8D..0x94 and 0xEA..0xF1 (the demo's
-// redirect targets above; the demo drops a write to a block that has no file, so these land only
-// once a Scanner/200 file exists), FunCard 0x0000/0x02 (answered by the demo itself with
-// constants) and FunCard block 900 (left free for the demo controller's own test).
-// The reserved registers get their value encoding from the work that implements them; that work
-// also ships the block file of its register under CommonData/Demonstrate/, one file per block.
+// redirect targets above), FunCard 0x0000/0x02 (answered by the demo itself with constants) and
+// FunCard block 900 (left free for the demo controller's own test).
+// The demo drops a write to a block that has no file, so every block written above ships as a
+// file under CommonData/Demonstrate/ (Scanner/200: 0x100 bytes, zero where nothing is written).
 //
 // Blob A, screen information (SoftWareSpaceAnalyser.ArrayToDviScreenInfo):
 //   0 ushort total length of the blob in bytes, these two included
