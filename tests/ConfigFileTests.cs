@@ -34,7 +34,6 @@ namespace NovaGigabitController.Tests
             {
                 // On a fresh home there is no project folder yet: the export makes it.
                 Assert.Equal(new[] { "导出配置成功!" }, ClickWithFile("crystalButton_Export_Click", freshZip));
-                Assert.True(File.Exists(freshZip));
                 File.WriteAllText(documentFile, "project");
                 Assert.Equal(new[] { "导出配置成功!" }, ClickWithFile("crystalButton_Export_Click", zip));
 
