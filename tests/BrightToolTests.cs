@@ -17,8 +17,8 @@ namespace NovaGigabitController.Tests
 {
     /// <summary>
     /// The brightness tool as its Program.Main starts it: its start without a server, its reading of
-    /// the system served by the server stand-in, the comm-port match it starts, and its sweep of old
-    /// adjust logs.
+    /// the system served by the server stand-in, the comm-port match it starts, its language, and its
+    /// sweep of old adjust logs.
     /// </summary>
     public class BrightToolTests
     {
@@ -109,6 +109,31 @@ namespace NovaGigabitController.Tests
                 Label notice = (Label)MainWindow.Get(tool.Field<Form>("_displayInfoFrm"), "label_NoServer");
                 Assert.True(notice.Visible);
                 Assert.Equal("当前未连接到服务!", notice.Text);
+            }
+        }
+
+        [Fact]
+        public void TrayClickFollowsTheLanguageTheMainProgramChose()
+        {
+            using (BrightTool tool = new BrightTool())
+            {
+                Form list = tool.Field<Form>("_displayInfoFrm");
+                DataGridView grid = (DataGridView)MainWindow.Get(list, "dataGridView_ScreenInfo");
+                // Lang.txt as the main program writes it; then the menu item, a list header and the notice.
+                string[][] cases =
+                {
+                    new[] { "en-US", "Exit", "Adjust Mode", "Not connected to the service!" },
+                    new[] { "zh-CN", "退出", "调节模式", "当前未连接到服务!" },
+                };
+                foreach (string[] texts in cases)
+                {
+                    MainWindow.Call(typeof(Nova.GigabitController.FormMain), "SaveLanguageTagForBright", texts[0]);
+                    MainWindow.Call(tool.Form, "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+                    Assert.Equal(texts[1], tool.Field<ToolStripMenuItem>("ToolStripMenuItem_Exit").Text);
+                    Assert.Equal(texts[2], grid.Columns[2].HeaderCell.Value);
+                    Assert.Equal(texts[3], ((Label)MainWindow.Get(list, "label_NoServer")).Text);
+                }
             }
         }
 

@@ -26,7 +26,8 @@ namespace NovaGigabitController.Tests
             using (MainWindow main = new MainWindow())
             {
                 ToolStripMenuItem language = main.Field<ToolStripMenuItem>("ToolStripMenuItem_language");
-                List<ToolStripItem> items = language.DropDownItems.Cast<ToolStripItem>().OrderBy(i => (string)i.Tag).ToList();
+                // "en" holds the brightness tool's table.
+                List<ToolStripItem> items = language.DropDownItems.Cast<ToolStripItem>().OrderBy(i => (string)i.Tag).Skip(1).ToList();
                 Assert.Equal(new[] { "en-US", "zh-CN" }, items.Select(i => (string)i.Tag));
                 Assert.StartsWith("English", items[0].Text);
                 Assert.StartsWith("中文", items[1].Text);

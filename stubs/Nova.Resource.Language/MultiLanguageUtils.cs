@@ -8,7 +8,8 @@
 //   - control texts: the section is the form's (or user control's) Name, the key is the control's
 //     Name, "$this" for the form itself (e.g. "FormMain.toolStripButton_LED=显示屏配置").
 // A missing file, section or key leaves the text as it is: ReadLanguageResource then gives an empty
-// table, in which CustomTransform.GetLanguageString finds nothing.
+// table, in which CustomTransform.GetLanguageString finds nothing. Keys are found in any case (the
+// brightness tool looks them up lower-cased).
 using System;
 using System.Collections;
 using System.IO;
@@ -30,7 +31,7 @@ namespace Nova.Resource.Language
         /// <param name="langTable">键 → 文字</param>
         public static void ReadLanguageResource(string langFileName, string section, out Hashtable langTable)
         {
-            langTable = new Hashtable();
+            langTable = new Hashtable(StringComparer.OrdinalIgnoreCase);
             string prefix = section + ".";
             foreach (DictionaryEntry entry in ReadAll(langFileName))
             {
