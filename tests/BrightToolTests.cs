@@ -122,7 +122,7 @@ namespace NovaGigabitController.Tests
                 // Lang.txt as the main program writes it; then the menu item, a list header and the notice.
                 string[][] cases =
                 {
-                    new[] { "en-US", "Exit", "Adjust Mode", "Not connected to the service!" },
+                    new[] { "en", "Exit", "Adjust Mode", "Not connected to the service!" },
                     new[] { "zh-CN", "退出", "调节模式", "当前未连接到服务!" },
                 };
                 foreach (string[] texts in cases)

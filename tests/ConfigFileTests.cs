@@ -18,7 +18,7 @@ namespace NovaGigabitController.Tests
     /// </summary>
     public class ConfigFileTests
     {
-        private static readonly string EnglishMainFile = Application.StartupPath + "\\Lang\\en-US\\FormMain.en-US.resources";
+        private static readonly string EnglishMainFile = Application.StartupPath + "\\Lang\\en\\FormMain.en.resources";
 
         [Fact]
         public void ExportThenImportGivesBackTheConfigFolder()
@@ -95,7 +95,7 @@ namespace NovaGigabitController.Tests
             // A config with the language chosen and no resolutions: the start puts the default
             // resolutions in, the exit saves both.
             ProgramConfig config = new ProgramConfig();
-            config.LastLangExtern = "en-US";
+            config.LastLangExtern = "en";
             ProgramConfig.SaveConfigFile(ConstValue.APPLICATION_CONFIG_FILE, config);
             File.Delete(ConstValue.SCANNER_PAGE_CONFIG_FILE);
             // The start ends by writing the start position file when there is none.
@@ -130,7 +130,7 @@ namespace NovaGigabitController.Tests
                 MainWindow.Call(programType, "ReadConfigFile");
                 ProgramConfig loaded = (ProgramConfig)MainWindow.Get(programType, "_programConfig");
                 config.SetDefaultResolution();
-                Assert.Equal("en-US", loaded.LastLangExtern);
+                Assert.Equal("en", loaded.LastLangExtern);
                 Assert.Equal(config.DviResolutionInfoList, loaded.DviResolutionInfoList);
             }
             finally

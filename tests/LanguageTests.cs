@@ -26,9 +26,8 @@ namespace NovaGigabitController.Tests
             using (MainWindow main = new MainWindow())
             {
                 ToolStripMenuItem language = main.Field<ToolStripMenuItem>("ToolStripMenuItem_language");
-                // "en" holds the brightness tool's table.
-                List<ToolStripItem> items = language.DropDownItems.Cast<ToolStripItem>().OrderBy(i => (string)i.Tag).Skip(1).ToList();
-                Assert.Equal(new[] { "en-US", "zh-CN" }, items.Select(i => (string)i.Tag));
+                List<ToolStripItem> items = language.DropDownItems.Cast<ToolStripItem>().OrderBy(i => (string)i.Tag).ToList();
+                Assert.Equal(new[] { "en", "zh-CN" }, items.Select(i => (string)i.Tag));
                 Assert.StartsWith("English", items[0].Text);
                 Assert.StartsWith("中文", items[1].Text);
 
@@ -37,8 +36,8 @@ namespace NovaGigabitController.Tests
                 Assert.Equal("Language", language.Text);
                 Assert.Equal("Display Configuration", main.Field<ToolStripItem>("toolStripButton_LED").Text);
                 Assert.Equal("Local system", main.Field<Label>("label_sysTpey").Text);
-                Assert.Equal("en-US", main.Field<ProgramConfig>("_programConfig").LastLangExtern);
-                Assert.Equal("en-US", File.ReadAllText(ConstValue.CONFIG_FOLDER + "Lang.txt"));
+                Assert.Equal("en", main.Field<ProgramConfig>("_programConfig").LastLangExtern);
+                Assert.Equal("en", File.ReadAllText(ConstValue.CONFIG_FOLDER + "Lang.txt"));
 
                 string title = null;
                 using (DialogAnswerer answerer = new DialogAnswerer())
@@ -59,7 +58,7 @@ namespace NovaGigabitController.Tests
         public void KeyMissingFromTheTableIsNotFound()
         {
             Hashtable table;
-            MultiLanguageUtils.ReadLanguageResource(LangFile("en-US", "FormMain"), "FormMain_String", out table);
+            MultiLanguageUtils.ReadLanguageResource(LangFile("en", "FormMain"), "FormMain_String", out table);
             string text;
             Assert.True(CustomTransform.GetLanguageString("NoHardware", table, out text));
             Assert.Equal("No sending card detected", text);
@@ -71,7 +70,7 @@ namespace NovaGigabitController.Tests
         {
             foreach (string name in new[] { "FormMain", "Protocal" })
             {
-                Assert.Equal(Keys(LangFile("zh-CN", name)), Keys(LangFile("en-US", name)));
+                Assert.Equal(Keys(LangFile("zh-CN", name)), Keys(LangFile("en", name)));
             }
         }
 

@@ -15,13 +15,13 @@ namespace NovaGigabitController.Tests
         public void ProgramLoadsItsConfigAndTheLanguageItNames()
         {
             ProgramConfig config = new ProgramConfig();
-            config.LastLangExtern = "en-US";
+            config.LastLangExtern = "en";
             Assert.True(ProgramConfig.SaveConfigFile(ConstValue.APPLICATION_CONFIG_FILE, config));
             try
             {
                 MainWindow.Call(typeof(Nova.GigabitController.FormMain).Assembly.GetType("Nova.GigabitController.Program"), "ReadConfigFile");
 
-                Assert.EndsWith("en-US\\FormMain.en-US.resources", CustomMessageBox.LangFileName);
+                Assert.EndsWith("en\\FormMain.en.resources", CustomMessageBox.LangFileName);
             }
             finally
             {
