@@ -35,6 +35,12 @@ namespace NovaGigabitController.Tests
                 // On a fresh home there is no project folder yet: the export makes it.
                 Assert.Equal(new[] { "导出配置成功!" }, ClickWithFile("crystalButton_Export_Click", freshZip));
                 File.WriteAllText(documentFile, "project");
+                // A file of a subfolder that cannot be copied fails the export.
+                Directory.CreateDirectory(ConstValue.MYDOCUMENT_PATH + "LCT\\Screens");
+                using (File.Open(ConstValue.MYDOCUMENT_PATH + "LCT\\Screens\\screen.xml", FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Assert.Equal(new[] { "导出配置失败!" }, ClickWithFile("crystalButton_Export_Click", zip));
+                }
                 Assert.Equal(new[] { "导出配置成功!" }, ClickWithFile("crystalButton_Export_Click", zip));
 
                 DeleteFolders(folders);
@@ -42,6 +48,12 @@ namespace NovaGigabitController.Tests
 
                 Assert.Equal("<Screen Width=\"128\" />", File.ReadAllText(configFile));
                 Assert.Equal("project", File.ReadAllText(documentFile));
+
+                // A failed import leaves the project folder as it is.
+                File.WriteAllText(documentFile, "current");
+                File.WriteAllText(freshZip, "not a zip");
+                Assert.Equal(new[] { "导入配置失败!" }, ClickWithFile("crystalButton_Import_Click", freshZip));
+                Assert.Equal("current", File.ReadAllText(documentFile));
             }
             finally
             {

@@ -58,10 +58,12 @@ namespace NovaGigabitController.Tests
             });
         }
 
-        [Fact]
-        public void ProfileNeedingMoreSendersIsRefusedAndNextAsksForAProfile()
+        [Theory]
+        [InlineData(1, 0)]  // needs a second sending card
+        [InlineData(0, 1)]  // its screen block is cut short
+        public void ProfileNotFittingTheSystemIsRefusedAndNextAsksForAProfile(byte senderIndex, int missingScreenBytes)
         {
-            string profile = WriteProfile(NewScreen(), 1);
+            string profile = WriteProfile(NewScreen(), senderIndex, missingScreenBytes);
             RunDialog((dialog, answerer) =>
             {
                 byte[] screenBlock = File.ReadAllBytes(LCTServerProxyTest.APPDATA_PATH + @"Sender\200");
@@ -91,11 +93,12 @@ namespace NovaGigabitController.Tests
         /// Writes a profile holding the screen and one redundancy entry: port 0 of the given sending
         /// card backed up by its port 1.
         /// </summary>
-        private static string WriteProfile(ComplexLEDDisplayInfo screen, byte senderIndex)
+        private static string WriteProfile(ComplexLEDDisplayInfo screen, byte senderIndex, int missingScreenBytes = 0)
         {
             SystemParameterConfig config = new SystemParameterConfig();
-            config.ScreenCfgInfo = SoftWareSpaceAnalyser.DviScreenInfoToArray(new GraphicsDVIPortInfo { GraphicsWidth = 1280, GraphicsHeight = 1024, DviPortCols = 1, DviPortRows = 1 },
+            byte[] screenBlock = SoftWareSpaceAnalyser.DviScreenInfoToArray(new GraphicsDVIPortInfo { GraphicsWidth = 1280, GraphicsHeight = 1024, DviPortCols = 1, DviPortRows = 1 },
                 new List<ILEDDisplayInfo> { screen });
+            config.ScreenCfgInfo = screenBlock.Take(screenBlock.Length - missingScreenBytes).ToArray();
             config.ReduInfoList = new List<SenderRedundancyInfo>
             {
                 new SenderRedundancyInfo { MasterSenderIndex = senderIndex, BackupSenderIndex = senderIndex, BackupPortIndex = 1 }

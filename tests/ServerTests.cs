@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
@@ -83,6 +85,23 @@ namespace NovaGigabitController.Tests
 
                 Assert.True(window.Field<object>("_proxy") is LCTServerMessageProxy && window.Field<bool>("_isConnectServer"));
                 ReadScreens(window, asynchronous);
+            }
+        }
+
+        [Fact]
+        public void SearchWhileAnotherProgramHoldsTheSearchPortDoesNotFail()
+        {
+            using (Socket other = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
+            {
+                other.Bind(new IPEndPoint(IPAddress.Any, 9966));
+                using (MainWindow window = new MainWindow())
+                {
+                    // The window's check of the local address has tried to open the port.
+                    MainWindow.WaitFor(() => false, 2000);
+                    Assert.Null(window.Field<object>("_udpper"));
+
+                    window.Click("ToolStripMenuItem_searchAsySys");
+                }
             }
         }
 

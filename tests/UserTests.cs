@@ -20,15 +20,16 @@ namespace NovaGigabitController.Tests
         [Fact]
         public void LoginAcceptsOnlyTheRightPassword()
         {
-            using (Frm_UserLogin login = new Frm_UserLogin("555"))
+            using (Frm_UserLogin login = new Frm_UserLogin("666"))
             using (DialogAnswerer answerer = new DialogAnswerer())
             {
                 login.Show();
                 Assert.Equal(new[] { "密码不能为空！" }, Enter(login, answerer, "textBox_password", "", "crystalButton_ok"));
                 Assert.Equal(new[] { "密码无效！" }, Enter(login, answerer, "textBox_password", "556", "crystalButton_ok"));
+                Assert.Equal(new[] { "密码无效！" }, Enter(login, answerer, "textBox_password", "admin", "crystalButton_ok"));
                 Assert.NotEqual(DialogResult.OK, login.DialogResult);
 
-                Enter(login, answerer, "textBox_password", "555", "crystalButton_ok");
+                Enter(login, answerer, "textBox_password", "666", "crystalButton_ok");
                 Assert.Equal(DialogResult.OK, login.DialogResult);
             }
         }
@@ -65,7 +66,7 @@ namespace NovaGigabitController.Tests
         [Fact]
         public void PasswordChangeRefusesWrongOldPasswordAndDifferentConfirmation()
         {
-            using (Frm_UserPwdUpdate update = new Frm_UserPwdUpdate("led2012"))
+            using (Frm_UserPwdUpdate update = new Frm_UserPwdUpdate("666"))
             using (DialogAnswerer answerer = new DialogAnswerer())
             {
                 update.Show();
@@ -74,7 +75,7 @@ namespace NovaGigabitController.Tests
                 Assert.Equal(new[] { "原始密码输入错误!" }, Enter(update, answerer, "textBox_OldPwd", "admin", "crystalButton_ok"));
 
                 Set(update, "textBox_NewPwdDouble", "abd");
-                Assert.Equal(new[] { "两次输入的新密码不相等,请重新输入!" }, Enter(update, answerer, "textBox_OldPwd", "led2012", "crystalButton_ok"));
+                Assert.Equal(new[] { "两次输入的新密码不相等,请重新输入!" }, Enter(update, answerer, "textBox_OldPwd", "666", "crystalButton_ok"));
                 Assert.Null(update.Password);
             }
             Assert.False(File.Exists(PasswordFile));

@@ -56,9 +56,11 @@ namespace Nova.GigabitController
         System.Drawing.Font _kokrFont = new System.Drawing.Font("batang", 8.5F);
         System.Drawing.Font _enFont = new System.Drawing.Font("Arial", 8.5F);
 
-        string ADVANCED_USER_PW = "666";
-        readonly string DEBUGER_USER_PW = "555";
-        readonly string DEMOUGER_USER_PW = "888";
+        // The user passwords are settings of the program's .config, not values of the code.
+        static readonly KeyValueConfigurationCollection USER_PW_SETTINGS = ConfigurationManager.OpenExeConfiguration(typeof(FormMain).Assembly.Location).AppSettings.Settings;
+        string ADVANCED_USER_PW = USER_PW_SETTINGS["AdvancedUserPassword"].Value;
+        readonly string DEBUGER_USER_PW = USER_PW_SETTINGS["DebugerUserPassword"].Value;
+        readonly string DEMOUGER_USER_PW = USER_PW_SETTINGS["DemoUserPassword"].Value;
 
         string _windowsName = string.Empty;
         #endregion
@@ -291,8 +293,10 @@ namespace Nova.GigabitController
                     && _ledDisplayInfoList.Count == 1
                     && _ledDisplayInfoList[0] is ComplexLEDDisplayInfo)
                 {
-                    Frm_TVScreenConfig tvScreenForm = new Frm_TVScreenConfig(_selectedPortName, _proxy, (ComplexLEDDisplayInfo)_ledDisplayInfoList[0], _chipInherentPropertyDict, 60);
-                    tvScreenForm.ShowDialog();
+                    using (Frm_TVScreenConfig tvScreenForm = new Frm_TVScreenConfig(_selectedPortName, _proxy, (ComplexLEDDisplayInfo)_ledDisplayInfoList[0], _chipInherentPropertyDict, 60))
+                    {
+                        tvScreenForm.ShowDialog();
+                    }
                 }
                 else
                 {
@@ -328,7 +332,7 @@ namespace Nova.GigabitController
                 case WM_SETTINGCHANGE:      //系统设置改变
                     if (_lastRefreshRate != RefreshRate)
                     {
-                        ;
+                        base.DefWndProc(ref m);
                     }
                     else
                     {
@@ -592,12 +596,12 @@ namespace Nova.GigabitController
             try
             {
                 // The file content is Base64. The decoded bytes are read with the system default
-                // ANSI code page. On any failure the error is logged and the built-in value stays
-                // in force.
+                // ANSI code page. On any failure the error is logged and the value of the setting
+                // stays in force.
                 string passWordFile = ConstValue.CONFIG_FOLDER + "PassWord.txt";
                 if (File.Exists(passWordFile))
                 {
-                    File.Open(passWordFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    File.Open(passWordFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite).Close();
                     string passWord = File.ReadAllText(passWordFile);
                     byte[] passWordBytes = Convert.FromBase64String(passWord);
                     passWord = Encoding.Default.GetString(passWordBytes);

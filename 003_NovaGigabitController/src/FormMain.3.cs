@@ -281,6 +281,7 @@ namespace Nova.GigabitController
                     {
                         noticeMsg = "读取屏体信息失败！";
                     }
+                    CustomMessageBox.ShowCustomMessageBox(this, noticeMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 }
                 else
                 {

@@ -430,11 +430,7 @@ namespace Nova.GigabitController
             }
             else
             {
-                if (_processForm == null || _processForm.IsDisposed == true)
-                {
-                    this._processForm = new Form_ProcessingEx();
-                }
-                else
+                if (_processForm != null && _processForm.IsDisposed == false)
                 {
                     _processForm.Dispose();
                 }

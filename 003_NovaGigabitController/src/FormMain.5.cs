@@ -428,8 +428,8 @@ namespace Nova.GigabitController
         private bool HideOtherModules(CurDisplayModule curDisplayModule)
         {
             // Hiding one module can be refused. This flag records whether the function-card,
-            // point-detect or picture-prestore window allowed it. Each later check overwrites the
-            // value, so the last open one of these windows decides the result.
+            // point-detect and picture-prestore windows allowed it; one refusal is enough to make
+            // it false.
             bool tmpIsAllowCloseFrmFaucardWin = true;
 
             if (curDisplayModule != CurDisplayModule.ScreenConfig)
@@ -515,7 +515,7 @@ namespace Nova.GigabitController
                 if ((_frmPointDetect != null) && (!_frmPointDetect.IsDisposed))
                 {
                     _frmPointDetect.Close();
-                    tmpIsAllowCloseFrmFaucardWin = _frmPointDetect.IsAllowCloseWin;
+                    tmpIsAllowCloseFrmFaucardWin &= _frmPointDetect.IsAllowCloseWin;
                 }
 
             }
@@ -525,7 +525,7 @@ namespace Nova.GigabitController
                 if ((_frmStroeSetting != null) && (!_frmStroeSetting.IsDisposed))
                 {
                     _frmStroeSetting.Close();
-                    tmpIsAllowCloseFrmFaucardWin = _frmStroeSetting.IsAllowCloseWin;
+                    tmpIsAllowCloseFrmFaucardWin &= _frmStroeSetting.IsAllowCloseWin;
                 }
             }
 

@@ -324,6 +324,7 @@ namespace Nova.GigabitController
                     if (System.IO.File.Exists(strFilePath))
                     {
                         FileStream fs = System.IO.File.Open(strFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
+                        fs.Close();
                         // The text is read with the system default code page, so the readme files
                         // must be saved in that encoding to display correctly.
                         string strSn = System.IO.File.ReadAllText(strFilePath, Encoding.Default);
@@ -971,7 +972,7 @@ namespace Nova.GigabitController
                 // on every click even when the system type is already asynchronous.
                 byte[] Nbytes = Encoding.Unicode.GetBytes(_windowsName);
                 IPEndPoint ep = new IPEndPoint(IPAddress.Parse(System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(FormMain).Assembly.Location).AppSettings.Settings["AsySystemSearchAddress"]?.Value ?? "255.255.255.255"), _port);
-                _udpper.Send(Nbytes, ep);
+                _udpper?.Send(Nbytes, ep);
             }
         }
 

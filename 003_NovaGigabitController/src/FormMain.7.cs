@@ -522,7 +522,7 @@ namespace Nova.GigabitController
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            byte[] testBytes = new byte[3];
+            byte[] testBytes = new byte[6];
             testBytes[5] = (byte)9;
         }
         #region 主窗体位置重启前后对应
@@ -653,7 +653,7 @@ namespace Nova.GigabitController
                 XmlElement rootNode = (XmlElement)doc.SelectSingleNode("/AppConfig");
                 if (rootNode == null)
                 {
-                    XmlElement root = doc.CreateElement("AppConfig");
+                    rootNode = doc.CreateElement("AppConfig");
                     doc.AppendChild(rootNode);
                 }
 
@@ -721,9 +721,9 @@ namespace Nova.GigabitController
 
                 RegisterToServer(SystemType.TestSystem);
 
-                if (!SyveTra.GigabitSystem.Common.CustomTransform.GetLanguageString("EnterDemoMode", _hsLangTable, out title))
+                if (!SyveTra.GigabitSystem.Common.CustomTransform.GetLanguageString("ExitDemoMode", _hsLangTable, out title))
                 {
-                    title = "进入演示模式";
+                    title = "退出演示模式";
                 }
             }
             else

@@ -669,6 +669,7 @@ namespace Nova.GigabitController
                 // means the display uses its hardware default rate, so callers should not treat
                 // those values as a real frame rate.
                 int rate = GetDeviceCaps(hdc, 116); // 获取垂直刷新率          
+                ReleaseDC(GetDesktopWindow(), hdc);
                 return rate;
             }
         }
@@ -688,6 +689,8 @@ namespace Nova.GigabitController
         public static extern IntPtr GetDesktopWindow();
         [System.Runtime.InteropServices.DllImport("User32.dll")]
         public static extern IntPtr GetDC(IntPtr hWnd);
+        [System.Runtime.InteropServices.DllImport("User32.dll")]
+        public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
         /// <summary>
         /// The handles and position are passed as int, and uFlags takes the SWP_* flag values as

@@ -572,10 +572,12 @@ namespace Nova.GigabitController
             {
                 // A DVI sender gets a new modal window on each click, and this path does not use
                 // the reentrancy guard.
-                FrmMain_DisplayAdjustment frmAdjust =
+                using (FrmMain_DisplayAdjustment frmAdjust =
                     new FrmMain_DisplayAdjustment(_proxy, _scanBoardProp, _senderProp, _hwCardType,
-                         _phyDisplayInfoList, _chipInherentPropertyDict, _senderRedundancyDic, _sysCOMSenderDict);
-                frmAdjust.ShowDialog();
+                         _phyDisplayInfoList, _chipInherentPropertyDict, _senderRedundancyDic, _sysCOMSenderDict))
+                {
+                    frmAdjust.ShowDialog();
+                }
             }
         }
 

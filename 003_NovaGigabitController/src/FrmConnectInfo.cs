@@ -157,15 +157,14 @@ namespace Nova.GigabitController
             }
             for (int i = 0; i < portNameArr.Length; i++)
             {
-                // One row is added for every port, but cells are filled only when its count is
-                // above zero, so such a row stays blank.
-                this.dataGridView_ConnectInfo.Rows.Add(1);
-                rowIndex = this.dataGridView_ConnectInfo.RowCount - 1;
-                // Moving the current cell to the new row keeps the latest row in view as the list
-                // grows.
-                this.dataGridView_ConnectInfo.CurrentCell = this.dataGridView_ConnectInfo.Rows[rowIndex].Cells[0];
+                // A row is added only for a port whose count is above zero.
                 if (equipmentTable.ContainsKey(portNameArr[i]) && equipmentTable[portNameArr[i]].EquipTypeCount > 0)
                 {
+                    this.dataGridView_ConnectInfo.Rows.Add(1);
+                    rowIndex = this.dataGridView_ConnectInfo.RowCount - 1;
+                    // Moving the current cell to the new row keeps the latest row in view as the list
+                    // grows.
+                    this.dataGridView_ConnectInfo.CurrentCell = this.dataGridView_ConnectInfo.Rows[rowIndex].Cells[0];
                     dataGridView_ConnectInfo[0, rowIndex].Value = portNameArr[i];
                     dataGridView_ConnectInfo[1, rowIndex].Value = this.GetDeviceTypeLanguage(CustomTransform.ModelIdToNSCarType((int)equipmentTable[portNameArr[i]].ModuleID));
                     dataGridView_ConnectInfo[2, rowIndex].Value = equipmentTable[portNameArr[i]].EquipTypeCount;
@@ -229,7 +228,13 @@ namespace Nova.GigabitController
             // Width and Height are read at call time, so call this again after the form is
             // resized.
             System.Drawing.Drawing2D.GraphicsPath gPath = CreatePath();
+            System.Drawing.Region oldRegion = this.Region;
             this.Region = new System.Drawing.Region(gPath);
+            gPath.Dispose();
+            if (oldRegion != null)
+            {
+                oldRegion.Dispose();
+            }
         }
 
         private System.Drawing.Drawing2D.GraphicsPath CreatePath()
@@ -282,6 +287,7 @@ namespace Nova.GigabitController
             {
                 e.Graphics.DrawPath(pen, gPath);
             }
+            gPath.Dispose();
         }
 
         /// <summary>

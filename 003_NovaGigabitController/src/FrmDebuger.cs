@@ -52,12 +52,12 @@ namespace Nova.GigabitController
                 if (_serverProxy != null)
                 {
                     //对所有设备进行二次刷新显示
-                    string[] tArray = new string[_serverProxy.EquipmentTable.Keys.Count];
                     this.comboBox_SerilPort.Items.Clear();
                     // The equipment table is shared with the proxy, so it is read only while
                     // holding its lock object.
                     lock (_serverProxy.EquimentObject)
                     {
+                        string[] tArray = new string[_serverProxy.EquipmentTable.Keys.Count];
                         _serverProxy.EquipmentTable.Keys.CopyTo(tArray, 0);
                         for (int index = 0; index < tArray.Length; index++)
                         {

@@ -204,10 +204,10 @@ namespace Nova.GigabitController
                 // copied under the proxy's lock so the table cannot change during the scan.
                 if (_serverProxy != null)
                 {
-                    string[] keys = new string[_serverProxy.EquipmentTable.Keys.Count];
                     comboBox_SerilPort.Items.Clear();
                     lock (_serverProxy.EquimentObject)
                     {
+                        string[] keys = new string[_serverProxy.EquipmentTable.Keys.Count];
                         _serverProxy.EquipmentTable.Keys.CopyTo(keys, 0);
                         for (int index = 0; index < keys.Length; index++)
                         {
@@ -345,9 +345,20 @@ namespace Nova.GigabitController
                 ushort graphRealWidth = 0;
                 ushort screenCount = 0;	// 当前端口上的显示屏数量
                 // Fills the DVI info and the LED display list of the current port from the raw
-                // screen bytes. The returned flag and counts are not checked here.
+                // screen bytes. A block that does not parse makes the file invalid as above; the
+                // counts are not checked here.
                 isAnalyseSuccess = SoftWareSpaceAnalyser.ArrayToDviScreenInfo(screenInfo, ref this._graphicsDVIInfo, ref graphRealWidth,
                     ref this._ledDisplayInfo, ref screenCount);
+                if (!isAnalyseSuccess)
+                {
+                    textBox_fileName.Text = "";
+                    _sysParaCfg = null;
+                    if (!CustomTransform.GetLanguageString("SystemProfilesError", _hsLangTable, out strLangValue))
+                    {
+                        strLangValue = "系统配置文件错误，请重新选择系统配置文件!";
+                    }
+                    CustomMessageBox.ShowCustomMessageBox(this, strLangValue, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                }
 
                 #endregion
             }
@@ -550,11 +561,6 @@ namespace Nova.GigabitController
                 ScreenCofigAccessor screenCfg = new ScreenCofigAccessor(_serverProxy, _sendProp, _graphicsDVIInfo,
                     _selectedPortName, WriteScreenConfigCompleted);
                 screenCfg.SendScreenInfoToHW(_ledDisplayInfo, _senderReduInfoList, _senderModulationInfoList);
-                // The port's display list is replaced in a new dictionary, and
-                // IsAllCommInfoChanged tells the caller to read it back. This happens as soon as
-                // the screen write is issued, before its result is known.
-                _allCommPortLedDisplayDic = ResetCommDisplayInfoList(_selectedPortName, _ledDisplayInfo);
-                _isAllCommInfoChanged = true;
 
                 //正在配置显示屏，请稍后...(2/3)
                 if (!CustomTransform.GetLanguageString("BusyConfigScren", _hsLangTable, out strLangValue))
@@ -656,6 +662,10 @@ namespace Nova.GigabitController
             string strLangValue = "";
             if (res == WriteConfigRes.Success)
             {
+                // The port's display list is replaced in a new dictionary, and
+                // IsAllCommInfoChanged tells the caller to read it back.
+                _allCommPortLedDisplayDic = ResetCommDisplayInfoList(_selectedPortName, _ledDisplayInfo);
+                _isAllCommInfoChanged = true;
                 ReduCofigAccessor reduCfg = new ReduCofigAccessor(_serverProxy, _selectedPortName);	// 初始化冗余信息访问者
                 reduCfg.SendReduInfo(_senderReduInfoList, WriteReduConfigCompleted);
 
@@ -790,11 +800,7 @@ namespace Nova.GigabitController
             // callback.
             if (!this.InvokeRequired)
             {
-                if (_processForm == null || _processForm.IsDisposed)
-                {
-                    _processForm = new Form_ProcessingEx();
-                }
-                else
+                if (_processForm != null && !_processForm.IsDisposed)
                 {
                     _processForm.Dispose();
                 }
@@ -999,6 +1005,10 @@ namespace Nova.GigabitController
             // empty lists when a port has no entry. The sender settings are kept from the previous
             // port when the new one has no entry.
             this.SelectedPortName = this.comboBox_SerilPort.Text;
+            // A loaded file was matched against the port chosen before, so it has to be loaded
+            // again for this one.
+            textBox_fileName.Text = "";
+            _sysParaCfg = null;
             //通信口的显示屏数据信息
             if (_allCommPortLedDisplayDic != null && _allCommPortLedDisplayDic.ContainsKey(_selectedPortName))
             {

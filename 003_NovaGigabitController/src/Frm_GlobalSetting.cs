@@ -92,7 +92,12 @@ namespace Nova.GigabitController
                 _isDemoMode = value;
                 if (_isDemoMode)
                 {
-                    this.Text = _windowText + "(No Hardware)";
+                    string strNoHardware = "";
+                    if (!CustomTransform.GetLanguageString("NoHardware", _hsLangTable, out strNoHardware))
+                    {
+                        strNoHardware = "未检测到发送卡";
+                    }
+                    this.Text = _windowText + "(" + strNoHardware + ")";
                 }
                 else
                 {

@@ -34,8 +34,8 @@ namespace Nova.GigabitController
         }
 
         /// <summary>
-        /// Import first extracts the chosen archive into the config folder. Its LCT subfolder is
-        /// then copied into the LCT folder under MYDOCUMENT_PATH.
+        /// Import first extracts the chosen archive into the config folder. Once that succeeds, its
+        /// LCT subfolder is copied into the LCT folder under MYDOCUMENT_PATH.
         /// </summary>
         private void crystalButton_Import_Click(object sender, EventArgs e)
         {
@@ -48,19 +48,19 @@ namespace Nova.GigabitController
                     if (UNZipFile(fileDialog.FileName, ConfigFilePath))
                     {
                         CustomMessageBox.ShowCustomMessageBox(this, GetCustomMessage("UnZipSuccess", "导入配置成功!"));
+
+                        //当前工程目录
+                        string destFile = ConstValue.MYDOCUMENT_PATH + "\\LCT";
+
+                        if (!CopyDir(ConfigFilePath + "\\LCT", destFile))
+                        {
+                            return;
+                        }
                     }
                     else
                     {
                         CustomMessageBox.ShowCustomMessageBox(this, GetCustomMessage("UnZipFailed", "导入配置失败!"));
                     }
-                }
-
-                //当前工程目录
-                string destFile = ConstValue.MYDOCUMENT_PATH + "\\LCT";
-
-                if (!CopyDir(ConfigFilePath + "\\LCT", destFile))
-                {
-                    return;
                 }
             }
         }
@@ -150,7 +150,10 @@ namespace Nova.GigabitController
                     // 先当作目录处理如果存在这个目录就递归Copy该目录下面的文件
                     if (Directory.Exists(file))
                     {
-                        CopyDir(file, aimPath + Path.GetFileName(file));
+                        if (!CopyDir(file, aimPath + Path.GetFileName(file)))
+                        {
+                            return false;
+                        }
                     }
                     // 否则直接Copy文件
                     else

@@ -19,9 +19,9 @@ namespace Nova.GigabitController
 
 		private string _passwordCmp = string.Empty;
 
-		private string _passwordCmp1 = "admin";
+		private string _passwordCmp1;
 
-		private string _passwordCmp2 = "123456";
+		private string _passwordCmp2;
 
 		private IContainer components;
 

@@ -57,14 +57,14 @@ namespace Nova.GigabitController
         private string _OldPwd = string.Empty;
 
         /// <summary>
-        /// 比较密码admin
+        /// 比较密码（原始密码不是默认密码时为原始密码）
         /// </summary>
-        string _passwordCmp1 = "admin";
+        string _passwordCmp1;
 
         /// <summary>
-        /// 比较密码123456
+        /// 比较密码（原始密码不是默认密码时为原始密码）
         /// </summary>
-        string _passwordCmp2 = "123456";
+        string _passwordCmp2;
         #endregion
 
 

@@ -84,7 +84,7 @@ namespace Nova.GigabitController
             foreach (System.Diagnostics.Process process in processes)
             {
                 if (process.Id != current.Id &&
-                    Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == current.MainModule.FileName)
+                    Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == process.MainModule.FileName)
                 {
                     return process;
                 }

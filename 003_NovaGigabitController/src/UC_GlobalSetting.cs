@@ -210,14 +210,17 @@ namespace Nova.GigabitController
         /// <summary>
         /// Correction state is read from the first scan board of the screen; virtual mode is read
         /// from its sender only. Both replies go to CompleteRequestDealing and are told apart by
-        /// their tag.
+        /// their tag. A screen without a scan board reads neither.
         /// </summary>
         private void ReadCoefficientVirtualStatus()
         {
             byte senderIndex;
             byte portIndex;
             ushort connectIndex;
-            GetFirstModulesAddr(_screenIndex, out senderIndex, out portIndex, out connectIndex);
+            if (!GetFirstModulesAddr(_screenIndex, out senderIndex, out portIndex, out connectIndex))
+            {
+                return;
+            }
 
             //构建数据包
             PackageRequestReadData request = TGProtocolParser.ReadCorrectionOn(_selectedPortName, senderIndex, portIndex, connectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadCorrectionOn", null, CompleteRequestDealing);
