@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
@@ -93,7 +94,9 @@ namespace NovaGigabitController.Tests
         {
             using (Socket other = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
             {
-                other.Bind(new IPEndPoint(IPAddress.Any, 9966));
+                List<string> localIPs = new List<string>();
+                FormMain.GetAvaliableIPAddress(ref localIPs);
+                other.Bind(new IPEndPoint(IPAddress.Parse(localIPs[0]), 9966));
                 using (MainWindow window = new MainWindow())
                 {
                     // The window's check of the local address has tried to open the port.
