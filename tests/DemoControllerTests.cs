@@ -51,6 +51,30 @@ namespace NovaGigabitController.Tests
             }
         }
 
+        [Fact]
+        public void ConfigRegisterWriteKeepsItsEightBytesOfALongerPayload()
+        {
+            LCTServerProxyTest proxy = new LCTServerProxyTest();
+            proxy.Initalize();
+            try
+            {
+                // Config register 1: chip type, two masks, eight configuration bytes, one byte more.
+                PackageRequestWriteData write = new PackageRequestWriteData(new byte[] { 0, 0xFF, 0xFF, 1, 2, 3, 4, 5, 6, 7, 8, 9 });
+                write.DeviceType = (byte)DeviceTypeCode.ScanBd;
+                write.HighAddr = 0x100;
+                write.LowAddr = 0x19;
+                Send(proxy, write);
+
+                byte[] stored = new byte[8];
+                Array.Copy(File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH.Replace('\\', Path.DirectorySeparatorChar), "Scanner", "200")), 0x8D, stored, 0, 8);
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, stored);
+            }
+            finally
+            {
+                proxy.Terminate();
+            }
+        }
+
         private static PackageRequestReadData ReadRequest(ushort lowAddr, int length)
         {
             PackageRequestReadData read = new PackageRequestReadData(length);

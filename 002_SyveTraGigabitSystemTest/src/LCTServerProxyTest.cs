@@ -858,7 +858,7 @@ namespace SyveTra.GigabitSystem.Test
                     // Value byte data[i] lands in stored byte i-3 under the matching mask. For
                     // example, stored 0xAB with data[1]=0x0F clears to 0xA0; data[3]=0x35 masked
                     // gives 0x05; the result is 0xA5.
-                    for (int i = 3; i < data.Length; i++)
+                    for (int i = 3; i < curData.Length + 3; i++)
                     {
                         if (i % 2 == 0)
                         {
