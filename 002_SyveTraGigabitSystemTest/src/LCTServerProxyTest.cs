@@ -141,8 +141,12 @@ namespace SyveTra.GigabitSystem.Test
                 {
                     // Packages are served in the order they were queued: the first in the list is
                     // taken and removed.
-                    PackageBase package = _packageList[0];
-                    _packageList.RemoveAt(0);
+                    PackageBase package;
+                    lock (_packageList)
+                    {
+                        package = _packageList[0];
+                        _packageList.RemoveAt(0);
+                    }
                     if (package != null)
                     {
                         package.OnBeginRequest(this, new BeginPackageRequestEventArgs(package));
@@ -371,7 +375,10 @@ namespace SyveTra.GigabitSystem.Test
         {
             // Sending only queues the package. The reply arrives later on the worker thread, so
             // true here means "queued", not "answered".
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
 
             return true;
         }
@@ -385,7 +392,10 @@ namespace SyveTra.GigabitSystem.Test
         /// <c>false</c>：发送失败。</returns>
         public override bool SendRequestReadFile(PackageRequestReadFile pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
 
             return true;
         }
@@ -401,7 +411,10 @@ namespace SyveTra.GigabitSystem.Test
         {
             // Memory-data packages are queued like the others. The worker answers them only if
             // they also pass its Read/Write type and device checks.
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
 
             return true;
         }
@@ -415,7 +428,10 @@ namespace SyveTra.GigabitSystem.Test
         /// <c>false</c>：发送失败。</returns>
         public override bool SendRequestWriteData(PackageRequestWriteData pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
 
             return true;
         }
@@ -429,7 +445,10 @@ namespace SyveTra.GigabitSystem.Test
         /// <c>false</c>：发送失败。</returns>
         public override bool SendRequestWriteFile(PackageRequestWriteFile pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
 
             return true;
         }
@@ -444,7 +463,10 @@ namespace SyveTra.GigabitSystem.Test
         /// </returns>
         public override bool SendRequestWriteMemData(PackageRequestWriteMemData pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
 
             return true;
         }
@@ -460,9 +482,12 @@ namespace SyveTra.GigabitSystem.Test
         {
             // A combination is flattened into its member packages. They are queued in list order
             // and answered one by one, as separate requests.
-            for (int i = 0; i < pack.PackageList.Count; i++)
+            lock (_packageList)
             {
-                _packageList.Add(pack.PackageList[i]);
+                for (int i = 0; i < pack.PackageList.Count; i++)
+                {
+                    _packageList.Add(pack.PackageList[i]);
+                }
             }
 
             return true;
