@@ -2389,7 +2389,7 @@ namespace BrightAdjustTool
                     _curReadSnCommPortIndex++;
                     if (_curReadSnCommPortIndex < _curReadSnPortList.Count)
                     {
-                        if (ReadOneSenderSn(_curReadSnPortList[_curReadSnCommPortIndex],0))
+                        if (BeginReadOneCommPortSenderSn(_curReadSnPortList[_curReadSnCommPortIndex]))
                         {
                             OutputDebugInfoStr(false, "开始读串口:" + _curReadSnPortList[_curReadSnCommPortIndex] + "第一个发送卡的sn号");
                             WriteText(@"结束+CompleteRequestReadSn 3");
