@@ -163,6 +163,30 @@ namespace NovaGigabitController.Tests
             }
         }
 
+        [Fact]
+        public void ASettingMadeWhileTheConfigFileIsLockedIsKept()
+        {
+            using (BrightTool tool = new BrightTool())
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            {
+                decimal count = 5;
+                answerer.OnDialog = form =>
+                {
+                    ((NumericUpDown)MainWindow.Get(form, "_readLightSensorCnt")).Value = count;
+                    ((Button)form.AcceptButton).PerformClick();
+                };
+                // Saved once as it is; set again while another program holds the file.
+                MainWindow.Call(tool.Form, "ToolStripMenuItem_AdvancedConfig_Click", null, EventArgs.Empty);
+                count = 3;
+                using (File.Open(StaticCommonInfo.DEVICECONFIGFILE, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    MainWindow.Call(tool.Form, "ToolStripMenuItem_AdvancedConfig_Click", null, EventArgs.Empty);
+                }
+
+                Assert.Equal(3, ((global::BrightAdjustTool.BrightAdjustToolConfig)tool.Field<object>("_currentDeviceConfig")).AutoBrightReadLuxCnt);
+            }
+        }
+
         private static string LogName(DateTime day)
         {
             return day.Year + "-" + day.Month + "-" + day.Day + ".log";

@@ -1099,12 +1099,7 @@ namespace BrightAdjustTool
             catch (Exception e)
             {
                 WriteText(@"结束+SaveCurrentDeviceConfig 1");
-                // On failure, the in-memory config is replaced with a new BrightAdjustToolConfig.
-                // The stored folder lists are dropped, and every setting takes that object's
-                // defaults.
-                _currentDeviceConfig = new BrightAdjustToolConfig();
-                _currentDeviceConfig.NormalScreenFolderInfoList = new List<NormalScreenFolderInfo>();
-                _currentDeviceConfig.SupperDisplayFolderList = new List<string>();
+                // On failure, the in-memory config is kept as it is, so the next save writes it.
                 OutputDebugInfoStr(false, "保存sn列表配置文件异常:" + e.Message);
             }
             finally
