@@ -56,6 +56,36 @@ namespace NovaGigabitController.Tests
         }
 
         [Fact]
+        public void AnSnUnreadAtTheStartIsReadByTheRetryTimerAndTheDisplayMovesToItsFolder()
+        {
+            const string SN = "0123-4567-89AB-CDEF-0123-4567-89AB-CDEF";
+            Process server = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
+            try
+            {
+                using (BrightTool tool = new BrightTool())
+                {
+                    Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
+                    DeviceBrightAdjust adjuster = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic").Values.Single();
+                    // As the start leaves the display when its sending card's SN could not be read.
+                    tool.Field<Dictionary<string, List<string>>>("_curNormalDisplaySnDic")["COM4"] = new List<string> { "-1-1-1-1" };
+                    adjuster.ConfigDirPath = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + "-1-1-1-1\\Screen1";
+                    object result = tool.Field<object>("_initAllAdjustObjResult");
+                    result.GetType().GetField("ReadNormalDisplaySnSucceed").SetValue(result, false);
+
+                    Assert.True(MainWindow.WaitFor(() => tool.Field<bool>("_isAllDisplayAdjustComplete")));
+                    MainWindow.Call(tool.Form, "timer_ReadAllScreenInfo_Tick", null, EventArgs.Empty);
+
+                    Assert.True(MainWindow.WaitFor(() => adjuster.ConfigDirPath == ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + SN + "\\Screen1", 5000));
+                }
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        [Fact]
         public void ASendingCardNowOnAnotherPortMatchesItsOldPortToTheNewOne()
         {
             LCTServerProxyTest proxy = new LCTServerProxyTest();

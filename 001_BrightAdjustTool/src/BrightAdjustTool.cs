@@ -1985,7 +1985,8 @@ namespace BrightAdjustTool
                 }
 
                 // During init, the chain goes on to the SN reads. During a periodic re-read, it
-                // either re-reads the failed SNs or re-arms the retry timer.
+                // either re-reads the failed SNs or returns to idle, re-arming the retry timer
+                // while a chip read still fails.
                 if (_curReadChipType == ReadDriverChipType.InitAllAdjustObj)
                 {
                     if (!ReadAllNormalDisplaySn())
@@ -2009,10 +2010,10 @@ namespace BrightAdjustTool
                             _initAllAdjustObjResult.ReadNormalDisplaySnSucceed = true;
                         }
                     }
-                    else if (!_initAllAdjustObjResult.ReadDriverChipSucceed)
+                    else
                     {
                         _curSoftwareRunStep = RunStep.None;
-                        timer_ReadAllScreenInfo.Enabled = true;
+                        timer_ReadAllScreenInfo.Enabled = !_initAllAdjustObjResult.ReadDriverChipSucceed;
                     }
                 }
             }
@@ -2293,11 +2294,13 @@ namespace BrightAdjustTool
                     // is tried, or the same sender is requested again.
                     if (isReadSNSucceed || _curReadScreenChipAndSnTimes >= ReadScreenChipAndSnRetryTimes)
                     {
-                        // Outside init, each successful read refreshes the config folders of the
-                        // screens on this port straight away.
+                        // Outside init, each successful read stores the port's list read so far
+                        // and refreshes the config folders of the screens on this port straight
+                        // away.
                         if (isReadSNSucceed && (_curReadSnType != ReadSnType.InitAllAdjustObj))
                         {
                             OutputDebugInfoStr(false, "当前不是初始化调节对象,且读sn成功，开始刷新串口:" + e.Request.PortName + "的sn列表和对应普通屏的配置文件夹路径！");
+                            _curNormalDisplaySnDic[e.Request.PortName] = _oneCommPortSnList;
                             UpdateOneAdjustObjConfigPath(e.Request.PortName);
                         }
                         else if (!isReadSNSucceed && _curReadScreenChipAndSnTimes >= ReadScreenChipAndSnRetryTimes)
@@ -2335,8 +2338,8 @@ namespace BrightAdjustTool
                         else
                         {
                             // During init, the port's list is always stored, placeholders
-                            // included. Otherwise it replaces the stored list only when the last
-                            // sender was read successfully.
+                            // included. Otherwise it is stored on each successful read (above),
+                            // and once more here when the last sender was read successfully.
                             if (_curReadSnType == ReadSnType.InitAllAdjustObj)
                             {
                                 if (!_curNormalDisplaySnDic.ContainsKey(e.Request.PortName))
@@ -3107,9 +3110,10 @@ namespace BrightAdjustTool
                 return;
             }
             timer_ReadAllScreenInfo.Enabled = false;
-            // If the screen read succeeded, the timer simply stops. Otherwise the flag is reset
-            // and a full reread starts, just as from the menu item.
-            if (_initAllAdjustObjResult.ReadScreenOrRedundancySucceed)
+            // If every read succeeded, the timer simply stops. A failed screen read resets its
+            // flag and starts a full reread, just as from the menu item; otherwise the failed chip
+            // and SN reads are read again.
+            if (_initAllAdjustObjResult.ReadScreenOrRedundancySucceed && _initAllAdjustObjResult.ReadDriverChipSucceed && _initAllAdjustObjResult.ReadNormalDisplaySnSucceed)
             {
                 WriteText(@"结束+timer_ReadAllScreenInfo_Tick 2");
                 return;
