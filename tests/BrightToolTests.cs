@@ -86,6 +86,42 @@ namespace NovaGigabitController.Tests
         }
 
         [Fact]
+        public void ALightSensorOnTheOldPortOfAMovedSendingCardIsSavedOnItsNewPort()
+        {
+            string snList = ConfigFile.BRIGHTTOOL_SENDERSNLIST_CONFIGFILE;
+            Process server = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
+            try
+            {
+                using (BrightTool tool = new BrightTool())
+                {
+                    Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
+                    DeviceBrightAdjust adjuster = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic").Values.Single();
+                    adjuster.SetAdjustMode(DisplayAdjustmentType.SoftAuto);
+                    string autoBrightFile = adjuster.ConfigDirPath + "\\" + StaticCommonInfo.AUTOBRIGHTFILENAME;
+                    using (FileStream stream = new FileStream(autoBrightFile, FileMode.Create))
+                    {
+                        new XmlSerializer(typeof(AutoBrightInfo)).Serialize(stream, new AutoBrightInfo { LightSensorList = new List<LightSensorAddr> { new LightSensorAddr { FCCommPort = "COM3" } } });
+                    }
+
+                    // Once this start's match has kept its list: last time the demo card was on COM3, so
+                    // the match made at the next start maps COM3 to COM4.
+                    object match = tool.Field<object>("_serialPortMatch");
+                    MainWindow.Call(tool.Form, "StopSerilaPortMatch");
+                    Assert.True(MainWindow.WaitFor(() => (int)MainWindow.Get(match, "_pendingReadCount") == 0 && File.Exists(snList) && File.ReadAllText(snList).Contains("COM4")));
+                    File.WriteAllText(snList, File.ReadAllText(snList).Replace("COM4", "COM3"));
+                    MainWindow.Call(tool.Form, "StartSerilaPortMatch");
+
+                    Assert.True(MainWindow.WaitFor(() => File.ReadAllText(autoBrightFile).Contains("<FCCommPort>COM4</FCCommPort>"), 5000));
+                }
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        [Fact]
         public void ASendingCardNowOnAnotherPortMatchesItsOldPortToTheNewOne()
         {
             LCTServerProxyTest proxy = new LCTServerProxyTest();

@@ -1452,6 +1452,7 @@ namespace BrightAdjustTool
                         autoBrightInfoTmp.LightSensorList[i] = lightSensorTemp;
                     }
                 }
+                fileOperTem.SaveAutoBrightInfo(autoBrightInfoTmp);
             }
             catch (Exception e)
             {

@@ -1,5 +1,6 @@
 // Replacement for the maker's auto-brightness file (.autobf): the XML of AutoBrightInfo
-// (XmlSerializer). Opened with XmlFileFlag.Create, a missing file is created holding empty settings.
+// (XmlSerializer). Opened with XmlFileFlag.Create, a missing file is created holding empty settings;
+// SaveAutoBrightInfo writes settings back to the file.
 using System;
 using System.IO;
 using System.Xml.Serialization;
@@ -13,6 +14,7 @@ namespace SyveTra.GigabitSystem.BrightAdjustTool
     public class AutoBrightInfoFile
     {
         private readonly AutoBrightInfo _autoBrightInfo;
+        private readonly string _fileName;
 
         /// <summary>
         /// 打开自动亮度配置文件
@@ -23,6 +25,7 @@ namespace SyveTra.GigabitSystem.BrightAdjustTool
         public AutoBrightInfoFile(string fileName, XmlFile.XmlFileFlag flag, out bool isSucceed)
         {
             isSucceed = false;
+            _fileName = fileName;
             XmlSerializer serializer = new XmlSerializer(typeof(AutoBrightInfo));
             try
             {
@@ -57,6 +60,17 @@ namespace SyveTra.GigabitSystem.BrightAdjustTool
         public void LoadAutoBrightInfo(out AutoBrightInfo autoBrightInfo)
         {
             autoBrightInfo = _autoBrightInfo;
+        }
+
+        /// <summary>
+        /// 把自动亮度配置写回文件
+        /// </summary>
+        public void SaveAutoBrightInfo(AutoBrightInfo autoBrightInfo)
+        {
+            using (FileStream stream = new FileStream(_fileName, FileMode.Create))
+            {
+                new XmlSerializer(typeof(AutoBrightInfo)).Serialize(stream, autoBrightInfo);
+            }
         }
     }
 }
