@@ -2856,7 +2856,7 @@ namespace BrightAdjustTool
             {
                 if (File.Exists(LangTypeFileName))
                 {
-                    File.Open(LangTypeFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    File.Open(LangTypeFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite).Dispose();
                     // ReadAllText keeps any line break, so a file holding "en" plus a newline
                     // counts as unknown. Anything other than zh-cn or en (case-insensitive)
                     // becomes en. A missing file or an exception gives zh-CN.

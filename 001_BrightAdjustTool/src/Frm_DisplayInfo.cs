@@ -141,6 +141,7 @@ namespace BrightAdjustTool
             // call this again after the size changes.
             GraphicsPath drawingPath = this.CreatePath();
             Region = new Region(drawingPath);
+            drawingPath.Dispose();
         }
 
         /// <summary>
@@ -350,6 +351,7 @@ namespace BrightAdjustTool
             {
                 e.Graphics.DrawPath(borderPen, drawingPath);
             }
+            drawingPath.Dispose();
         }
 
         private void crystalButton_Close_Click(object sender, EventArgs e)

@@ -152,7 +152,7 @@ namespace BrightAdjustTool
                 case ChipType.Common:
                     return "Common Chip";
                 case ChipType.DM13A:
-                    return "DM13H";
+                    return "DM13A";
                 case ChipType.MBI5028:
                     return "MBI5028";
                 case ChipType.MBI5030:
