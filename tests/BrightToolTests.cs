@@ -56,6 +56,72 @@ namespace NovaGigabitController.Tests
         }
 
         [Fact]
+        public void AnSnUnreadAtTheStartIsReadByTheRetryTimerAndTheDisplayMovesToItsFolder()
+        {
+            const string SN = "0123-4567-89AB-CDEF-0123-4567-89AB-CDEF";
+            Process server = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
+            try
+            {
+                using (BrightTool tool = new BrightTool())
+                {
+                    Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
+                    DeviceBrightAdjust adjuster = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic").Values.Single();
+                    // As the start leaves the display when its sending card's SN could not be read.
+                    tool.Field<Dictionary<string, List<string>>>("_curNormalDisplaySnDic")["COM4"] = new List<string> { "-1-1-1-1" };
+                    adjuster.ConfigDirPath = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + "-1-1-1-1\\Screen1";
+                    object result = tool.Field<object>("_initAllAdjustObjResult");
+                    result.GetType().GetField("ReadNormalDisplaySnSucceed").SetValue(result, false);
+
+                    Assert.True(MainWindow.WaitFor(() => tool.Field<bool>("_isAllDisplayAdjustComplete")));
+                    MainWindow.Call(tool.Form, "timer_ReadAllScreenInfo_Tick", null, EventArgs.Empty);
+
+                    Assert.True(MainWindow.WaitFor(() => adjuster.ConfigDirPath == ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + SN + "\\Screen1", 5000));
+                }
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void ALightSensorOnTheOldPortOfAMovedSendingCardIsSavedOnItsNewPort()
+        {
+            string snList = ConfigFile.BRIGHTTOOL_SENDERSNLIST_CONFIGFILE;
+            Process server = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
+            try
+            {
+                using (BrightTool tool = new BrightTool())
+                {
+                    Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
+                    DeviceBrightAdjust adjuster = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic").Values.Single();
+                    adjuster.SetAdjustMode(DisplayAdjustmentType.SoftAuto);
+                    string autoBrightFile = adjuster.ConfigDirPath + "\\" + StaticCommonInfo.AUTOBRIGHTFILENAME;
+                    using (FileStream stream = new FileStream(autoBrightFile, FileMode.Create))
+                    {
+                        new XmlSerializer(typeof(AutoBrightInfo)).Serialize(stream, new AutoBrightInfo { LightSensorList = new List<LightSensorAddr> { new LightSensorAddr { FCCommPort = "COM3" } } });
+                    }
+
+                    // Once this start's match has kept its list: last time the demo card was on COM3, so
+                    // the match made at the next start maps COM3 to COM4.
+                    object match = tool.Field<object>("_serialPortMatch");
+                    MainWindow.Call(tool.Form, "StopSerilaPortMatch");
+                    Assert.True(MainWindow.WaitFor(() => (int)MainWindow.Get(match, "_pendingReadCount") == 0 && File.Exists(snList) && File.ReadAllText(snList).Contains("COM4")));
+                    File.WriteAllText(snList, File.ReadAllText(snList).Replace("COM4", "COM3"));
+                    MainWindow.Call(tool.Form, "StartSerilaPortMatch");
+
+                    Assert.True(MainWindow.WaitFor(() => File.ReadAllText(autoBrightFile).Contains("<FCCommPort>COM4</FCCommPort>"), 5000));
+                }
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        [Fact]
         public void ASendingCardNowOnAnotherPortMatchesItsOldPortToTheNewOne()
         {
             LCTServerProxyTest proxy = new LCTServerProxyTest();
@@ -160,6 +226,30 @@ namespace NovaGigabitController.Tests
                 {
                     Directory.Delete(global::BrightAdjustTool.StaticCommonInfo.ADJUSTLOGFOLDER, true);
                 }
+            }
+        }
+
+        [Fact]
+        public void ASettingMadeWhileTheConfigFileIsLockedIsKept()
+        {
+            using (BrightTool tool = new BrightTool())
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            {
+                decimal count = 5;
+                answerer.OnDialog = form =>
+                {
+                    ((NumericUpDown)MainWindow.Get(form, "_readLightSensorCnt")).Value = count;
+                    ((Button)form.AcceptButton).PerformClick();
+                };
+                // Saved once as it is; set again while another program holds the file.
+                MainWindow.Call(tool.Form, "ToolStripMenuItem_AdvancedConfig_Click", null, EventArgs.Empty);
+                count = 3;
+                using (File.Open(StaticCommonInfo.DEVICECONFIGFILE, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    MainWindow.Call(tool.Form, "ToolStripMenuItem_AdvancedConfig_Click", null, EventArgs.Empty);
+                }
+
+                Assert.Equal(3, ((global::BrightAdjustTool.BrightAdjustToolConfig)tool.Field<object>("_currentDeviceConfig")).AutoBrightReadLuxCnt);
             }
         }
 

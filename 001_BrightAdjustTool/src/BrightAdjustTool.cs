@@ -1099,12 +1099,7 @@ namespace BrightAdjustTool
             catch (Exception e)
             {
                 WriteText(@"结束+SaveCurrentDeviceConfig 1");
-                // On failure, the in-memory config is replaced with a new BrightAdjustToolConfig.
-                // The stored folder lists are dropped, and every setting takes that object's
-                // defaults.
-                _currentDeviceConfig = new BrightAdjustToolConfig();
-                _currentDeviceConfig.NormalScreenFolderInfoList = new List<NormalScreenFolderInfo>();
-                _currentDeviceConfig.SupperDisplayFolderList = new List<string>();
+                // On failure, the in-memory config is kept as it is, so the next save writes it.
                 OutputDebugInfoStr(false, "保存sn列表配置文件异常:" + e.Message);
             }
             finally
@@ -1457,6 +1452,7 @@ namespace BrightAdjustTool
                         autoBrightInfoTmp.LightSensorList[i] = lightSensorTemp;
                     }
                 }
+                fileOperTem.SaveAutoBrightInfo(autoBrightInfoTmp);
             }
             catch (Exception e)
             {
@@ -1990,7 +1986,8 @@ namespace BrightAdjustTool
                 }
 
                 // During init, the chain goes on to the SN reads. During a periodic re-read, it
-                // either re-reads the failed SNs or re-arms the retry timer.
+                // either re-reads the failed SNs or returns to idle, re-arming the retry timer
+                // while a chip read still fails.
                 if (_curReadChipType == ReadDriverChipType.InitAllAdjustObj)
                 {
                     if (!ReadAllNormalDisplaySn())
@@ -2014,10 +2011,10 @@ namespace BrightAdjustTool
                             _initAllAdjustObjResult.ReadNormalDisplaySnSucceed = true;
                         }
                     }
-                    else if (!_initAllAdjustObjResult.ReadDriverChipSucceed)
+                    else
                     {
                         _curSoftwareRunStep = RunStep.None;
-                        timer_ReadAllScreenInfo.Enabled = true;
+                        timer_ReadAllScreenInfo.Enabled = !_initAllAdjustObjResult.ReadDriverChipSucceed;
                     }
                 }
             }
@@ -2298,11 +2295,13 @@ namespace BrightAdjustTool
                     // is tried, or the same sender is requested again.
                     if (isReadSNSucceed || _curReadScreenChipAndSnTimes >= ReadScreenChipAndSnRetryTimes)
                     {
-                        // Outside init, each successful read refreshes the config folders of the
-                        // screens on this port straight away.
+                        // Outside init, each successful read stores the port's list read so far
+                        // and refreshes the config folders of the screens on this port straight
+                        // away.
                         if (isReadSNSucceed && (_curReadSnType != ReadSnType.InitAllAdjustObj))
                         {
                             OutputDebugInfoStr(false, "当前不是初始化调节对象,且读sn成功，开始刷新串口:" + e.Request.PortName + "的sn列表和对应普通屏的配置文件夹路径！");
+                            _curNormalDisplaySnDic[e.Request.PortName] = _oneCommPortSnList;
                             UpdateOneAdjustObjConfigPath(e.Request.PortName);
                         }
                         else if (!isReadSNSucceed && _curReadScreenChipAndSnTimes >= ReadScreenChipAndSnRetryTimes)
@@ -2340,8 +2339,8 @@ namespace BrightAdjustTool
                         else
                         {
                             // During init, the port's list is always stored, placeholders
-                            // included. Otherwise it replaces the stored list only when the last
-                            // sender was read successfully.
+                            // included. Otherwise it is stored on each successful read (above),
+                            // and once more here when the last sender was read successfully.
                             if (_curReadSnType == ReadSnType.InitAllAdjustObj)
                             {
                                 if (!_curNormalDisplaySnDic.ContainsKey(e.Request.PortName))
@@ -2389,7 +2388,7 @@ namespace BrightAdjustTool
                     _curReadSnCommPortIndex++;
                     if (_curReadSnCommPortIndex < _curReadSnPortList.Count)
                     {
-                        if (ReadOneSenderSn(_curReadSnPortList[_curReadSnCommPortIndex],0))
+                        if (BeginReadOneCommPortSenderSn(_curReadSnPortList[_curReadSnCommPortIndex]))
                         {
                             OutputDebugInfoStr(false, "开始读串口:" + _curReadSnPortList[_curReadSnCommPortIndex] + "第一个发送卡的sn号");
                             WriteText(@"结束+CompleteRequestReadSn 3");
@@ -2857,7 +2856,7 @@ namespace BrightAdjustTool
             {
                 if (File.Exists(LangTypeFileName))
                 {
-                    File.Open(LangTypeFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    File.Open(LangTypeFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite).Dispose();
                     // ReadAllText keeps any line break, so a file holding "en" plus a newline
                     // counts as unknown. Anything other than zh-cn or en (case-insensitive)
                     // becomes en. A missing file or an exception gives zh-CN.
@@ -3112,9 +3111,10 @@ namespace BrightAdjustTool
                 return;
             }
             timer_ReadAllScreenInfo.Enabled = false;
-            // If the screen read succeeded, the timer simply stops. Otherwise the flag is reset
-            // and a full reread starts, just as from the menu item.
-            if (_initAllAdjustObjResult.ReadScreenOrRedundancySucceed)
+            // If every read succeeded, the timer simply stops. A failed screen read resets its
+            // flag and starts a full reread, just as from the menu item; otherwise the failed chip
+            // and SN reads are read again.
+            if (_initAllAdjustObjResult.ReadScreenOrRedundancySucceed && _initAllAdjustObjResult.ReadDriverChipSucceed && _initAllAdjustObjResult.ReadNormalDisplaySnSucceed)
             {
                 WriteText(@"结束+timer_ReadAllScreenInfo_Tick 2");
                 return;
