@@ -228,13 +228,8 @@ namespace Nova.GigabitController
             // Width and Height are read at call time, so call this again after the form is
             // resized.
             System.Drawing.Drawing2D.GraphicsPath gPath = CreatePath();
-            System.Drawing.Region oldRegion = this.Region;
             this.Region = new System.Drawing.Region(gPath);
             gPath.Dispose();
-            if (oldRegion != null)
-            {
-                oldRegion.Dispose();
-            }
         }
 
         private System.Drawing.Drawing2D.GraphicsPath CreatePath()
