@@ -281,7 +281,6 @@ namespace Nova.GigabitController
                     {
                         noticeMsg = "读取屏体信息失败！";
                     }
-                    CustomMessageBox.ShowCustomMessageBox(this, noticeMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 }
                 else
                 {
