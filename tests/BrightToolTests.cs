@@ -103,8 +103,11 @@ namespace NovaGigabitController.Tests
                         new XmlSerializer(typeof(AutoBrightInfo)).Serialize(stream, new AutoBrightInfo { LightSensorList = new List<LightSensorAddr> { new LightSensorAddr { FCCommPort = "COM3" } } });
                     }
 
-                    // Once this start's match has kept its list: last time the demo card was on COM3, so
-                    // the match made at the next start maps COM3 to COM4.
+                    // A match started once the tool is registered (the server may have come up after the
+                    // tool's load) reads the cards at once. Once it has kept its list: last time the demo
+                    // card was on COM3, so the match made at the next start maps COM3 to COM4.
+                    MainWindow.Call(tool.Form, "StopSerilaPortMatch");
+                    MainWindow.Call(tool.Form, "StartSerilaPortMatch");
                     object match = tool.Field<object>("_serialPortMatch");
                     MainWindow.Call(tool.Form, "StopSerilaPortMatch");
                     Assert.True(MainWindow.WaitFor(() => (int)MainWindow.Get(match, "_pendingReadCount") == 0 && File.Exists(snList) && File.ReadAllText(snList).Contains("COM4")));
