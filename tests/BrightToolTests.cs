@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,31 +26,23 @@ namespace NovaGigabitController.Tests
         {
             // The demo sending card's serial number (CommonData/Demonstrate/Sender/800) as the tool writes it.
             const string SN = "0123-4567-89AB-CDEF-0123-4567-89AB-CDEF";
-            Process server = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
-            try
+            using (new ServerTests.Server())
+            using (BrightTool tool = new BrightTool())
             {
-                using (BrightTool tool = new BrightTool())
+                Dictionary<string, DeviceBrightAdjust> adjusters = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic");
+                Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
+
+                Assert.Equal(ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + SN + "\\Screen1", adjusters.Values.Single().ConfigDirPath);
+                using (FileStream saved = File.OpenRead(StaticCommonInfo.DEVICECONFIGFILE))
                 {
-                    Dictionary<string, DeviceBrightAdjust> adjusters = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic");
-                    Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
-
-                    Assert.Equal(ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + SN + "\\Screen1", adjusters.Values.Single().ConfigDirPath);
-                    using (FileStream saved = File.OpenRead(StaticCommonInfo.DEVICECONFIGFILE))
-                    {
-                        BrightAdjustToolConfig config = (BrightAdjustToolConfig)new XmlSerializer(typeof(BrightAdjustToolConfig)).Deserialize(saved);
-                        Assert.Contains(config.NormalScreenFolderInfoList, folder => folder.DeviceFolderName == SN && folder.SnList.Contains(SN));
-                    }
-
-                    // The tray icon's left click shows the display with the chip read from its receiving card.
-                    MainWindow.Call(tool.Form, "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                    DataGridView grid = (DataGridView)MainWindow.Get(tool.Field<Form>("_displayInfoFrm"), "dataGridView_ScreenInfo");
-                    Assert.Equal(new object[] { "COM4-屏1", "MBI5026" }, new[] { grid[0, 0].Value, grid[3, 0].Value });
+                    BrightAdjustToolConfig config = (BrightAdjustToolConfig)new XmlSerializer(typeof(BrightAdjustToolConfig)).Deserialize(saved);
+                    Assert.Contains(config.NormalScreenFolderInfoList, folder => folder.DeviceFolderName == SN && folder.SnList.Contains(SN));
                 }
-            }
-            finally
-            {
-                server.Kill();
-                server.WaitForExit();
+
+                // The tray icon's left click shows the display with the chip read from its receiving card.
+                MainWindow.Call(tool.Form, "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                DataGridView grid = (DataGridView)MainWindow.Get(tool.Field<Form>("_displayInfoFrm"), "dataGridView_ScreenInfo");
+                Assert.Equal(new object[] { "COM4-屏1", "MBI5026" }, new[] { grid[0, 0].Value, grid[3, 0].Value });
             }
         }
 
@@ -59,29 +50,21 @@ namespace NovaGigabitController.Tests
         public void AnSnUnreadAtTheStartIsReadByTheRetryTimerAndTheDisplayMovesToItsFolder()
         {
             const string SN = "0123-4567-89AB-CDEF-0123-4567-89AB-CDEF";
-            Process server = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
-            try
+            using (new ServerTests.Server())
+            using (BrightTool tool = new BrightTool())
             {
-                using (BrightTool tool = new BrightTool())
-                {
-                    Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
-                    DeviceBrightAdjust adjuster = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic").Values.Single();
-                    // As the start leaves the display when its sending card's SN could not be read.
-                    tool.Field<Dictionary<string, List<string>>>("_curNormalDisplaySnDic")["COM4"] = new List<string> { "-1-1-1-1" };
-                    adjuster.ConfigDirPath = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + "-1-1-1-1\\Screen1";
-                    object result = tool.Field<object>("_initAllAdjustObjResult");
-                    result.GetType().GetField("ReadNormalDisplaySnSucceed").SetValue(result, false);
+                Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
+                DeviceBrightAdjust adjuster = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic").Values.Single();
+                // As the start leaves the display when its sending card's SN could not be read.
+                tool.Field<Dictionary<string, List<string>>>("_curNormalDisplaySnDic")["COM4"] = new List<string> { "-1-1-1-1" };
+                adjuster.ConfigDirPath = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + "-1-1-1-1\\Screen1";
+                object result = tool.Field<object>("_initAllAdjustObjResult");
+                result.GetType().GetField("ReadNormalDisplaySnSucceed").SetValue(result, false);
 
-                    Assert.True(MainWindow.WaitFor(() => tool.Field<bool>("_isAllDisplayAdjustComplete")));
-                    MainWindow.Call(tool.Form, "timer_ReadAllScreenInfo_Tick", null, EventArgs.Empty);
+                Assert.True(MainWindow.WaitFor(() => tool.Field<bool>("_isAllDisplayAdjustComplete")));
+                MainWindow.Call(tool.Form, "timer_ReadAllScreenInfo_Tick", null, EventArgs.Empty);
 
-                    Assert.True(MainWindow.WaitFor(() => adjuster.ConfigDirPath == ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + SN + "\\Screen1", 5000));
-                }
-            }
-            finally
-            {
-                server.Kill();
-                server.WaitForExit();
+                Assert.True(MainWindow.WaitFor(() => adjuster.ConfigDirPath == ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + SN + "\\Screen1", 5000));
             }
         }
 
@@ -89,38 +72,27 @@ namespace NovaGigabitController.Tests
         public void ALightSensorOnTheOldPortOfAMovedSendingCardIsSavedOnItsNewPort()
         {
             string snList = ConfigFile.BRIGHTTOOL_SENDERSNLIST_CONFIGFILE;
-            Process server = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
-            try
+            using (new ServerTests.Server())
+            using (BrightTool tool = new BrightTool())
             {
-                using (BrightTool tool = new BrightTool())
+                Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
+                DeviceBrightAdjust adjuster = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic").Values.Single();
+                adjuster.SetAdjustMode(DisplayAdjustmentType.SoftAuto);
+                string autoBrightFile = adjuster.ConfigDirPath + "\\" + StaticCommonInfo.AUTOBRIGHTFILENAME;
+                using (FileStream stream = new FileStream(autoBrightFile, FileMode.Create))
                 {
-                    Assert.True(MainWindow.WaitFor(() => tool.Field<Timer>("timer_Adjust").Enabled, 20000));
-                    DeviceBrightAdjust adjuster = tool.Field<Dictionary<string, DeviceBrightAdjust>>("_allDisplayAdjustObjDic").Values.Single();
-                    adjuster.SetAdjustMode(DisplayAdjustmentType.SoftAuto);
-                    string autoBrightFile = adjuster.ConfigDirPath + "\\" + StaticCommonInfo.AUTOBRIGHTFILENAME;
-                    using (FileStream stream = new FileStream(autoBrightFile, FileMode.Create))
-                    {
-                        new XmlSerializer(typeof(AutoBrightInfo)).Serialize(stream, new AutoBrightInfo { LightSensorList = new List<LightSensorAddr> { new LightSensorAddr { FCCommPort = "COM3" } } });
-                    }
-
-                    // A match started once the tool is registered (the server may have come up after the
-                    // tool's load) reads the cards at once. Once it has kept its list: last time the demo
-                    // card was on COM3, so the match made at the next start maps COM3 to COM4.
-                    MainWindow.Call(tool.Form, "StopSerilaPortMatch");
-                    MainWindow.Call(tool.Form, "StartSerilaPortMatch");
-                    object match = tool.Field<object>("_serialPortMatch");
-                    MainWindow.Call(tool.Form, "StopSerilaPortMatch");
-                    Assert.True(MainWindow.WaitFor(() => (int)MainWindow.Get(match, "_pendingReadCount") == 0 && File.Exists(snList) && File.ReadAllText(snList).Contains("COM4")));
-                    File.WriteAllText(snList, File.ReadAllText(snList).Replace("COM4", "COM3"));
-                    MainWindow.Call(tool.Form, "StartSerilaPortMatch");
-
-                    Assert.True(MainWindow.WaitFor(() => File.ReadAllText(autoBrightFile).Contains("<FCCommPort>COM4</FCCommPort>"), 5000));
+                    new XmlSerializer(typeof(AutoBrightInfo)).Serialize(stream, new AutoBrightInfo { LightSensorList = new List<LightSensorAddr> { new LightSensorAddr { FCCommPort = "COM3" } } });
                 }
-            }
-            finally
-            {
-                server.Kill();
-                server.WaitForExit();
+
+                // Once this start's match has kept its list: last time the demo card was on COM3, so
+                // the match made at the next start maps COM3 to COM4.
+                object match = tool.Field<object>("_serialPortMatch");
+                MainWindow.Call(tool.Form, "StopSerilaPortMatch");
+                Assert.True(MainWindow.WaitFor(() => (int)MainWindow.Get(match, "_pendingReadCount") == 0 && File.Exists(snList) && File.ReadAllText(snList).Contains("COM4")));
+                File.WriteAllText(snList, File.ReadAllText(snList).Replace("COM4", "COM3"));
+                MainWindow.Call(tool.Form, "StartSerilaPortMatch");
+
+                Assert.True(MainWindow.WaitFor(() => File.ReadAllText(autoBrightFile).Contains("<FCCommPort>COM4</FCCommPort>"), 5000));
             }
         }
 

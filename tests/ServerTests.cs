@@ -167,10 +167,29 @@ namespace NovaGigabitController.Tests
         /// The server, started as FormMain_Load starts it, before the window: under the test runner
         /// the window's constructor stops before it sets the server's path (it parses
         /// Application.ProductVersion, the runner's "2.9.3+…"), so the window starts none itself.
+        /// The brightness tool's tests start it the same way.
         /// </summary>
-        private sealed class Server : IDisposable
+        internal sealed class Server : IDisposable
         {
             private readonly Process _process = Process.Start(Application.StartupPath + "\\MarsServerProvider\\MarsServerProvider.exe");
+
+            public Server()
+            {
+                // Up before anything connects to it, as FormMain_Load waits for it.
+                int port = (int)MainWindow.Call(typeof(LCTServerMessageProxy), "ReadServerPort");
+                MainWindow.WaitFor(() =>
+                {
+                    try
+                    {
+                        new TcpClient(IPAddress.Loopback.ToString(), port).Close();
+                        return true;
+                    }
+                    catch (SocketException)
+                    {
+                        return false;
+                    }
+                });
+            }
 
             public void Dispose()
             {

@@ -32,10 +32,7 @@ namespace SyveTra.GigabitSystem.BrightAdjustTool
                 if (!File.Exists(fileName) && flag == XmlFile.XmlFileFlag.Create)
                 {
                     _autoBrightInfo = new AutoBrightInfo();
-                    using (FileStream stream = new FileStream(fileName, FileMode.Create))
-                    {
-                        serializer.Serialize(stream, _autoBrightInfo);
-                    }
+                    SaveAutoBrightInfo(_autoBrightInfo);
                 }
                 else
                 {
