@@ -152,8 +152,8 @@ namespace BrightAdjustTool
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "LCT Service Provider";
-            this.Deactivate += new System.EventHandler(this.FrmConnectInfo_Deactivate);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FrmConnectInfo_Paint);
+            this.Deactivate += new System.EventHandler(this.Frm_DisplayInfo_Deactivate);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Frm_DisplayInfo_Paint);
             this.VisibleChanged += new System.EventHandler(this.Frm_DisplayInfo_VisibleChanged);
             this.Load += new System.EventHandler(this.Frm_DisplayInfo_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_ScreenInfo)).EndInit();

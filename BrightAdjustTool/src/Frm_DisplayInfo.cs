@@ -335,14 +335,14 @@ namespace BrightAdjustTool
             return drawingPath;
         }
 
-        private void FrmConnectInfo_Deactivate(object sender, EventArgs e)
+        private void Frm_DisplayInfo_Deactivate(object sender, EventArgs e)
         {
             // Any click outside hides this popup. Opening the layout window or the modal preview
             // also deactivates it, so the popup hides while they are shown.
             this.Hide();
         }
 
-        private void FrmConnectInfo_Paint(object sender, PaintEventArgs e)
+        private void Frm_DisplayInfo_Paint(object sender, PaintEventArgs e)
         {
             GraphicsPath drawingPath = this.CreatePath();
             // The pen is centred on the region edge, so about half of its 4-pixel width is clipped
