@@ -52,45 +52,45 @@ namespace BrightAdjustTool
             // Integer division sets the width once. For example, a 533-pixel grid gives 106-pixel
             // columns with 3 pixels left over. Columns are not resized later.
             int columnWidth = dataGridView_ScreenInfo.Width / 5;
-            DataGridViewTextBoxColumn dataGridViewCell1 = new DataGridViewTextBoxColumn();
-            dataGridViewCell1.DataPropertyName = "Name";
-            dataGridViewCell1.HeaderText = _listHeadNames[0];
-            dataGridViewCell1.Name = "Name";
-            dataGridViewCell1.Width = columnWidth;
-            dataGridViewCell1.SortMode = DataGridViewColumnSortMode.NotSortable;
-            dataGridView_ScreenInfo.Columns.Add(dataGridViewCell1);
+            DataGridViewTextBoxColumn nameColumn = new DataGridViewTextBoxColumn();
+            nameColumn.DataPropertyName = "Name";
+            nameColumn.HeaderText = _listHeadNames[0];
+            nameColumn.Name = "Name";
+            nameColumn.Width = columnWidth;
+            nameColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+            dataGridView_ScreenInfo.Columns.Add(nameColumn);
 
-            DataGridViewLinkColumn dataGridViewCell2 = new DataGridViewLinkColumn();
-            dataGridViewCell2.DataPropertyName = "Config";
-            dataGridViewCell2.HeaderText = _listHeadNames[1];
-            dataGridViewCell2.Name = "Config";
-            dataGridViewCell2.Width = columnWidth;
-            dataGridViewCell2.SortMode = DataGridViewColumnSortMode.NotSortable;
-            dataGridView_ScreenInfo.Columns.Add(dataGridViewCell2);
+            DataGridViewLinkColumn configColumn = new DataGridViewLinkColumn();
+            configColumn.DataPropertyName = "Config";
+            configColumn.HeaderText = _listHeadNames[1];
+            configColumn.Name = "Config";
+            configColumn.Width = columnWidth;
+            configColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+            dataGridView_ScreenInfo.Columns.Add(configColumn);
 
-            DataGridViewTextBoxColumn dataGridViewCell3 = new DataGridViewTextBoxColumn();
-            dataGridViewCell3.DataPropertyName = "AdjustMode";
-            dataGridViewCell3.HeaderText = _listHeadNames[2];
-            dataGridViewCell3.Name = "AdjustMode";
-            dataGridViewCell3.Width = columnWidth;
-            dataGridViewCell3.SortMode = DataGridViewColumnSortMode.NotSortable;
-            dataGridView_ScreenInfo.Columns.Add(dataGridViewCell3);
+            DataGridViewTextBoxColumn adjustModeColumn = new DataGridViewTextBoxColumn();
+            adjustModeColumn.DataPropertyName = "AdjustMode";
+            adjustModeColumn.HeaderText = _listHeadNames[2];
+            adjustModeColumn.Name = "AdjustMode";
+            adjustModeColumn.Width = columnWidth;
+            adjustModeColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+            dataGridView_ScreenInfo.Columns.Add(adjustModeColumn);
 
-            DataGridViewTextBoxColumn dataGridViewCell4 = new DataGridViewTextBoxColumn();
-            dataGridViewCell4.DataPropertyName = "DriverType";
-            dataGridViewCell4.HeaderText = _listHeadNames[3];
-            dataGridViewCell4.Name = "DriverType";
-            dataGridViewCell4.Width = columnWidth;
-            dataGridViewCell4.SortMode = DataGridViewColumnSortMode.NotSortable;
-            dataGridView_ScreenInfo.Columns.Add(dataGridViewCell4);
+            DataGridViewTextBoxColumn driverTypeColumn = new DataGridViewTextBoxColumn();
+            driverTypeColumn.DataPropertyName = "DriverType";
+            driverTypeColumn.HeaderText = _listHeadNames[3];
+            driverTypeColumn.Name = "DriverType";
+            driverTypeColumn.Width = columnWidth;
+            driverTypeColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+            dataGridView_ScreenInfo.Columns.Add(driverTypeColumn);
 
-            DataGridViewLinkColumn dataGridViewCell5 = new DataGridViewLinkColumn();
-            dataGridViewCell5.DataPropertyName = "LastAdjustInfo";
-            dataGridViewCell5.HeaderText = _listHeadNames[4];
-            dataGridViewCell5.Name = "LastAdjustInfo";
-            dataGridViewCell5.Width = columnWidth;
-            dataGridViewCell5.SortMode = DataGridViewColumnSortMode.NotSortable;
-            dataGridView_ScreenInfo.Columns.Add(dataGridViewCell5);
+            DataGridViewLinkColumn lastAdjustInfoColumn = new DataGridViewLinkColumn();
+            lastAdjustInfoColumn.DataPropertyName = "LastAdjustInfo";
+            lastAdjustInfoColumn.HeaderText = _listHeadNames[4];
+            lastAdjustInfoColumn.Name = "LastAdjustInfo";
+            lastAdjustInfoColumn.Width = columnWidth;
+            lastAdjustInfoColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+            dataGridView_ScreenInfo.Columns.Add(lastAdjustInfoColumn);
 
             this.dataGridView_ScreenInfo.ReadOnly = true;
             this.dataGridView_ScreenInfo.ColumnHeadersDefaultCellStyle.Font = new Font("宋体", 9f);
