@@ -192,10 +192,10 @@ namespace BrightAdjustTool
 
         private Dictionary<string, DeviceBrightAdjust> _allDisplayAdjustObjDic;             //物理屏的Tag和物理屏调节类的对应关系表
         private DeviceBrightAdjust _oneDisplayAdjustTemp;                                   //一个物理屏调节类的临时对象;
-        private List<OneAdjustObjInfo> _allDisplayAdjustInfoDic;                            //所有通过保存显示屏信息得到的显示屏信息列表
+        private List<OneAdjustObjInfo> _allDisplayAdjustInfoList;                            //所有通过保存显示屏信息得到的显示屏信息列表
         private OneAdjustObjInfo _oneAdjustObjTempInfo;                                     //保存物理屏信息的对象
         /// <summary>
-        /// Index into _allDisplayAdjustInfoDic of the display being adjusted.
+        /// Index into _allDisplayAdjustInfoList of the display being adjusted.
         /// OneSerialAdjust_completeAdjustEvent writes the result at this index, so only one display
         /// may be adjusted at a time.
         /// </summary>
@@ -339,7 +339,7 @@ namespace BrightAdjustTool
 
             _hwBrightAdjustTypeDic = new Dictionary<string, HWBrightAdjustType>();
 
-            _allDisplayAdjustInfoDic = new List<OneAdjustObjInfo>();
+            _allDisplayAdjustInfoList = new List<OneAdjustObjInfo>();
             _allDisplayAdjustObjDic = new Dictionary<string, DeviceBrightAdjust>();
 			
 			// Paths default to zh-CN until UpdateLanguage reads the chosen language.
@@ -918,7 +918,7 @@ namespace BrightAdjustTool
                 // without rereading every port.
                 _curSoftwareRunStep = RunStep.CombineInfoWhenScreenOrSupperFileChanged;
                 _allDisplayAdjustObjDic.Clear();
-                _allDisplayAdjustInfoDic.Clear();
+                _allDisplayAdjustInfoList.Clear();
                 _curNormalDisplaySnDic.Clear();
                 _curReadSnPortList.Clear();
                 CombinePhysicalDisplayInfo();
@@ -952,7 +952,7 @@ namespace BrightAdjustTool
             {
                 PackageRequestWriteData packge = e.Request as PackageRequestWriteData;
                 ChipType chipType = GetChipTypeAfterChanged(packge.Data);
-                // listIndex walks _allDisplayAdjustInfoDic in step with the adjuster dictionary.
+                // listIndex walks _allDisplayAdjustInfoList in step with the adjuster dictionary.
                 // This assumes the dictionary returns tags in the order the displays were added,
                 // and that each display has its own tag.
                 int listIndex = 0;
@@ -963,7 +963,7 @@ namespace BrightAdjustTool
                         if (_allDisplayAdjustObjDic[key].CurLedInfoDic.ContainsKey(packge.PortName))
                         {
                             _allDisplayAdjustObjDic[key].CurDriverChipType = chipType;
-                            _allDisplayAdjustInfoDic[listIndex].DirverChip = chipType;
+                            _allDisplayAdjustInfoList[listIndex].DirverChip = chipType;
                         }
                     }
                     listIndex++;
@@ -987,13 +987,13 @@ namespace BrightAdjustTool
                 foreach (string key in _allDisplayAdjustObjDic.Keys)
                 {
                     MessageBaseInfo msgBaseInfo = new MessageBaseInfo();
-                    if (_allDisplayAdjustInfoDic[listIndex].CurDisplayType == DisplayType.SupperDisplay)
+                    if (_allDisplayAdjustInfoList[listIndex].CurDisplayType == DisplayType.SupperDisplay)
                     {
                         msgBaseInfo.PortNameOrSupperDisplayStr = StaticCommonInfo.SUPPERDISPLAYFOLDERNAME;
                         msgBaseInfo.Index = index;
                         index++;
                     }
-                    else if (_allDisplayAdjustInfoDic[listIndex].CurDisplayType == DisplayType.NormalScreen)
+                    else if (_allDisplayAdjustInfoList[listIndex].CurDisplayType == DisplayType.NormalScreen)
                     {
                         msgBaseInfo.PortNameOrSupperDisplayStr = packge.PortName;
                         msgBaseInfo.Index = index;
@@ -1005,7 +1005,7 @@ namespace BrightAdjustTool
                         {
                             isEnableHWAutuAdjust = _allDisplayAdjustObjDic[key].GetIsEnableHWProgrammed();
                             _allDisplayAdjustObjDic[key].SetIsEnableHWProgrammed(isEnable);
-                            _allDisplayAdjustInfoDic[listIndex].IsEnableHWProgrammed = isEnable;
+                            _allDisplayAdjustInfoList[listIndex].IsEnableHWProgrammed = isEnable;
                             // Clients are told only when the flag actually changes.
                             if (isEnableHWAutuAdjust != isEnable)
                             {
@@ -1034,7 +1034,7 @@ namespace BrightAdjustTool
                         {
                             _allDisplayAdjustObjDic[key].GetIsEnableHWBrightAdjust();
                             _allDisplayAdjustObjDic[key].SetIsEnableHWAutoBright(isEnable);
-                            _allDisplayAdjustInfoDic[listIndex].IsEnableHWAutoBright = isEnable;
+                            _allDisplayAdjustInfoList[listIndex].IsEnableHWAutoBright = isEnable;
                         }
                     }
                     listIndex++;
@@ -1293,7 +1293,7 @@ namespace BrightAdjustTool
             timer_Adjust.Enabled = false;
             _curSoftwareRunStep = RunStep.CombineInfoWhenScreenOrSupperFileChanged;
             _allDisplayAdjustObjDic.Clear();
-            _allDisplayAdjustInfoDic.Clear();
+            _allDisplayAdjustInfoList.Clear();
             _curNormalDisplaySnDic.Clear();
             _curReadSnPortList.Clear();
             // The super display file is reloaded before combining, and the cached screen info is
@@ -1512,7 +1512,7 @@ namespace BrightAdjustTool
             _initAllAdjustObjResult.ReadScreenOrRedundancySucceed = true;
             _initAllAdjustObjResult.ReadNormalDisplaySnSucceed = true;
             _initAllAdjustObjResult.ReadDriverChipSucceed = true;
-            _allDisplayAdjustInfoDic.Clear();
+            _allDisplayAdjustInfoList.Clear();
             _allDisplayAdjustObjDic.Clear();
             // Every cached dictionary is cleared, so this rebuild reads all ports from hardware
             // again.
@@ -1740,7 +1740,7 @@ namespace BrightAdjustTool
         {
             WriteText(@"开始+CombinePhysicalDisplayInfo ");
             List<PhysicalDisplayInfo> combineResTmp = ConstructPhysicalDisplaynInfo.ConstructPhysicalDisplay(_curAllCommPortScreenListDic, _curSupperDisplayInfoList);
-            _allDisplayAdjustInfoDic = new List<OneAdjustObjInfo>();
+            _allDisplayAdjustInfoList = new List<OneAdjustObjInfo>();
             if (combineResTmp != null)
             {
                 for (int i = 0; i < combineResTmp.Count; i++)
@@ -1792,7 +1792,7 @@ namespace BrightAdjustTool
                             }
                         }
                         #endregion
-                        _allDisplayAdjustInfoDic.Add(_oneAdjustObjTempInfo);
+                        _allDisplayAdjustInfoList.Add(_oneAdjustObjTempInfo);
                     }
                 }
             }
@@ -1841,7 +1841,7 @@ namespace BrightAdjustTool
             ILEDDisplayInfo ledDisPlayInfo = null;
             while (!isNeedToReadChip)
             {
-                if (_readDisplayChipIndex >= _allDisplayAdjustInfoDic.Count)//遍历显示屏配置列表已经结束
+                if (_readDisplayChipIndex >= _allDisplayAdjustInfoList.Count)//遍历显示屏配置列表已经结束
                 {
                     WriteText(@"结束+ReadOnePhysicalScreenDriverChip 1");
                     return false;
@@ -1851,13 +1851,13 @@ namespace BrightAdjustTool
                 // cannot start, the display keeps InvalidChip (during init) and the next display
                 // is tried. When it does start, the handlers stay attached until the completion
                 // event removes them.
-                foreach (string commPortTmp in _allDisplayAdjustInfoDic[_readDisplayChipIndex].PhysicalInfo.LedInfoDic.Keys)
+                foreach (string commPortTmp in _allDisplayAdjustInfoList[_readDisplayChipIndex].PhysicalInfo.LedInfoDic.Keys)
                 {
-                    for (int i = 0; i < _allDisplayAdjustInfoDic[_readDisplayChipIndex].PhysicalInfo.LedInfoDic[commPortTmp].Count; i++)
+                    for (int i = 0; i < _allDisplayAdjustInfoList[_readDisplayChipIndex].PhysicalInfo.LedInfoDic[commPortTmp].Count; i++)
                     {
-                        if (_allDisplayAdjustInfoDic[_readDisplayChipIndex].PhysicalInfo.LedInfoDic[commPortTmp] != null)
+                        if (_allDisplayAdjustInfoList[_readDisplayChipIndex].PhysicalInfo.LedInfoDic[commPortTmp] != null)
                         {
-                            ledDisPlayInfo = _allDisplayAdjustInfoDic[_readDisplayChipIndex].PhysicalInfo.LedInfoDic[commPortTmp][i];
+                            ledDisPlayInfo = _allDisplayAdjustInfoList[_readDisplayChipIndex].PhysicalInfo.LedInfoDic[commPortTmp][i];
                             if (_senderRedundancyDic.ContainsKey(commPortTmp))
                             {
                                 senderRedundancyInfoList = _senderRedundancyDic[commPortTmp];
@@ -1878,7 +1878,7 @@ namespace BrightAdjustTool
                                 _readScanBoardParameter.CompleteScanBoardParamtersEvent -=new CompleteReadSBParametersEventHandler(ReadScanBoardParameter_CompleteParamtersEvent);
                                 if (_curReadChipType == ReadDriverChipType.InitAllAdjustObj)
                                 {
-                                    _allDisplayAdjustInfoDic[_readDisplayChipIndex].DirverChip = ChipType.InvalidChip;
+                                    _allDisplayAdjustInfoList[_readDisplayChipIndex].DirverChip = ChipType.InvalidChip;
                                 }
                                 isOneDisplayReadChipSucceed = true;
                                 break;
@@ -1935,16 +1935,16 @@ namespace BrightAdjustTool
                     ChipType chipTypeTemp = ChipType.InvalidChip;
                     if (TGProtocolParser.ParseDriverType((e.Request as PackageRequestReadData), out chipTypeTemp))
                     {
-                        if (_readDisplayChipIndex < _allDisplayAdjustInfoDic.Count)
+                        if (_readDisplayChipIndex < _allDisplayAdjustInfoList.Count)
                         {
 
-                            _allDisplayAdjustInfoDic[_readDisplayChipIndex].DirverChip = chipTypeTemp;
+                            _allDisplayAdjustInfoList[_readDisplayChipIndex].DirverChip = chipTypeTemp;
                             // During a periodic re-read the adjuster already exists, so its chip
                             // type is updated directly as well.
                             if (_curReadChipType == ReadDriverChipType.InitFailedRetryRead)
                             {
-                                string tag = _allDisplayAdjustInfoDic[_readDisplayChipIndex].Tag;
-                                _allDisplayAdjustObjDic[tag].CurDriverChipType = _allDisplayAdjustInfoDic[_readDisplayChipIndex].DirverChip;
+                                string tag = _allDisplayAdjustInfoList[_readDisplayChipIndex].Tag;
+                                _allDisplayAdjustObjDic[tag].CurDriverChipType = _allDisplayAdjustInfoList[_readDisplayChipIndex].DirverChip;
                             }
                         }
                     }
@@ -1952,9 +1952,9 @@ namespace BrightAdjustTool
                     {
                         if (_curReadChipType == ReadDriverChipType.InitAllAdjustObj)
                         {
-                            if (_readDisplayChipIndex < _allDisplayAdjustInfoDic.Count)
+                            if (_readDisplayChipIndex < _allDisplayAdjustInfoList.Count)
                             {
-                                _allDisplayAdjustInfoDic[_readDisplayChipIndex].DirverChip = ChipType.InvalidChip;
+                                _allDisplayAdjustInfoList[_readDisplayChipIndex].DirverChip = ChipType.InvalidChip;
                             }
                         }
                     }
@@ -1976,7 +1976,7 @@ namespace BrightAdjustTool
                     }
                 }
                 _readDisplayChipIndex++;
-                if (_readDisplayChipIndex < _allDisplayAdjustInfoDic.Count)
+                if (_readDisplayChipIndex < _allDisplayAdjustInfoList.Count)
                 {
                     if (ReadOnePhysicalScreenDriverChip())
                     {
@@ -2053,11 +2053,11 @@ namespace BrightAdjustTool
 
             // Super displays get no SN read. Each normal screen adds only its first port, and a
             // port shared with an earlier screen is listed once.
-            for (int i = 0; i < _allDisplayAdjustInfoDic.Count; i++)
+            for (int i = 0; i < _allDisplayAdjustInfoList.Count; i++)
             {
-                if (_allDisplayAdjustInfoDic[i].CurDisplayType == DisplayType.NormalScreen)
+                if (_allDisplayAdjustInfoList[i].CurDisplayType == DisplayType.NormalScreen)
                 {
-                    foreach (string commPortTmp in _allDisplayAdjustInfoDic[i].PhysicalInfo.LedInfoDic.Keys)
+                    foreach (string commPortTmp in _allDisplayAdjustInfoList[i].PhysicalInfo.LedInfoDic.Keys)
                     {
                         OutputDebugInfoStr(false, "获取第" + i + "个屏需要读sn的串口为:" + commPortTmp);
                         //假设每个物理屏只有一个串口
@@ -2512,21 +2512,21 @@ namespace BrightAdjustTool
             string folderNameForConfig = "";
             string tagTmp = "";
             int index = 0;
-            for (int i = 0; i < _allDisplayAdjustInfoDic.Count; i++)
+            for (int i = 0; i < _allDisplayAdjustInfoList.Count; i++)
             {
-                if (_allDisplayAdjustInfoDic[i].CurDisplayType == DisplayType.NormalScreen &&
-                   _allDisplayAdjustInfoDic[i].PhysicalInfo != null &&
-                    _allDisplayAdjustInfoDic[i].PhysicalInfo.LedInfoDic != null &&
-                    _allDisplayAdjustInfoDic[i].PhysicalInfo.LedInfoDic.ContainsKey(commPort))
+                if (_allDisplayAdjustInfoList[i].CurDisplayType == DisplayType.NormalScreen &&
+                   _allDisplayAdjustInfoList[i].PhysicalInfo != null &&
+                    _allDisplayAdjustInfoList[i].PhysicalInfo.LedInfoDic != null &&
+                    _allDisplayAdjustInfoList[i].PhysicalInfo.LedInfoDic.ContainsKey(commPort))
                 {
                     // Folder = config root + SN folder + "\" + SCREENFOLDERNAME + (first screen
                     // index + 1), so index 0 gives suffix 1.
-                    index = _allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic[commPort][0];
+                    index = _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic[commPort][0];
                     SaveSnListAndGetFolderName(_curNormalDisplaySnDic[commPort], out folderNameForLog);
                     folderNameForConfig = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER
                         + folderNameForLog + @"\" 
                         + StaticCommonInfo.SCREENFOLDERNAME + (index + 1);
-                    tagTmp = _allDisplayAdjustInfoDic[i].Tag;
+                    tagTmp = _allDisplayAdjustInfoList[i].Tag;
                     _allDisplayAdjustObjDic[tagTmp].ConfigDirPath = folderNameForConfig;
                 }
             }
@@ -2585,9 +2585,9 @@ namespace BrightAdjustTool
             string folderNameForLog = "";
             string folderNameForConfig = "";
             string tagTmp = "";
-            for (int i = 0; i < _allDisplayAdjustInfoDic.Count; i++)
+            for (int i = 0; i < _allDisplayAdjustInfoList.Count; i++)
             {
-                if (_allDisplayAdjustInfoDic[i].CurDisplayType == DisplayType.SupperDisplay)
+                if (_allDisplayAdjustInfoList[i].CurDisplayType == DisplayType.SupperDisplay)
                 {
                     tagTmp = GetOneAdjustObjTag(StaticCommonInfo.SUPPERDISPLAYFOLDERNAME, spperDisplayIndex);
                     // Super display folders are matched by position: the n-th super display reuses
@@ -2604,32 +2604,32 @@ namespace BrightAdjustTool
                         _currentDeviceConfig.SupperDisplayFolderList.Add(folderNameForLog);
                     }
                     folderNameForConfig = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + folderNameForLog;
-                    _allDisplayAdjustInfoDic[i].Tag = tagTmp;
+                    _allDisplayAdjustInfoList[i].Tag = tagTmp;
                     CreatOneSupperDisplayAdjustObj(i, tagTmp, folderNameForConfig);
                     spperDisplayIndex++;
                 }
-                else if (_allDisplayAdjustInfoDic[i].CurDisplayType == DisplayType.NormalScreen
-                    && _allDisplayAdjustInfoDic[i].PhysicalInfo != null
-                    && _allDisplayAdjustInfoDic[i].PhysicalInfo.LedInfoDic != null
-                    && _allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic != null 
-                    && _allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic.Count >= 0)
+                else if (_allDisplayAdjustInfoList[i].CurDisplayType == DisplayType.NormalScreen
+                    && _allDisplayAdjustInfoList[i].PhysicalInfo != null
+                    && _allDisplayAdjustInfoList[i].PhysicalInfo.LedInfoDic != null
+                    && _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic != null 
+                    && _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic.Count >= 0)
                 {
-                    foreach (string key in _allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic.Keys)
+                    foreach (string key in _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic.Keys)
                     {
-                        if (_allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic[key] != null
-                            && _allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic[key].Count >= 0)
+                        if (_allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic[key] != null
+                            && _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic[key].Count >= 0)
                         {
 
                             // Normal screens are keyed by their physical screen name, not by
                             // GetOneAdjustObjTag. Client messages for them are resolved through
                             // FindDisplayTagByCommAndScreenIndex.
-                            tagTmp = _allDisplayAdjustInfoDic[i].PhysicalInfo.PhysicalScreenName;
-                            normalScreenIndex = _allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic[key][0];
+                            tagTmp = _allDisplayAdjustInfoList[i].PhysicalInfo.PhysicalScreenName;
+                            normalScreenIndex = _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic[key][0];
                             SaveSnListAndGetFolderName(_curNormalDisplaySnDic[key], out folderNameForLog);
                             folderNameForConfig = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER
                                 + folderNameForLog + @"\"
                                 + StaticCommonInfo.SCREENFOLDERNAME + (normalScreenIndex + 1);
-                            _allDisplayAdjustInfoDic[i].Tag = tagTmp;
+                            _allDisplayAdjustInfoList[i].Tag = tagTmp;
                             CreateOneNormalDisplayObj(i, tagTmp, folderNameForConfig);
                             break;
                         }
@@ -2682,7 +2682,7 @@ namespace BrightAdjustTool
         private void CreateOneNormalDisplayObj(int displayIndex, string tag, string folderPath)
         {
             WriteText(@"开始+CreateOneNormalDisplayObj ");
-            PhysicalDisplayInfo physicalDisplayInfoTmp = _allDisplayAdjustInfoDic[displayIndex].PhysicalInfo;
+            PhysicalDisplayInfo physicalDisplayInfoTmp = _allDisplayAdjustInfoList[displayIndex].PhysicalInfo;
             // The log folder is named by list position, for example index 0 gives "Display-0". A
             // different combine order sends a screen's logs to another folder.
             string adjustLogFoderPath = StaticCommonInfo.ADJUSTLOGFOLDER + @"Display-" + displayIndex;
@@ -2692,18 +2692,18 @@ namespace BrightAdjustTool
             {
                 _oneDisplayAdjustTemp = new DeviceBrightAdjust(_serverProxy,
                                                                physicalDisplayInfoTmp.PhysicalScreenName,
-                                                               _allDisplayAdjustInfoDic[displayIndex].DirverChip,
+                                                               _allDisplayAdjustInfoList[displayIndex].DirverChip,
                                                                physicalDisplayInfoTmp.LedInfoDic,
                                                                _senderRedundancyDic,
                                                                folderPath,
-                                                               _allDisplayAdjustInfoDic[displayIndex].IsEnableHWProgrammed,
-                                                               _allDisplayAdjustInfoDic[displayIndex].IsEnableHWAutoBright);
+                                                               _allDisplayAdjustInfoList[displayIndex].IsEnableHWProgrammed,
+                                                               _allDisplayAdjustInfoList[displayIndex].IsEnableHWAutoBright);
 
                 _allDisplayAdjustObjDic.Add(tag, _oneDisplayAdjustTemp);
             }
             else
             {
-                _allDisplayAdjustObjDic[tag].CurDriverChipType = _allDisplayAdjustInfoDic[displayIndex].DirverChip;
+                _allDisplayAdjustObjDic[tag].CurDriverChipType = _allDisplayAdjustInfoList[displayIndex].DirverChip;
                 _allDisplayAdjustObjDic[tag].ConfigDirPath = folderPath;
                 _allDisplayAdjustObjDic[tag].CurSenderRedundancyDic = _senderRedundancyDic;
                 _allDisplayAdjustObjDic[tag].CurLedInfoDic = physicalDisplayInfoTmp.LedInfoDic;
@@ -2725,25 +2725,25 @@ namespace BrightAdjustTool
         private void CreatOneSupperDisplayAdjustObj(int displayIndex, string tag, string folderPath)
         {
             WriteText(@"开始+CreatOneSupperDisplayAdjustObj ");
-            PhysicalDisplayInfo physicalDisplayInfoTmp = _allDisplayAdjustInfoDic[displayIndex].PhysicalInfo;
+            PhysicalDisplayInfo physicalDisplayInfoTmp = _allDisplayAdjustInfoList[displayIndex].PhysicalInfo;
             string adjustLogFoderPath = StaticCommonInfo.ADJUSTLOGFOLDER + @"Display-" + displayIndex;
 
             if (!_allDisplayAdjustObjDic.ContainsKey(tag))
             {
                 _oneDisplayAdjustTemp = new DeviceBrightAdjust(_serverProxy,
 															   physicalDisplayInfoTmp.PhysicalScreenName,
-                                                               _allDisplayAdjustInfoDic[displayIndex].DirverChip,
+                                                               _allDisplayAdjustInfoList[displayIndex].DirverChip,
                                                                physicalDisplayInfoTmp.LedInfoDic,
                                                                _senderRedundancyDic,
                                                                folderPath, 
-                                                               _allDisplayAdjustInfoDic[displayIndex].IsEnableHWProgrammed,
-                                                               _allDisplayAdjustInfoDic[displayIndex].IsEnableHWAutoBright);
+                                                               _allDisplayAdjustInfoList[displayIndex].IsEnableHWProgrammed,
+                                                               _allDisplayAdjustInfoList[displayIndex].IsEnableHWAutoBright);
 
                 _allDisplayAdjustObjDic.Add(tag, _oneDisplayAdjustTemp);
             }
             else
             {
-                _allDisplayAdjustObjDic[tag].CurDriverChipType = _allDisplayAdjustInfoDic[displayIndex].DirverChip;
+                _allDisplayAdjustObjDic[tag].CurDriverChipType = _allDisplayAdjustInfoList[displayIndex].DirverChip;
                 _allDisplayAdjustObjDic[tag].ConfigDirPath = folderPath;
                 _allDisplayAdjustObjDic[tag].CurSenderRedundancyDic = _senderRedundancyDic;
                 _allDisplayAdjustObjDic[tag].CurLedInfoDic = physicalDisplayInfoTmp.LedInfoDic;
@@ -2773,12 +2773,12 @@ namespace BrightAdjustTool
                     // completion event. Running past the end returns false, which marks the pass
                     // complete. A tag missing from the dictionary throws, and the catch also ends
                     // the pass.
-                    if (_curAdjustObjIndex >= _allDisplayAdjustInfoDic.Count)//遍历显示屏配置列表已经结束
+                    if (_curAdjustObjIndex >= _allDisplayAdjustInfoList.Count)//遍历显示屏配置列表已经结束
                     {
                         WriteText(@"结束+AdjustOneDisplayBright 1");
                         return false;
                     }
-                    tag = _allDisplayAdjustInfoDic[_curAdjustObjIndex].Tag;
+                    tag = _allDisplayAdjustInfoList[_curAdjustObjIndex].Tag;
                     if (_allDisplayAdjustObjDic[tag].AdjustBright())
                     {
                         WriteText(@"结束+AdjustOneDisplayBright 2");
@@ -2822,18 +2822,18 @@ namespace BrightAdjustTool
             // The cast wraps the index into 0..255 to match the byte entries of
             // CurConfigLedInfoIndexDic. For example, 256 becomes 0 and -1 becomes 255.
             byte screenIndexTmp = (byte)screenIndex;
-            for (int i = 0; i < _allDisplayAdjustInfoDic.Count; i++)
+            for (int i = 0; i < _allDisplayAdjustInfoList.Count; i++)
             {
-                if (_allDisplayAdjustInfoDic[i].PhysicalInfo != null &&
-                    _allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic != null)
+                if (_allDisplayAdjustInfoList[i].PhysicalInfo != null &&
+                    _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic != null)
                 {
                     // Returns the first display, in list order, whose entry for this port holds
                     // the index.
-                    foreach (string commPort in _allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic.Keys)
+                    foreach (string commPort in _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic.Keys)
                     {
-                        if (findCommPort == commPort && _allDisplayAdjustInfoDic[i].PhysicalInfo.CurConfigLedInfoIndexDic[commPort].Contains(screenIndexTmp))
+                        if (findCommPort == commPort && _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic[commPort].Contains(screenIndexTmp))
                         {
-                            tag = _allDisplayAdjustInfoDic[i].Tag;
+                            tag = _allDisplayAdjustInfoList[i].Tag;
                             WriteText(@"结束+FindDisplayTagByCommAndScreenIndex 1");
                             return true;
                         }
@@ -3074,15 +3074,15 @@ namespace BrightAdjustTool
 				if (_curServerIsValid)
 				{
 					string tag;
-			    	for (int i = 0; i < _allDisplayAdjustInfoDic.Count; i++)
+			    	for (int i = 0; i < _allDisplayAdjustInfoList.Count; i++)
                 	{
-                    	tag = _allDisplayAdjustInfoDic[i].Tag;
+                    	tag = _allDisplayAdjustInfoList[i].Tag;
                     	if (_allDisplayAdjustObjDic.ContainsKey(tag))
                     	{
-                        	_allDisplayAdjustInfoDic[i].AjustMode = _allDisplayAdjustObjDic[tag].GetAdjustMode();
+                        	_allDisplayAdjustInfoList[i].AjustMode = _allDisplayAdjustObjDic[tag].GetAdjustMode();
                     	}
                 	}
-					_displayInfoFrm.UpdateScreenList(_allDisplayAdjustInfoDic);
+					_displayInfoFrm.UpdateScreenList(_allDisplayAdjustInfoList);
 				}
 				else
 				{
@@ -3752,7 +3752,7 @@ namespace BrightAdjustTool
                 {
                     // The result is stored at _curAdjustObjIndex, which is only right because one
                     // display is adjusted at a time.
-                    _allDisplayAdjustInfoDic[_curAdjustObjIndex].AdjustInfo = e.AdjustInfo;
+                    _allDisplayAdjustInfoList[_curAdjustObjIndex].AdjustInfo = e.AdjustInfo;
                 }
                 
                 //2.在每一屏发送完调节参数后或者屏的各参数读取不成功时，判断检测是否继续
