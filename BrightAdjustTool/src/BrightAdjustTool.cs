@@ -3706,8 +3706,8 @@ namespace BrightAdjustTool
         {
 			WriteText(@"开始+AutoRunWhenStart ");
             String pathFile = Application.ExecutablePath;
-            RegistryKey k1 = Registry.LocalMachine;
-            RegistryKey runKey = k1.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
+            RegistryKey localMachineKey = Registry.LocalMachine;
+            RegistryKey runKey = localMachineKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
             try
             {
                 // The Run value is written only when it is missing or names another path.
@@ -3718,7 +3718,7 @@ namespace BrightAdjustTool
                 {
                    RaisePrivilege.ApplicateRegister(pathFile, true);
                 }
-                k1.Close();
+                localMachineKey.Close();
             }
             catch (Exception ex)
             {
