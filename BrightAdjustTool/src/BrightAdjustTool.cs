@@ -3463,7 +3463,7 @@ namespace BrightAdjustTool
 			    WriteText(@"结束+GetSnStrByBytes 1");
     			return false;
 			}
-            string oneChar = "";
+            string oneGroup = "";
             // Each two bytes become one group of four upper-case hex digits, and groups are joined
             // with SNSEPERATECHAR. For example, {0x12, 0xAB, 0x05} gives "12AB", the separator,
             // then "05". An odd trailing byte makes a two-digit group. An empty array returns true
@@ -3472,19 +3472,19 @@ namespace BrightAdjustTool
             {
                 if (j + 1 < snValue.Length)
                 {
-                    oneChar = snValue[j].ToString("X2") + snValue[j + 1].ToString("X2");
+                    oneGroup = snValue[j].ToString("X2") + snValue[j + 1].ToString("X2");
                 }
                 else
                 {
-                    oneChar = snValue[j].ToString("X2");
+                    oneGroup = snValue[j].ToString("X2");
                 }
                 if (j == 0)
                 {
-                    snStr = snStr + oneChar;
+                    snStr = snStr + oneGroup;
                 }
                 else
                 {
-                    snStr = snStr + StaticCommonInfo.SNSEPERATECHAR + oneChar;
+                    snStr = snStr + StaticCommonInfo.SNSEPERATECHAR + oneGroup;
                 }
             }
             WriteText(@"结束+GetSnStrByBytes 2");
