@@ -3589,16 +3589,16 @@ namespace BrightAdjustTool
                     {
                         getFileName = Path.GetFileNameWithoutExtension(logFileNames[k]);
                         // GetFileNameWithoutExtension leaves no backslash, so LastIndexOf returns
-                        // -1 and temp is the whole name.
-                        string temp = getFileName.Substring(getFileName.LastIndexOf(@"\")+1);
-                        string[] curString = temp.Split(new char[] { '-' });
+                        // -1 and dateName is the whole name.
+                        string dateName = getFileName.Substring(getFileName.LastIndexOf(@"\")+1);
+                        string[] dateParts = dateName.Split(new char[] { StaticCommonInfo.LOGNAMESEPERATECHAR });
 
                         // Only names made of three dash-separated integers, year-month-day, are
                         // considered. Other files are kept.
-                        if (curString.Length == 3
-                            && int.TryParse(curString[0], out year)
-                            && int.TryParse(curString[1], out month) 
-                            && int.TryParse(curString[2], out day))
+                        if (dateParts.Length == 3
+                            && int.TryParse(dateParts[0], out year)
+                            && int.TryParse(dateParts[1], out month) 
+                            && int.TryParse(dateParts[2], out day))
                         {
                             // An impossible date, such as month 13, throws, and the outer catch
                             // ends the whole sweep.
