@@ -983,7 +983,7 @@ namespace BrightAdjustTool
                 // dictionary keys.
                 int listIndex = 0;
                 int index = 0 ;
-                bool isEnableHWAutuAdjust = false;
+                bool wasEnableHWProgrammed = false;
                 foreach (string key in _allDisplayAdjustObjDic.Keys)
                 {
                     MessageBaseInfo msgBaseInfo = new MessageBaseInfo();
@@ -1003,11 +1003,11 @@ namespace BrightAdjustTool
                     {
                         if (_allDisplayAdjustObjDic[key].CurLedInfoDic.ContainsKey(packge.PortName))
                         {
-                            isEnableHWAutuAdjust = _allDisplayAdjustObjDic[key].GetIsEnableHWProgrammed();
+                            wasEnableHWProgrammed = _allDisplayAdjustObjDic[key].GetIsEnableHWProgrammed();
                             _allDisplayAdjustObjDic[key].SetIsEnableHWProgrammed(isEnable);
                             _allDisplayAdjustInfoList[listIndex].IsEnableHWProgrammed = isEnable;
                             // Clients are told only when the flag actually changes.
-                            if (isEnableHWAutuAdjust != isEnable)
+                            if (wasEnableHWProgrammed != isEnable)
                             {
                                 BrightAdjustTool_IsEnableHWProgrammed(msgBaseInfo, isEnable);
                             }
