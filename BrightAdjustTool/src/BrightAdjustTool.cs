@@ -1837,7 +1837,7 @@ namespace BrightAdjustTool
             WriteText(@"开始+ReadOnePhysicalScreenDriverChip ");
             List<SenderRedundancyInfo> senderRedundancyInfoList = null;
             bool isNeedToReadChip = false;
-            bool isOneDisplayReadChipSucceed = false;
+            bool isOneDisplayReadChipFailed = false;
             ILEDDisplayInfo ledDisPlayInfo = null;
             while (!isNeedToReadChip)
             {
@@ -1846,7 +1846,7 @@ namespace BrightAdjustTool
                     WriteText(@"结束+ReadOnePhysicalScreenDriverChip 1");
                     return false;
                 }
-                isOneDisplayReadChipSucceed = false;
+                isOneDisplayReadChipFailed = false;
                 // Only the first screen of the first port in each display is tried. If that read
                 // cannot start, the display keeps InvalidChip (during init) and the next display
                 // is tried. When it does start, the handlers stay attached until the completion
@@ -1880,13 +1880,13 @@ namespace BrightAdjustTool
                                 {
                                     _allDisplayAdjustInfoList[_readDisplayChipIndex].DirverChip = ChipType.InvalidChip;
                                 }
-                                isOneDisplayReadChipSucceed = true;
+                                isOneDisplayReadChipFailed = true;
                                 break;
                             }
 
                         }
                     }
-                    if (isOneDisplayReadChipSucceed)
+                    if (isOneDisplayReadChipFailed)
                     {
                         break;
                     }
