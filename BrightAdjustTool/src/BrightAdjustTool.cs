@@ -2508,7 +2508,7 @@ namespace BrightAdjustTool
         private void UpdateOneAdjustObjConfigPath(string commPort)
         {
             WriteText(@"开始+UpdateOneAdjustObjConfigPath ");
-            string folderNameForLog = "";
+            string deviceFolderName = "";
             string folderNameForConfig = "";
             string tagTmp = "";
             int index = 0;
@@ -2522,9 +2522,9 @@ namespace BrightAdjustTool
                     // Folder = config root + SN folder + "\" + SCREENFOLDERNAME + (first screen
                     // index + 1), so index 0 gives suffix 1.
                     index = _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic[commPort][0];
-                    SaveSnListAndGetFolderName(_curNormalDisplaySnDic[commPort], out folderNameForLog);
+                    SaveSnListAndGetFolderName(_curNormalDisplaySnDic[commPort], out deviceFolderName);
                     folderNameForConfig = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER
-                        + folderNameForLog + @"\" 
+                        + deviceFolderName + @"\" 
                         + StaticCommonInfo.SCREENFOLDERNAME + (index + 1);
                     tagTmp = _allDisplayAdjustInfoList[i].Tag;
                     _allDisplayAdjustObjDic[tagTmp].ConfigDirPath = folderNameForConfig;
@@ -2582,7 +2582,7 @@ namespace BrightAdjustTool
             WriteText(@"开始+CreateAllDisplayObj ");
             int normalScreenIndex = 0;
             int spperDisplayIndex = 0;
-            string folderNameForLog = "";
+            string deviceFolderName = "";
             string folderNameForConfig = "";
             string tagTmp = "";
             for (int i = 0; i < _allDisplayAdjustInfoList.Count; i++)
@@ -2596,14 +2596,14 @@ namespace BrightAdjustTool
                     // uses.
                     if (_currentDeviceConfig.SupperDisplayFolderList != null && spperDisplayIndex < _currentDeviceConfig.SupperDisplayFolderList.Count )
                     {
-                        folderNameForLog = _currentDeviceConfig.SupperDisplayFolderList[spperDisplayIndex];
+                        deviceFolderName = _currentDeviceConfig.SupperDisplayFolderList[spperDisplayIndex];
                     }
                     else
                     {
-                        folderNameForLog = StaticCommonInfo.SUPPERDISPLAYFOLDERNAME + (spperDisplayIndex + 1);
-                        _currentDeviceConfig.SupperDisplayFolderList.Add(folderNameForLog);
+                        deviceFolderName = StaticCommonInfo.SUPPERDISPLAYFOLDERNAME + (spperDisplayIndex + 1);
+                        _currentDeviceConfig.SupperDisplayFolderList.Add(deviceFolderName);
                     }
-                    folderNameForConfig = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + folderNameForLog;
+                    folderNameForConfig = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER + deviceFolderName;
                     _allDisplayAdjustInfoList[i].Tag = tagTmp;
                     CreatOneSupperDisplayAdjustObj(i, tagTmp, folderNameForConfig);
                     spperDisplayIndex++;
@@ -2625,9 +2625,9 @@ namespace BrightAdjustTool
                             // FindDisplayTagByCommAndScreenIndex.
                             tagTmp = _allDisplayAdjustInfoList[i].PhysicalInfo.PhysicalScreenName;
                             normalScreenIndex = _allDisplayAdjustInfoList[i].PhysicalInfo.CurConfigLedInfoIndexDic[key][0];
-                            SaveSnListAndGetFolderName(_curNormalDisplaySnDic[key], out folderNameForLog);
+                            SaveSnListAndGetFolderName(_curNormalDisplaySnDic[key], out deviceFolderName);
                             folderNameForConfig = ConstValue.BRIGHT_ADJUST_TOOL_CONFIG_FOLDER
-                                + folderNameForLog + @"\"
+                                + deviceFolderName + @"\"
                                 + StaticCommonInfo.SCREENFOLDERNAME + (normalScreenIndex + 1);
                             _allDisplayAdjustInfoList[i].Tag = tagTmp;
                             CreateOneNormalDisplayObj(i, tagTmp, folderNameForConfig);
