@@ -2187,8 +2187,7 @@ namespace BrightAdjustTool
         private bool ReadOneSenderSn(string portName, byte senderIndex)
         {
             WriteText(@"开始+ReadOneSenderSn ");
-            bool isRedLoopBack = false;
-            OutputDebugInfoStr(isRedLoopBack, "开始读串口:" + portName + ",发送卡:" + senderIndex + "的sn号");
+            OutputDebugInfoStr(false, "开始读串口:" + portName + ",发送卡:" + senderIndex + "的sn号");
             // This only sends the request. The SN arrives later in CompleteRequestReadSn. The
             // return value only says whether the request was sent.
             PackageRequestReadData packetPackage = TGProtocolParser.ReadControllerSnHigh(portName, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, StaticCommonInfo.ReadControllerSnHighTag, null, CompleteRequestReadSn);
