@@ -2419,7 +2419,7 @@ namespace BrightAdjustTool
                                     OutputDebugInfoStr(false, "周期性读sn失败失败,所以启动重读所有屏体信息的Timer");
                                     // Retries after a failed periodic read use
                                     // RetryReadSnAndChipPeriod.
-                                    timer_ReadAllScreenInfo.Interval = (int)StaticCommonInfo.RetryReadSnAndChipPeriod;
+                                    timer_ReadAllScreenInfo.Interval = StaticCommonInfo.RetryReadSnAndChipPeriod;
                                     timer_ReadAllScreenInfo.Enabled = true;
                                 }
                             }
@@ -2659,12 +2659,12 @@ namespace BrightAdjustTool
                         OutputDebugInfoStr(false, "初始化调节对象时失败,所以启动重读所有屏体信息的Timer");
                         // When both kinds of read failed, the SN and chip period wins because it
                         // is assigned last.
-                        timer_ReadAllScreenInfo.Interval = (int)StaticCommonInfo.RetryReadScreenInfoPeriod;
+                        timer_ReadAllScreenInfo.Interval = StaticCommonInfo.RetryReadScreenInfoPeriod;
                     }
                     if (!_initAllAdjustObjResult.ReadDriverChipSucceed || !_initAllAdjustObjResult.ReadNormalDisplaySnSucceed)
                     {
                         OutputDebugInfoStr(false, "初始化调节对象时失败,所以启动重读所有屏体信息的Timer");
-                        timer_ReadAllScreenInfo.Interval = (int)StaticCommonInfo.RetryReadSnAndChipPeriod;
+                        timer_ReadAllScreenInfo.Interval = StaticCommonInfo.RetryReadSnAndChipPeriod;
                     }
                     timer_ReadAllScreenInfo.Enabled = true;
                 }
