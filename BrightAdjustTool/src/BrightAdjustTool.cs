@@ -382,8 +382,7 @@ namespace BrightAdjustTool
 			// Invoke blocks the calling thread until the UI thread has run StartServer.
 			if (this.InvokeRequired)
 			{
-				StartServerDele doSomething = new StartServerDele(StartServer);
-				this.Invoke(doSomething);
+				this.Invoke(new StartServerDele(StartServer));
 			}
 			else
 			{
@@ -415,8 +414,7 @@ namespace BrightAdjustTool
 			WriteText(@"开始+ServerRegistErrEnbleTimer ");
 			if (this.InvokeRequired)
 			{
-				EnableControlDelegate doSomething = new EnableControlDelegate(ServerRegistErrEnbleTimer);
-				this.Invoke(doSomething, bEnable);
+				this.Invoke(new EnableControlDelegate(ServerRegistErrEnbleTimer), bEnable);
 			}
 			else
 			{
@@ -437,8 +435,7 @@ namespace BrightAdjustTool
 			WriteText(@"开始+EnableAdjustTimer ");
 			if (this.InvokeRequired)
 			{
-				EnableControlDelegate doSomething = new EnableControlDelegate(EnableAdjustTimer);
-				this.Invoke(doSomething, bEnable);
+				this.Invoke(new EnableControlDelegate(EnableAdjustTimer), bEnable);
 			}
 			else
 			{
@@ -1068,8 +1065,7 @@ namespace BrightAdjustTool
             }
             else
             {
-                EventHandler doSomething = new EventHandler(ServerProx_EquipmentChangeEvent);
-                this.Invoke(doSomething, sender, e);
+                this.Invoke(new EventHandler(ServerProx_EquipmentChangeEvent), sender, e);
             }
         }
         #endregion
@@ -1725,8 +1721,7 @@ namespace BrightAdjustTool
             }
             else
             {
-                CompletePackageRequestEventHandler doSomething = new CompletePackageRequestEventHandler(ReadSenderHWProgrammed_ReadEnableHWProgrammedCompleteEvent);
-                this.Invoke(doSomething, sender, e);
+                this.Invoke(new CompletePackageRequestEventHandler(ReadSenderHWProgrammed_ReadEnableHWProgrammedCompleteEvent), sender, e);
             }
         }
         #endregion
@@ -2020,8 +2015,7 @@ namespace BrightAdjustTool
             }
             else
             {
-                CompleteReadSBParametersEventHandler doSomething = new CompleteReadSBParametersEventHandler(ReadScanBoardParameter_CompleteParamtersEvent);
-                this.Invoke(doSomething, sender, e);
+                this.Invoke(new CompleteReadSBParametersEventHandler(ReadScanBoardParameter_CompleteParamtersEvent), sender, e);
             }
             WriteText(@"结束+ReadScanBoardParameter_CompleteParamtersEvent 3");
         }
@@ -2430,8 +2424,7 @@ namespace BrightAdjustTool
             }
             else
             {
-                CompletePackageRequestEventHandler doSomething = new CompletePackageRequestEventHandler(CompleteRequestReadSn);
-                this.Invoke(doSomething, sender, e);
+                this.Invoke(new CompletePackageRequestEventHandler(CompleteRequestReadSn), sender, e);
             }
             WriteText(@"结束+CompleteRequestReadSn 4");
         }
@@ -3740,8 +3733,7 @@ namespace BrightAdjustTool
             WriteText(@"开始+OneSerialAdjust_completeAdjustEvent ");
             if (this.InvokeRequired)
             {
-                CompleteAdjustEventHandler doSomething = new CompleteAdjustEventHandler(OneSerialAdjust_completeAdjustEvent);
-                this.Invoke(doSomething, sender, e);
+                this.Invoke(new CompleteAdjustEventHandler(OneSerialAdjust_completeAdjustEvent), sender, e);
             }
             else
             {
