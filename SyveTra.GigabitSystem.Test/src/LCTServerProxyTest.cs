@@ -172,28 +172,28 @@ namespace SyveTra.GigabitSystem.Test
                                 // see exactly ReplyDataLength bytes.
                                 readData.DataLength = readData.ReplyDataLength;
 
-                                byte[] readdata;
+                                byte[] buffer;
 
                                 if (readReply.DeviceType == (byte)DeviceTypeCode.ScanBd)
                                 {
                                     // The buffer is sized to ReplyDataLength and then copied into
                                     // readData.Data. That array must therefore hold at least that
                                     // many bytes, or Array.Copy throws.
-                                    readdata = new byte[readData.ReplyDataLength];
-                                    GetScanBdData(readData.HighAddr, readData.LowAddr, ref readdata, 0, readData.ReplyDataLength);
-                                    Array.Copy(readdata, readData.Data, readdata.Length);
+                                    buffer = new byte[readData.ReplyDataLength];
+                                    GetScanBdData(readData.HighAddr, readData.LowAddr, ref buffer, 0, readData.ReplyDataLength);
+                                    Array.Copy(buffer, readData.Data, buffer.Length);
                                 }
                                 else if (readReply.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
-                                    readdata = new byte[readData.ReplyDataLength];
-                                    GetSenderData(readData.HighAddr, readData.LowAddr, ref readdata, 0, readData.ReplyDataLength);
-                                    Array.Copy(readdata, readData.Data, readdata.Length);
+                                    buffer = new byte[readData.ReplyDataLength];
+                                    GetSenderData(readData.HighAddr, readData.LowAddr, ref buffer, 0, readData.ReplyDataLength);
+                                    Array.Copy(buffer, readData.Data, buffer.Length);
                                 }
                                 else if (readReply.DeviceType == (byte)DeviceTypeCode.FunCard)
                                 {
-                                    readdata = new byte[readData.ReplyDataLength];
-                                    GetFunCardData(readData.HighAddr, readData.LowAddr, ref readdata, 0, readData.ReplyDataLength);
-                                    Array.Copy(readdata, readData.Data, readdata.Length);
+                                    buffer = new byte[readData.ReplyDataLength];
+                                    GetFunCardData(readData.HighAddr, readData.LowAddr, ref buffer, 0, readData.ReplyDataLength);
+                                    Array.Copy(buffer, readData.Data, buffer.Length);
                                 }
                             }
                             else if (readReply.ReadType == ReadTypes.File)
