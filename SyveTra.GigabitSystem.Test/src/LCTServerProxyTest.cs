@@ -162,11 +162,11 @@ namespace SyveTra.GigabitSystem.Test
                         // Success and with untouched data.
                         if (package.PackageType == PackTypes.Read)
                         {
-                            PackageRequestRead readReply = (PackageRequestRead)package;                          
+                            PackageRequestRead readRequest = (PackageRequestRead)package;                          
 
-                            if (readReply.ReadType == ReadTypes.Data)
+                            if (readRequest.ReadType == ReadTypes.Data)
                             {
-                                PackageRequestReadData readData = (PackageRequestReadData)readReply;
+                                PackageRequestReadData readData = (PackageRequestReadData)readRequest;
 
                                 // The reply length becomes the package's data length, so consumers
                                 // see exactly ReplyDataLength bytes.
@@ -174,7 +174,7 @@ namespace SyveTra.GigabitSystem.Test
 
                                 byte[] buffer;
 
-                                if (readReply.DeviceType == (byte)DeviceTypeCode.ScanBd)
+                                if (readRequest.DeviceType == (byte)DeviceTypeCode.ScanBd)
                                 {
                                     // The buffer is sized to ReplyDataLength and then copied into
                                     // readData.Data. That array must therefore hold at least that
@@ -183,34 +183,34 @@ namespace SyveTra.GigabitSystem.Test
                                     GetScanBdData(readData.HighAddr, readData.LowAddr, ref buffer, 0, readData.ReplyDataLength);
                                     Array.Copy(buffer, readData.Data, buffer.Length);
                                 }
-                                else if (readReply.DeviceType == (byte)DeviceTypeCode.SenderCard)
+                                else if (readRequest.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
                                     buffer = new byte[readData.ReplyDataLength];
                                     GetSenderData(readData.HighAddr, readData.LowAddr, ref buffer, 0, readData.ReplyDataLength);
                                     Array.Copy(buffer, readData.Data, buffer.Length);
                                 }
-                                else if (readReply.DeviceType == (byte)DeviceTypeCode.FunCard)
+                                else if (readRequest.DeviceType == (byte)DeviceTypeCode.FunCard)
                                 {
                                     buffer = new byte[readData.ReplyDataLength];
                                     GetFunCardData(readData.HighAddr, readData.LowAddr, ref buffer, 0, readData.ReplyDataLength);
                                     Array.Copy(buffer, readData.Data, buffer.Length);
                                 }
                             }
-                            else if (readReply.ReadType == ReadTypes.File)
+                            else if (readRequest.ReadType == ReadTypes.File)
                             {
-                                PackageRequestReadFile readFile = (PackageRequestReadFile)readReply;
+                                PackageRequestReadFile readFile = (PackageRequestReadFile)readRequest;
 
-                                if (readReply.DeviceType == (byte)DeviceTypeCode.ScanBd)
+                                if (readRequest.DeviceType == (byte)DeviceTypeCode.ScanBd)
                                 {
                                     // A file read produces a local file at FileNameWithPath that
                                     // holds the requested register range.
                                     GetScanBdFile(readFile.HighAddr, readFile.LowAddr, readFile.ReplyDataLength, readFile.FileNameWithPath);
                                 }
-                                else if (readReply.DeviceType == (byte)DeviceTypeCode.SenderCard)
+                                else if (readRequest.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
                                     GetSenderFile(readFile.HighAddr, readFile.LowAddr, readFile.ReplyDataLength, readFile.FileNameWithPath);
                                 }
-                                else if (readReply.DeviceType == (byte)DeviceTypeCode.FunCard)
+                                else if (readRequest.DeviceType == (byte)DeviceTypeCode.FunCard)
                                 {
                                     GetFunCardFile(readFile.HighAddr, readFile.LowAddr, readFile.ReplyDataLength, readFile.FileNameWithPath);
                                 }
@@ -218,44 +218,44 @@ namespace SyveTra.GigabitSystem.Test
                         }
                         else if (package.PackageType == PackTypes.Write)
                         {
-                            PackageRequestWrite writeReply = (PackageRequestWrite)package;
+                            PackageRequestWrite writeRequest = (PackageRequestWrite)package;
 
-                            if (writeReply.WriteType == WriteTypes.Data)
+                            if (writeRequest.WriteType == WriteTypes.Data)
                             {
-                                PackageRequestWriteData writeData = (PackageRequestWriteData)writeReply;
+                                PackageRequestWriteData writeData = (PackageRequestWriteData)writeRequest;
 
-                                if (writeReply.DeviceType == (byte)DeviceTypeCode.ScanBd)
+                                if (writeRequest.DeviceType == (byte)DeviceTypeCode.ScanBd)
                                 {
                                     // Writes to the scanning board go through WriteScanBdData,
                                     // which may redirect certain registers. See that method.
                                     WriteScanBdData(writeData.HighAddr, writeData.LowAddr, writeData.Data, 0, writeData.DataLength);
                                 }
-                                else if (writeReply.DeviceType == (byte)DeviceTypeCode.SenderCard)
+                                else if (writeRequest.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
                                     byte[] data = new byte[writeData.DataLength];
                                     WriteSenderData(writeData.HighAddr, writeData.LowAddr, writeData.Data, 0, writeData.DataLength);
                                 }
-                                else if (writeReply.DeviceType == (byte)DeviceTypeCode.FunCard)
+                                else if (writeRequest.DeviceType == (byte)DeviceTypeCode.FunCard)
                                 {
                                     WriteFunCardData(writeData.HighAddr, writeData.LowAddr, writeData.Data, 0, writeData.DataLength);
                                 }
                             }
-                            else if (writeReply.WriteType == WriteTypes.File)
+                            else if (writeRequest.WriteType == WriteTypes.File)
                             {
-                                PackageRequestWriteFile writeFile = (PackageRequestWriteFile)writeReply;
+                                PackageRequestWriteFile writeFile = (PackageRequestWriteFile)writeRequest;
 
-                                if (writeReply.DeviceType == (byte)DeviceTypeCode.ScanBd)
+                                if (writeRequest.DeviceType == (byte)DeviceTypeCode.ScanBd)
                                 {
                                     // For file writes, the whole content of FileNameWithPath is
                                     // written into the register file at LowAddr, with an offset of
                                     // 0.
                                     WriteScanBdFile(writeFile.HighAddr, writeFile.LowAddr, 0, writeFile.FileNameWithPath);
                                 }
-                                else if (writeReply.DeviceType == (byte)DeviceTypeCode.SenderCard)
+                                else if (writeRequest.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
                                     WriteSenderFile(writeFile.HighAddr, writeFile.LowAddr, 0, writeFile.FileNameWithPath);
                                 }
-                                else if (writeReply.DeviceType == (byte)DeviceTypeCode.FunCard)
+                                else if (writeRequest.DeviceType == (byte)DeviceTypeCode.FunCard)
                                 {
                                     WriteFunCardFile(writeFile.HighAddr, writeFile.LowAddr, 0, writeFile.FileNameWithPath);
                                 }
