@@ -232,7 +232,6 @@ namespace SyveTra.GigabitSystem.Test
                                 }
                                 else if (writeRequest.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
-                                    byte[] data = new byte[writeData.DataLength];
                                     WriteSenderData(writeData.HighAddr, writeData.LowAddr, writeData.Data, 0, writeData.DataLength);
                                 }
                                 else if (writeRequest.DeviceType == (byte)DeviceTypeCode.FunCard)
