@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.Test
                 FileInfo fileInfo = fileInfos[i];
                 // Files that already exist in the application-data folder are not overwritten, so
                 // values written in an earlier run survive a restart.
-                CopyDirectory(fileInfo.FullName, APPDATA_PATH + @"Scanner\");            
+                CopyFile(fileInfo.FullName, APPDATA_PATH + @"Scanner\");            
             }
 
             // The path is repointed only after the copy. From here on every read and write for
@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.Test
             for (int i = 0; i < fileInfos.Length; i++)
             {
                 FileInfo fileInfo = fileInfos[i];
-                CopyDirectory(fileInfo.FullName, APPDATA_PATH + @"Sender\");
+                CopyFile(fileInfo.FullName, APPDATA_PATH + @"Sender\");
             }
 
             SenderFilePath = APPDATA_PATH + @"Sender\";
@@ -101,7 +101,7 @@ namespace SyveTra.GigabitSystem.Test
             for (int i = 0; i < fileInfos.Length; i++)
             {
                 FileInfo fileInfo = fileInfos[i];
-                CopyDirectory(fileInfo.FullName, APPDATA_PATH + @"FunCard\");
+                CopyFile(fileInfo.FullName, APPDATA_PATH + @"FunCard\");
             }
 
             FuncardFilePath = APPDATA_PATH + @"FunCard\";
@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.Test
         /// This copies one file into newFilePath and creates the folder if needed. An existing
         /// target file is left untouched, so the overwrite flag on File.Copy never comes into play.
         /// </summary>
-        private void CopyDirectory(string oldFileName, string newFilePath)
+        private void CopyFile(string oldFileName, string newFilePath)
         {
             //创建文件夹
             string fileName = Path.GetFileName(oldFileName);
