@@ -569,12 +569,12 @@ namespace SyveTra.GigabitSystem.Test
         /// <param name="requestLen"></param>
         private void GetScanBdData(ushort regHigh, ushort regLow, ref byte[] data, int offset, int requestLen)
         {
-            string DirName = "";
-            DirName = GetScanBdFileName(regHigh);            
+            string blockFileName = "";
+            blockFileName = GetScanBdFileName(regHigh);            
 
             // If regHigh falls in no mapped range, the file name is "" and the path is the folder
             // itself. File.Exists then returns false, so the reply becomes 0xFF.
-            string filePath = ScannerFilePath + DirName;
+            string filePath = ScannerFilePath + blockFileName;
 
             if (!File.Exists(filePath))
             {
@@ -649,10 +649,10 @@ namespace SyveTra.GigabitSystem.Test
         /// <param name="requestLen"></param>
         private void GetSenderData(ushort regHigh, ushort regLow, ref byte[] data, int offset, int requestLen)
         {
-            string DirName = "";
-            DirName = GetSenderCardFile(regHigh);
+            string blockFileName = "";
+            blockFileName = GetSenderCardFile(regHigh);
 
-            string filePath = SenderFilePath + DirName; 
+            string filePath = SenderFilePath + blockFileName; 
 
             if (!File.Exists(filePath))
             {
@@ -730,12 +730,12 @@ namespace SyveTra.GigabitSystem.Test
                 return;
             }
 
-            string DirName = "";
+            string blockFileName = "";
             // The function-card map also includes 0x600 and 0x700, which the sending-card map does
             // not.
-            DirName = GetFunCardDataFile(regHigh);
+            blockFileName = GetFunCardDataFile(regHigh);
 
-            string filePath = FuncardFilePath + DirName; 
+            string filePath = FuncardFilePath + blockFileName; 
 
             if (!File.Exists(filePath))
             {
@@ -843,9 +843,9 @@ namespace SyveTra.GigabitSystem.Test
                 isSetFreq = true;
             }
 
-            string DirName = "";
-            DirName = GetScanBdFileName(regHigh);
-            string filePath = ScannerFilePath + DirName;
+            string blockFileName = "";
+            blockFileName = GetScanBdFileName(regHigh);
+            string filePath = ScannerFilePath + blockFileName;
             // Writes never create a register file. Addresses with no shipped file are silently
             // dropped.
             if (!File.Exists(filePath))
@@ -928,10 +928,10 @@ namespace SyveTra.GigabitSystem.Test
                 stream.Read(data, offset, data.Length);
             }
 
-            string DirName = "";
-            DirName = GetScanBdFileName(regHigh);
+            string blockFileName = "";
+            blockFileName = GetScanBdFileName(regHigh);
 
-            string filePath = ScannerFilePath + DirName; 
+            string filePath = ScannerFilePath + blockFileName; 
             if (!File.Exists(filePath))
             {
                 return;
@@ -960,10 +960,10 @@ namespace SyveTra.GigabitSystem.Test
         {
             // Writes to the sending card go to the file for regHigh's range at offset regLow.
             // Exceptions are swallowed, and a missing file drops the write.
-            string DirName = "";
-            DirName = GetSenderCardFile(regHigh);
+            string blockFileName = "";
+            blockFileName = GetSenderCardFile(regHigh);
 
-            string filePath = SenderFilePath + DirName; 
+            string filePath = SenderFilePath + blockFileName; 
             if (!File.Exists(filePath))
             {
                 return;
@@ -1008,10 +1008,10 @@ namespace SyveTra.GigabitSystem.Test
                     stream.Read(data, offset, data.Length);
                 }
 
-                string DirName = "";
-                DirName = GetSenderCardFile(regHigh);
+                string blockFileName = "";
+                blockFileName = GetSenderCardFile(regHigh);
 
-                string filePath = SenderFilePath + DirName; 
+                string filePath = SenderFilePath + blockFileName; 
                 if (!File.Exists(filePath))
                 {
                     return;
@@ -1044,9 +1044,9 @@ namespace SyveTra.GigabitSystem.Test
         private void WriteFunCardData(ushort regHigh, ushort regLow, byte[] data, int offset, int requestLen)
         {
             // Function-card writes follow the same rules as the sending-card writes.
-            string DirName = "";
-            DirName = GetFunCardDataFile(regHigh);
-            string filePath = FuncardFilePath + DirName;
+            string blockFileName = "";
+            blockFileName = GetFunCardDataFile(regHigh);
+            string filePath = FuncardFilePath + blockFileName;
             if (!File.Exists(filePath))
             {
                 return;
@@ -1090,10 +1090,10 @@ namespace SyveTra.GigabitSystem.Test
                     stream.Read(data, offset, data.Length);
                 }
 
-                string DirName = "";
-                DirName = GetFunCardDataFile(regHigh);
+                string blockFileName = "";
+                blockFileName = GetFunCardDataFile(regHigh);
 
-                string filePath = FuncardFilePath + DirName; 
+                string filePath = FuncardFilePath + blockFileName; 
                 if (!File.Exists(filePath))
                 {
                     return;
@@ -1124,61 +1124,61 @@ namespace SyveTra.GigabitSystem.Test
         {
             // This maps a register high address to the name of the file for its 0x100-wide block.
             // The blocks 0xc00-0xdff and anything below 0x200 or from 0x1100 upward map to "".
-            string DirName = "";
+            string blockFileName = "";
             if (regHigh >= 0x200 && regHigh < 0x300)
             {
-                DirName = "200";
+                blockFileName = "200";
             }
             else if (regHigh >= 0x300 && regHigh < 0x400)
             {
-                DirName = "300";
+                blockFileName = "300";
             }
             else if (regHigh >= 0x400 && regHigh < 0x500)
             {
-                DirName = "400";
+                blockFileName = "400";
             }
             else if (regHigh >= 0x500 && regHigh < 0x600)
             {
-                DirName = "500";
+                blockFileName = "500";
             }
             else if (regHigh >= 0x600 && regHigh < 0x700)
             {
-                DirName = "600";
+                blockFileName = "600";
             }
             else if (regHigh >= 0x700 && regHigh < 0x800)
             {
-                DirName = "700";
+                blockFileName = "700";
             }
             else if (regHigh >= 0x800 && regHigh < 0x900)
             {
-                DirName = "800";
+                blockFileName = "800";
             }
             else if (regHigh >= 0x900 && regHigh < 0xa00)
             {
-                DirName = "900";
+                blockFileName = "900";
             }
             else if (regHigh >= 0xa00 && regHigh < 0xb00)
             {
-                DirName = "a00";
+                blockFileName = "a00";
             }
             else if (regHigh >= 0xb00 && regHigh < 0xc00)
             {
-                DirName = "b00";
+                blockFileName = "b00";
             }
             else if (regHigh >= 0xe00 && regHigh < 0xf00)
             {
-                DirName = "e00";
+                blockFileName = "e00";
             }
             else if (regHigh >= 0xf00 && regHigh < 0x1000)
             {
-                DirName = "f00";
+                blockFileName = "f00";
             }
             else if (regHigh >= 0x1000 && regHigh < 0x1100)
             {
-                DirName = "1000";
+                blockFileName = "1000";
             }
 
-            return DirName;
+            return blockFileName;
         }
 
         /// <summary>
@@ -1188,48 +1188,48 @@ namespace SyveTra.GigabitSystem.Test
         /// <returns></returns>
         private static string GetSenderCardFile(ushort regHigh)
         {
-            string DirName = "";
+            string blockFileName = "";
 
             // This starts from 0, so all values below 0x010 go to "0000". The 0x300 and 0x400
             // blocks are split at 0x310 and 0x410 into separate files.
             if (regHigh >= 0x000 && regHigh < 0x010)
             {
-                DirName = "0000";
+                blockFileName = "0000";
             }
             else if (regHigh >= 0x200 && regHigh < 0x300)
             {
-                DirName = "200";
+                blockFileName = "200";
             }
             else if (regHigh >= 0x300 && regHigh < 0x310)
             {
-                DirName = "300";
+                blockFileName = "300";
             }
             else if (regHigh >= 0x310 && regHigh < 0x400)
             {
-                DirName = "310";
+                blockFileName = "310";
             }
             else if (regHigh >= 0x400 && regHigh < 0x410)
             {
-                DirName = "400";
+                blockFileName = "400";
             }
             else if (regHigh >= 0x410 && regHigh < 0x500)
             {
-                DirName = "410";
+                blockFileName = "410";
             }
             else if (regHigh >= 0x500 && regHigh < 0x600)
             {
-                DirName = "500";
+                blockFileName = "500";
             }
             else if (regHigh >= 0x800 && regHigh < 0x900)
             {
-                DirName = "800";
+                blockFileName = "800";
             }
             else if (regHigh >= 0x900 && regHigh < 0xa00)
             {
-                DirName = "900";
+                blockFileName = "900";
             }
 
-            return DirName;
+            return blockFileName;
         }
 
         /// <summary>
@@ -1239,56 +1239,56 @@ namespace SyveTra.GigabitSystem.Test
         /// <returns></returns>
         private static string GetFunCardDataFile(ushort regHigh)
         {
-            string DirName = "";
+            string blockFileName = "";
 
             // This is the same split as the sending card, with the 0x600 and 0x700 blocks added.
             // Unmapped ranges return "".
             if (regHigh >= 0x000 && regHigh < 0x010)
             {
-                DirName = "0000";
+                blockFileName = "0000";
             }
             else if (regHigh >= 0x200 && regHigh < 0x300)
             {
-                DirName = "200";
+                blockFileName = "200";
             }
             else if (regHigh >= 0x300 && regHigh < 0x310)
             {
-                DirName = "300";
+                blockFileName = "300";
             }
             else if (regHigh >= 0x310 && regHigh < 0x400)
             {
-                DirName = "310";
+                blockFileName = "310";
             }
             else if (regHigh >= 0x400 && regHigh < 0x410)
             {
-                DirName = "400";
+                blockFileName = "400";
             }
             else if (regHigh >= 0x410 && regHigh < 0x500)
             {
-                DirName = "410";
+                blockFileName = "410";
             }
             else if (regHigh >= 0x500 && regHigh < 0x600)
             {
-                DirName = "500";
+                blockFileName = "500";
             }
             else if (regHigh >= 0x600 && regHigh < 0x700)
             {
-                DirName = "600";
+                blockFileName = "600";
             }
             else if (regHigh >= 0x700 && regHigh < 0x800)
             {
-                DirName = "700";
+                blockFileName = "700";
             }
             else if (regHigh >= 0x800 && regHigh < 0x900)
             {
-                DirName = "800";
+                blockFileName = "800";
             }
             else if (regHigh >= 0x900 && regHigh < 0xa00)
             {
-                DirName = "900";
+                blockFileName = "900";
             }
 
-            return DirName;
+            return blockFileName;
         }
 
         #endregion
