@@ -408,8 +408,8 @@ namespace SyveTra.GigabitSystem.Test
         /// <c>false</c>：发送失败。</returns>
         public override bool SendRequestReadMemData(PackageRequestReadMemData pack)
         {
-            // Memory-data packages are queued like the others. The worker answers them only if
-            // they also pass its Read/Write type and device checks.
+            // Memory-data packages are queued and completed like the others. The worker fills in
+            // data only if they also pass its Read/Write type and device checks.
             lock (_packageList)
             {
                 _packageList.Add(pack);
