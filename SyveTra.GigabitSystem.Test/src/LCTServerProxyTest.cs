@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.Test
                 FileInfo fileInfo = fileInfos[i];
                 // Files that already exist in the application-data folder are not overwritten, so
                 // values written in an earlier run survive a restart.
-                CopyDirectory(fileInfo.FullName, APPDATA_PATH + @"Scanner\");            
+                CopyFile(fileInfo.FullName, APPDATA_PATH + @"Scanner\");            
             }
 
             // The path is repointed only after the copy. From here on every read and write for
@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.Test
             for (int i = 0; i < fileInfos.Length; i++)
             {
                 FileInfo fileInfo = fileInfos[i];
-                CopyDirectory(fileInfo.FullName, APPDATA_PATH + @"Sender\");
+                CopyFile(fileInfo.FullName, APPDATA_PATH + @"Sender\");
             }
 
             SenderFilePath = APPDATA_PATH + @"Sender\";
@@ -101,7 +101,7 @@ namespace SyveTra.GigabitSystem.Test
             for (int i = 0; i < fileInfos.Length; i++)
             {
                 FileInfo fileInfo = fileInfos[i];
-                CopyDirectory(fileInfo.FullName, APPDATA_PATH + @"FunCard\");
+                CopyFile(fileInfo.FullName, APPDATA_PATH + @"FunCard\");
             }
 
             FuncardFilePath = APPDATA_PATH + @"FunCard\";
@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.Test
         /// This copies one file into newFilePath and creates the folder if needed. An existing
         /// target file is left untouched, so the overwrite flag on File.Copy never comes into play.
         /// </summary>
-        private void CopyDirectory(string oldFileName, string newFilePath)
+        private void CopyFile(string oldFileName, string newFilePath)
         {
             //创建文件夹
             string fileName = Path.GetFileName(oldFileName);
@@ -162,55 +162,55 @@ namespace SyveTra.GigabitSystem.Test
                         // Success and with untouched data.
                         if (package.PackageType == PackTypes.Read)
                         {
-                            PackageRequestRead readReply = (PackageRequestRead)package;                          
+                            PackageRequestRead readRequest = (PackageRequestRead)package;                          
 
-                            if (readReply.ReadType == ReadTypes.Data)
+                            if (readRequest.ReadType == ReadTypes.Data)
                             {
-                                PackageRequestReadData readData = (PackageRequestReadData)readReply;
+                                PackageRequestReadData readData = (PackageRequestReadData)readRequest;
 
                                 // The reply length becomes the package's data length, so consumers
                                 // see exactly ReplyDataLength bytes.
                                 readData.DataLength = readData.ReplyDataLength;
 
-                                byte[] readdata;
+                                byte[] buffer;
 
-                                if (readReply.DeviceType == (byte)DeviceTypeCode.ScanBd)
+                                if (readRequest.DeviceType == (byte)DeviceTypeCode.ScanBd)
                                 {
                                     // The buffer is sized to ReplyDataLength and then copied into
                                     // readData.Data. That array must therefore hold at least that
                                     // many bytes, or Array.Copy throws.
-                                    readdata = new byte[readData.ReplyDataLength];
-                                    GetScanBdData(readData.HighAddr, readData.LowAddr, ref readdata, 0, readData.ReplyDataLength);
-                                    Array.Copy(readdata, readData.Data, readdata.Length);
+                                    buffer = new byte[readData.ReplyDataLength];
+                                    GetScanBdData(readData.HighAddr, readData.LowAddr, ref buffer, 0, readData.ReplyDataLength);
+                                    Array.Copy(buffer, readData.Data, buffer.Length);
                                 }
-                                else if (readReply.DeviceType == (byte)DeviceTypeCode.SenderCard)
+                                else if (readRequest.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
-                                    readdata = new byte[readData.ReplyDataLength];
-                                    GetSenderData(readData.HighAddr, readData.LowAddr, ref readdata, 0, readData.ReplyDataLength);
-                                    Array.Copy(readdata, readData.Data, readdata.Length);
+                                    buffer = new byte[readData.ReplyDataLength];
+                                    GetSenderData(readData.HighAddr, readData.LowAddr, ref buffer, 0, readData.ReplyDataLength);
+                                    Array.Copy(buffer, readData.Data, buffer.Length);
                                 }
-                                else if (readReply.DeviceType == (byte)DeviceTypeCode.FunCard)
+                                else if (readRequest.DeviceType == (byte)DeviceTypeCode.FunCard)
                                 {
-                                    readdata = new byte[readData.ReplyDataLength];
-                                    GetFunCardData(readData.HighAddr, readData.LowAddr, ref readdata, 0, readData.ReplyDataLength);
-                                    Array.Copy(readdata, readData.Data, readdata.Length);
+                                    buffer = new byte[readData.ReplyDataLength];
+                                    GetFunCardData(readData.HighAddr, readData.LowAddr, ref buffer, 0, readData.ReplyDataLength);
+                                    Array.Copy(buffer, readData.Data, buffer.Length);
                                 }
                             }
-                            else if (readReply.ReadType == ReadTypes.File)
+                            else if (readRequest.ReadType == ReadTypes.File)
                             {
-                                PackageRequestReadFile readFile = (PackageRequestReadFile)readReply;
+                                PackageRequestReadFile readFile = (PackageRequestReadFile)readRequest;
 
-                                if (readReply.DeviceType == (byte)DeviceTypeCode.ScanBd)
+                                if (readRequest.DeviceType == (byte)DeviceTypeCode.ScanBd)
                                 {
                                     // A file read produces a local file at FileNameWithPath that
                                     // holds the requested register range.
                                     GetScanBdFile(readFile.HighAddr, readFile.LowAddr, readFile.ReplyDataLength, readFile.FileNameWithPath);
                                 }
-                                else if (readReply.DeviceType == (byte)DeviceTypeCode.SenderCard)
+                                else if (readRequest.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
                                     GetSenderFile(readFile.HighAddr, readFile.LowAddr, readFile.ReplyDataLength, readFile.FileNameWithPath);
                                 }
-                                else if (readReply.DeviceType == (byte)DeviceTypeCode.FunCard)
+                                else if (readRequest.DeviceType == (byte)DeviceTypeCode.FunCard)
                                 {
                                     GetFunCardFile(readFile.HighAddr, readFile.LowAddr, readFile.ReplyDataLength, readFile.FileNameWithPath);
                                 }
@@ -218,44 +218,43 @@ namespace SyveTra.GigabitSystem.Test
                         }
                         else if (package.PackageType == PackTypes.Write)
                         {
-                            PackageRequestWrite writeReply = (PackageRequestWrite)package;
+                            PackageRequestWrite writeRequest = (PackageRequestWrite)package;
 
-                            if (writeReply.WriteType == WriteTypes.Data)
+                            if (writeRequest.WriteType == WriteTypes.Data)
                             {
-                                PackageRequestWriteData writeData = (PackageRequestWriteData)writeReply;
+                                PackageRequestWriteData writeData = (PackageRequestWriteData)writeRequest;
 
-                                if (writeReply.DeviceType == (byte)DeviceTypeCode.ScanBd)
+                                if (writeRequest.DeviceType == (byte)DeviceTypeCode.ScanBd)
                                 {
                                     // Writes to the scanning board go through WriteScanBdData,
                                     // which may redirect certain registers. See that method.
                                     WriteScanBdData(writeData.HighAddr, writeData.LowAddr, writeData.Data, 0, writeData.DataLength);
                                 }
-                                else if (writeReply.DeviceType == (byte)DeviceTypeCode.SenderCard)
+                                else if (writeRequest.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
-                                    byte[] data = new byte[writeData.DataLength];
                                     WriteSenderData(writeData.HighAddr, writeData.LowAddr, writeData.Data, 0, writeData.DataLength);
                                 }
-                                else if (writeReply.DeviceType == (byte)DeviceTypeCode.FunCard)
+                                else if (writeRequest.DeviceType == (byte)DeviceTypeCode.FunCard)
                                 {
                                     WriteFunCardData(writeData.HighAddr, writeData.LowAddr, writeData.Data, 0, writeData.DataLength);
                                 }
                             }
-                            else if (writeReply.WriteType == WriteTypes.File)
+                            else if (writeRequest.WriteType == WriteTypes.File)
                             {
-                                PackageRequestWriteFile writeFile = (PackageRequestWriteFile)writeReply;
+                                PackageRequestWriteFile writeFile = (PackageRequestWriteFile)writeRequest;
 
-                                if (writeReply.DeviceType == (byte)DeviceTypeCode.ScanBd)
+                                if (writeRequest.DeviceType == (byte)DeviceTypeCode.ScanBd)
                                 {
                                     // For file writes, the whole content of FileNameWithPath is
                                     // written into the register file at LowAddr, with an offset of
                                     // 0.
                                     WriteScanBdFile(writeFile.HighAddr, writeFile.LowAddr, 0, writeFile.FileNameWithPath);
                                 }
-                                else if (writeReply.DeviceType == (byte)DeviceTypeCode.SenderCard)
+                                else if (writeRequest.DeviceType == (byte)DeviceTypeCode.SenderCard)
                                 {
                                     WriteSenderFile(writeFile.HighAddr, writeFile.LowAddr, 0, writeFile.FileNameWithPath);
                                 }
-                                else if (writeReply.DeviceType == (byte)DeviceTypeCode.FunCard)
+                                else if (writeRequest.DeviceType == (byte)DeviceTypeCode.FunCard)
                                 {
                                     WriteFunCardFile(writeFile.HighAddr, writeFile.LowAddr, 0, writeFile.FileNameWithPath);
                                 }
@@ -409,8 +408,8 @@ namespace SyveTra.GigabitSystem.Test
         /// <c>false</c>：发送失败。</returns>
         public override bool SendRequestReadMemData(PackageRequestReadMemData pack)
         {
-            // Memory-data packages are queued like the others. The worker answers them only if
-            // they also pass its Read/Write type and device checks.
+            // Memory-data packages are queued and completed like the others. The worker fills in
+            // data only if they also pass its Read/Write type and device checks.
             lock (_packageList)
             {
                 _packageList.Add(pack);
@@ -570,12 +569,12 @@ namespace SyveTra.GigabitSystem.Test
         /// <param name="requestLen"></param>
         private void GetScanBdData(ushort regHigh, ushort regLow, ref byte[] data, int offset, int requestLen)
         {
-            string DirName = "";
-            DirName = GetScanBdFileName(regHigh);            
+            string blockFileName = "";
+            blockFileName = GetScanBdFileName(regHigh);            
 
             // If regHigh falls in no mapped range, the file name is "" and the path is the folder
             // itself. File.Exists then returns false, so the reply becomes 0xFF.
-            string filePath = ScannerFilePath + DirName;
+            string filePath = ScannerFilePath + blockFileName;
 
             if (!File.Exists(filePath))
             {
@@ -650,10 +649,10 @@ namespace SyveTra.GigabitSystem.Test
         /// <param name="requestLen"></param>
         private void GetSenderData(ushort regHigh, ushort regLow, ref byte[] data, int offset, int requestLen)
         {
-            string DirName = "";
-            DirName = GetSenderCardFile(regHigh);
+            string blockFileName = "";
+            blockFileName = GetSenderCardFile(regHigh);
 
-            string filePath = SenderFilePath + DirName; 
+            string filePath = SenderFilePath + blockFileName; 
 
             if (!File.Exists(filePath))
             {
@@ -731,12 +730,12 @@ namespace SyveTra.GigabitSystem.Test
                 return;
             }
 
-            string DirName = "";
+            string blockFileName = "";
             // The function-card map also includes 0x600 and 0x700, which the sending-card map does
             // not.
-            DirName = GetFunCardDataFile(regHigh);
+            blockFileName = GetFunCardDataFile(regHigh);
 
-            string filePath = FuncardFilePath + DirName; 
+            string filePath = FuncardFilePath + blockFileName; 
 
             if (!File.Exists(filePath))
             {
@@ -844,9 +843,9 @@ namespace SyveTra.GigabitSystem.Test
                 isSetFreq = true;
             }
 
-            string DirName = "";
-            DirName = GetScanBdFileName(regHigh);
-            string filePath = ScannerFilePath + DirName;
+            string blockFileName = "";
+            blockFileName = GetScanBdFileName(regHigh);
+            string filePath = ScannerFilePath + blockFileName;
             // Writes never create a register file. Addresses with no shipped file are silently
             // dropped.
             if (!File.Exists(filePath))
@@ -929,10 +928,10 @@ namespace SyveTra.GigabitSystem.Test
                 stream.Read(data, offset, data.Length);
             }
 
-            string DirName = "";
-            DirName = GetScanBdFileName(regHigh);
+            string blockFileName = "";
+            blockFileName = GetScanBdFileName(regHigh);
 
-            string filePath = ScannerFilePath + DirName; 
+            string filePath = ScannerFilePath + blockFileName; 
             if (!File.Exists(filePath))
             {
                 return;
@@ -961,10 +960,10 @@ namespace SyveTra.GigabitSystem.Test
         {
             // Writes to the sending card go to the file for regHigh's range at offset regLow.
             // Exceptions are swallowed, and a missing file drops the write.
-            string DirName = "";
-            DirName = GetSenderCardFile(regHigh);
+            string blockFileName = "";
+            blockFileName = GetSenderCardFile(regHigh);
 
-            string filePath = SenderFilePath + DirName; 
+            string filePath = SenderFilePath + blockFileName; 
             if (!File.Exists(filePath))
             {
                 return;
@@ -1009,10 +1008,10 @@ namespace SyveTra.GigabitSystem.Test
                     stream.Read(data, offset, data.Length);
                 }
 
-                string DirName = "";
-                DirName = GetSenderCardFile(regHigh);
+                string blockFileName = "";
+                blockFileName = GetSenderCardFile(regHigh);
 
-                string filePath = SenderFilePath + DirName; 
+                string filePath = SenderFilePath + blockFileName; 
                 if (!File.Exists(filePath))
                 {
                     return;
@@ -1045,9 +1044,9 @@ namespace SyveTra.GigabitSystem.Test
         private void WriteFunCardData(ushort regHigh, ushort regLow, byte[] data, int offset, int requestLen)
         {
             // Function-card writes follow the same rules as the sending-card writes.
-            string DirName = "";
-            DirName = GetFunCardDataFile(regHigh);
-            string filePath = FuncardFilePath + DirName;
+            string blockFileName = "";
+            blockFileName = GetFunCardDataFile(regHigh);
+            string filePath = FuncardFilePath + blockFileName;
             if (!File.Exists(filePath))
             {
                 return;
@@ -1091,10 +1090,10 @@ namespace SyveTra.GigabitSystem.Test
                     stream.Read(data, offset, data.Length);
                 }
 
-                string DirName = "";
-                DirName = GetFunCardDataFile(regHigh);
+                string blockFileName = "";
+                blockFileName = GetFunCardDataFile(regHigh);
 
-                string filePath = FuncardFilePath + DirName; 
+                string filePath = FuncardFilePath + blockFileName; 
                 if (!File.Exists(filePath))
                 {
                     return;
@@ -1125,61 +1124,61 @@ namespace SyveTra.GigabitSystem.Test
         {
             // This maps a register high address to the name of the file for its 0x100-wide block.
             // The blocks 0xc00-0xdff and anything below 0x200 or from 0x1100 upward map to "".
-            string DirName = "";
+            string blockFileName = "";
             if (regHigh >= 0x200 && regHigh < 0x300)
             {
-                DirName = "200";
+                blockFileName = "200";
             }
             else if (regHigh >= 0x300 && regHigh < 0x400)
             {
-                DirName = "300";
+                blockFileName = "300";
             }
             else if (regHigh >= 0x400 && regHigh < 0x500)
             {
-                DirName = "400";
+                blockFileName = "400";
             }
             else if (regHigh >= 0x500 && regHigh < 0x600)
             {
-                DirName = "500";
+                blockFileName = "500";
             }
             else if (regHigh >= 0x600 && regHigh < 0x700)
             {
-                DirName = "600";
+                blockFileName = "600";
             }
             else if (regHigh >= 0x700 && regHigh < 0x800)
             {
-                DirName = "700";
+                blockFileName = "700";
             }
             else if (regHigh >= 0x800 && regHigh < 0x900)
             {
-                DirName = "800";
+                blockFileName = "800";
             }
             else if (regHigh >= 0x900 && regHigh < 0xa00)
             {
-                DirName = "900";
+                blockFileName = "900";
             }
             else if (regHigh >= 0xa00 && regHigh < 0xb00)
             {
-                DirName = "a00";
+                blockFileName = "a00";
             }
             else if (regHigh >= 0xb00 && regHigh < 0xc00)
             {
-                DirName = "b00";
+                blockFileName = "b00";
             }
             else if (regHigh >= 0xe00 && regHigh < 0xf00)
             {
-                DirName = "e00";
+                blockFileName = "e00";
             }
             else if (regHigh >= 0xf00 && regHigh < 0x1000)
             {
-                DirName = "f00";
+                blockFileName = "f00";
             }
             else if (regHigh >= 0x1000 && regHigh < 0x1100)
             {
-                DirName = "1000";
+                blockFileName = "1000";
             }
 
-            return DirName;
+            return blockFileName;
         }
 
         /// <summary>
@@ -1189,48 +1188,48 @@ namespace SyveTra.GigabitSystem.Test
         /// <returns></returns>
         private static string GetSenderCardFile(ushort regHigh)
         {
-            string DirName = "";
+            string blockFileName = "";
 
             // This starts from 0, so all values below 0x010 go to "0000". The 0x300 and 0x400
             // blocks are split at 0x310 and 0x410 into separate files.
             if (regHigh >= 0x000 && regHigh < 0x010)
             {
-                DirName = "0000";
+                blockFileName = "0000";
             }
             else if (regHigh >= 0x200 && regHigh < 0x300)
             {
-                DirName = "200";
+                blockFileName = "200";
             }
             else if (regHigh >= 0x300 && regHigh < 0x310)
             {
-                DirName = "300";
+                blockFileName = "300";
             }
             else if (regHigh >= 0x310 && regHigh < 0x400)
             {
-                DirName = "310";
+                blockFileName = "310";
             }
             else if (regHigh >= 0x400 && regHigh < 0x410)
             {
-                DirName = "400";
+                blockFileName = "400";
             }
             else if (regHigh >= 0x410 && regHigh < 0x500)
             {
-                DirName = "410";
+                blockFileName = "410";
             }
             else if (regHigh >= 0x500 && regHigh < 0x600)
             {
-                DirName = "500";
+                blockFileName = "500";
             }
             else if (regHigh >= 0x800 && regHigh < 0x900)
             {
-                DirName = "800";
+                blockFileName = "800";
             }
             else if (regHigh >= 0x900 && regHigh < 0xa00)
             {
-                DirName = "900";
+                blockFileName = "900";
             }
 
-            return DirName;
+            return blockFileName;
         }
 
         /// <summary>
@@ -1240,56 +1239,56 @@ namespace SyveTra.GigabitSystem.Test
         /// <returns></returns>
         private static string GetFunCardDataFile(ushort regHigh)
         {
-            string DirName = "";
+            string blockFileName = "";
 
             // This is the same split as the sending card, with the 0x600 and 0x700 blocks added.
             // Unmapped ranges return "".
             if (regHigh >= 0x000 && regHigh < 0x010)
             {
-                DirName = "0000";
+                blockFileName = "0000";
             }
             else if (regHigh >= 0x200 && regHigh < 0x300)
             {
-                DirName = "200";
+                blockFileName = "200";
             }
             else if (regHigh >= 0x300 && regHigh < 0x310)
             {
-                DirName = "300";
+                blockFileName = "300";
             }
             else if (regHigh >= 0x310 && regHigh < 0x400)
             {
-                DirName = "310";
+                blockFileName = "310";
             }
             else if (regHigh >= 0x400 && regHigh < 0x410)
             {
-                DirName = "400";
+                blockFileName = "400";
             }
             else if (regHigh >= 0x410 && regHigh < 0x500)
             {
-                DirName = "410";
+                blockFileName = "410";
             }
             else if (regHigh >= 0x500 && regHigh < 0x600)
             {
-                DirName = "500";
+                blockFileName = "500";
             }
             else if (regHigh >= 0x600 && regHigh < 0x700)
             {
-                DirName = "600";
+                blockFileName = "600";
             }
             else if (regHigh >= 0x700 && regHigh < 0x800)
             {
-                DirName = "700";
+                blockFileName = "700";
             }
             else if (regHigh >= 0x800 && regHigh < 0x900)
             {
-                DirName = "800";
+                blockFileName = "800";
             }
             else if (regHigh >= 0x900 && regHigh < 0xa00)
             {
-                DirName = "900";
+                blockFileName = "900";
             }
 
-            return DirName;
+            return blockFileName;
         }
 
         #endregion
