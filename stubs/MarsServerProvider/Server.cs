@@ -1,7 +1,7 @@
 // Plain stand-in for the server (MarsServerProvider) and the device behind it. It listens on
 // 127.0.0.1 at the port of its setting ServerPort (MarsServerProvider.exe.config), accepts the
 // registrations of LCTServerMessageProxy and LCTServerNetProxy, reports its equipment table, and
-// serves each request by handing it to the demo controller LCTServerProxyTest (002), which answers
+// serves each request by handing it to the demo controller LCTServerProxyTest, which answers
 // from the demo data. On the same port it answers the UDP search for asynchronous systems with its
 // name. It ends when no program has been registered with it for 30 s. The frames are described at
 // the top of stubs/SyveTra.Message.Client/ServerFrame.cs.

@@ -4,7 +4,7 @@
 // REGISTER LAYOUT (the one place where addresses are defined)
 //
 // A register is reached by device type (DeviceTypeCode), high address and low address. The demo
-// controller (002, LCTServerProxyTest) keeps one file per register block: the HIGH address picks
+// controller (LCTServerProxyTest) keeps one file per register block: the HIGH address picks
 // the block file (GetSenderCardFile / GetScanBdFileName / GetFunCardDataFile), the LOW address is
 // the byte offset in that file. All high addresses inside one block alias the same bytes, and the
 // demo ignores the sender, port and scan-board indexes, so every register below has a block and a
