@@ -1,5 +1,5 @@
-// Replacement for the maker's protocol parser, part 2: the driver-chip configuration register
-// writes that the debug page (FrmDebuger) sends to the receiving cards.
+// Replacement for the maker's protocol parser, the driver-chip configuration register writes that
+// the debug page (FrmDebuger) sends to the receiving cards.
 using SyveTra.Message.Client;
 
 namespace Nova.Equipment.Protocol.TGProtocol
