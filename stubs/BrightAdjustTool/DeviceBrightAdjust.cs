@@ -29,9 +29,6 @@ namespace SyveTra.GigabitSystem.BrightAdjustTool
     {
         #region 字段
 
-        /// <summary>写亮度时的接收卡序号：网口上的所有接收卡</summary>
-        private const ushort ALL_SCANBOARD = 0xFFFF;
-
         private readonly global::SyveTra.Message.Client.LCTServerMessageProxy _serverProxy;
         private readonly string _displayName;
         private bool _isEnableHWProgrammed;
@@ -252,7 +249,7 @@ namespace SyveTra.GigabitSystem.BrightAdjustTool
                 }
                 foreach (ScreenPortAddrInfo addr in addrList)
                 {
-                    packs.Add(TGProtocolParser.SetBrightness(port.Key, addr.SenderIndex, addr.PortIndex, ALL_SCANBOARD,
+                    packs.Add(TGProtocolParser.SetBrightness(port.Key, addr.SenderIndex, addr.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, StaticCommonInfo.SendGlobalBrightnessTag, brightPercent, null, CompleteWriteBright));
                 }
             }
