@@ -163,13 +163,11 @@ namespace SyveTra.GigabitSystem.BrightAdjustTool
                     MessageResult result = MessageResult.ErrData;
                     SendOrPostCallback handle = state =>
                     {
-                        MessageResult handlerResult = result;
                         ReceiveDataFromRemoteHandler handler = ReceiveDataEvent;
                         if (handler != null)
                         {
-                            handler(this, args, ref handlerResult);
+                            handler(this, args, ref result);
                         }
-                        result = handlerResult;
                     };
                     if (_context != null)
                     {
