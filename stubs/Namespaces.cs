@@ -11,7 +11,6 @@ namespace LctMars.UI { }
 namespace Nova.Assistant { }
 namespace Nova.Box { }
 namespace Nova.Box.CustomMessageBox { }
-namespace Nova.Control.ModuleCabinetControl { }
 namespace Nova.Controls { }
 namespace Nova.Drawing { }
 namespace Nova.Drawing.FontAdjuster { }
@@ -41,7 +40,6 @@ namespace SyveTra.FrmMonitor.Ctrl.Mars { }
 namespace SyveTra.FrmMonitor.Mars.Utils { }
 namespace SyveTra.GigabitSystem { }
 namespace SyveTra.GigabitSystem.BrightAdjustProtocol { }
-namespace SyveTra.GigabitSystem.BrightAdjustTool { }
 namespace SyveTra.GigabitSystem.BufferPool { }
 namespace SyveTra.GigabitSystem.CombineDisplayFileWatcher { }
 namespace SyveTra.GigabitSystem.Common.ConfigFiles { }
