@@ -183,7 +183,7 @@ namespace NovaGigabitController.Tests
         {
             using (BrightTool tool = new BrightTool())
             {
-                int keptDays = ((global::BrightAdjustTool.BrightAdjustToolConfig)tool.Field<object>("_currentDeviceConfig")).LogEffectiveDays;
+                int keptDays = tool.Field<BrightAdjustToolConfig>("_currentDeviceConfig").LogEffectiveDays;
                 string screenFolder = global::BrightAdjustTool.StaticCommonInfo.ADJUSTLOGFOLDER + "Display-0\\Screen1\\";
                 Directory.CreateDirectory(screenFolder);
                 string oldLog = screenFolder + LogName(DateTime.Now.AddDays(-keptDays - 1));
@@ -224,7 +224,7 @@ namespace NovaGigabitController.Tests
                     MainWindow.Call(tool.Form, "ToolStripMenuItem_AdvancedConfig_Click", null, EventArgs.Empty);
                 }
 
-                Assert.Equal(3, ((global::BrightAdjustTool.BrightAdjustToolConfig)tool.Field<object>("_currentDeviceConfig")).AutoBrightReadLuxCnt);
+                Assert.Equal(3, tool.Field<BrightAdjustToolConfig>("_currentDeviceConfig").AutoBrightReadLuxCnt);
             }
         }
 
