@@ -1,4 +1,4 @@
-// Designer part of FormMain, written to replace the missing FormMain.Designer.cs (fields are in FormMain.cs, Dispose in FormMain.7.cs).
+// Designer part of FormMain, written to replace the missing FormMain.Designer.cs (fields are in FormMain.cs, Dispose in FormMain.ModuleMenus.cs).
 namespace Nova.GigabitController
 {
     partial class FormMain
