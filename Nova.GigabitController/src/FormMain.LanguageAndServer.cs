@@ -430,7 +430,7 @@ namespace Nova.GigabitController
             // Hiding one module can be refused. This flag records whether the function-card,
             // point-detect and picture-prestore windows allowed it; one refusal is enough to make
             // it false.
-            bool tmpIsAllowCloseFrmFaucardWin = true;
+            bool isAllowClose = true;
 
             if (curDisplayModule != CurDisplayModule.ScreenConfig)
             {
@@ -462,7 +462,7 @@ namespace Nova.GigabitController
             {
                 if ((_frmFuncCard != null) && (!_frmFuncCard.IsDisposed))
                 {
-                    tmpIsAllowCloseFrmFaucardWin = _frmFuncCard.IsAllowCloseFrm;
+                    isAllowClose = _frmFuncCard.IsAllowCloseFrm;
                     _frmFuncCard.Close();
                 }          
             }
@@ -515,7 +515,7 @@ namespace Nova.GigabitController
                 if ((_frmPointDetect != null) && (!_frmPointDetect.IsDisposed))
                 {
                     _frmPointDetect.Close();
-                    tmpIsAllowCloseFrmFaucardWin &= _frmPointDetect.IsAllowCloseWin;
+                    isAllowClose &= _frmPointDetect.IsAllowCloseWin;
                 }
 
             }
@@ -525,7 +525,7 @@ namespace Nova.GigabitController
                 if ((_frmStroeSetting != null) && (!_frmStroeSetting.IsDisposed))
                 {
                     _frmStroeSetting.Close();
-                    tmpIsAllowCloseFrmFaucardWin &= _frmStroeSetting.IsAllowCloseWin;
+                    isAllowClose &= _frmStroeSetting.IsAllowCloseWin;
                 }
             }
 
@@ -537,7 +537,7 @@ namespace Nova.GigabitController
                 }
             }
           
-            return tmpIsAllowCloseFrmFaucardWin;
+            return isAllowClose;
         }
 
         /// <summary>

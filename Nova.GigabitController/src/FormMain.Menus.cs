@@ -196,16 +196,16 @@ namespace Nova.GigabitController
                     _currentIndexP = 0;
                     _currentIndexP1 = 0;
                     _currentIndexP2 = 0;
-                    using (LoadProgramsForm frmSetPassword = new LoadProgramsForm(_proxy))
+                    using (LoadProgramsForm frmLoadPrograms = new LoadProgramsForm(_proxy))
                     {
                         // Exceptions from the download dialog are swallowed so a failure there
                         // never reaches the key handler of the main window.
                         try
                         {
-                            frmSetPassword.StartPosition = FormStartPosition.CenterParent;
-                            frmSetPassword.UpdateLanguage(_proHDLangFile, _protocalLangFile);
-                            frmSetPassword.UpdateFont(_softwareFont);
-                            frmSetPassword.ShowDialog(this);
+                            frmLoadPrograms.StartPosition = FormStartPosition.CenterParent;
+                            frmLoadPrograms.UpdateLanguage(_proHDLangFile, _protocalLangFile);
+                            frmLoadPrograms.UpdateFont(_softwareFont);
+                            frmLoadPrograms.ShowDialog(this);
 
                         }
                         catch (Exception)
@@ -327,8 +327,8 @@ namespace Nova.GigabitController
                         fs.Close();
                         // The text is read with the system default code page, so the readme files
                         // must be saved in that encoding to display correctly.
-                        string strSn = System.IO.File.ReadAllText(strFilePath, Encoding.Default);
-                        aboutDialog.Description = strSn;
+                        string readmeText = System.IO.File.ReadAllText(strFilePath, Encoding.Default);
+                        aboutDialog.Description = readmeText;
                     }
                 }
                 catch (Exception ex)
@@ -758,14 +758,14 @@ namespace Nova.GigabitController
 
         private void ToolStripMenuItem_UpdatePassWord_Click(object sender, EventArgs e)
         {
-            using (Frm_UserPwdUpdate frmUserLogin = new Frm_UserPwdUpdate(ADVANCED_USER_PW))
+            using (Frm_UserPwdUpdate frmUserPwdUpdate = new Frm_UserPwdUpdate(ADVANCED_USER_PW))
             {
-                frmUserLogin.UpdateLanguage(_frmUserLoginLangFile, _protocalLangFile);
-                _fontAdjust.Attach(frmUserLogin);
-                if (frmUserLogin.ShowDialog(this) == DialogResult.OK)
+                frmUserPwdUpdate.UpdateLanguage(_frmUserLoginLangFile, _protocalLangFile);
+                _fontAdjust.Attach(frmUserPwdUpdate);
+                if (frmUserPwdUpdate.ShowDialog(this) == DialogResult.OK)
                 {
                     // The new password only replaces the value held in memory.
-                    ADVANCED_USER_PW = frmUserLogin.Password;
+                    ADVANCED_USER_PW = frmUserPwdUpdate.Password;
                 }
             }
         }

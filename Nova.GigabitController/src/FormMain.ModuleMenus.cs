@@ -555,16 +555,16 @@ namespace Nova.GigabitController
 
                 // An absent StartPosition node is treated like the "-1" default written by
                 // CreateElement, which the range check then rejects.
-                XmlElement romaNode = (XmlElement)doc.SelectSingleNode("/AppConfig/StartPosition");
-                if (romaNode == null)
+                XmlElement positionNode = (XmlElement)doc.SelectSingleNode("/AppConfig/StartPosition");
+                if (positionNode == null)
                 {
                     x = "-1";
                     y = "-1";
                 }
                 else
                 {
-                    x = romaNode.GetAttribute("X");
-                    y = romaNode.GetAttribute("Y");
+                    x = positionNode.GetAttribute("X");
+                    y = positionNode.GetAttribute("Y");
                 }
 
 
@@ -612,10 +612,10 @@ namespace Nova.GigabitController
                 XmlElement rootNode = doc.CreateElement("AppConfig");
                 doc.AppendChild(rootNode);
 
-                XmlElement romaNode = doc.CreateElement("StartPosition");
-                romaNode.SetAttribute("X", "-1");
-                romaNode.SetAttribute("Y", "-1");
-                rootNode.AppendChild(romaNode);
+                XmlElement positionNode = doc.CreateElement("StartPosition");
+                positionNode.SetAttribute("X", "-1");
+                positionNode.SetAttribute("Y", "-1");
+                rootNode.AppendChild(positionNode);
 
                 XmlWriterSettings set = new XmlWriterSettings();
                 // UTF-8 without a byte order mark keeps the file plain for other readers.
@@ -657,15 +657,15 @@ namespace Nova.GigabitController
                     doc.AppendChild(rootNode);
                 }
 
-                XmlElement romaNode = (XmlElement)doc.SelectSingleNode("/AppConfig/StartPosition");
-                if (romaNode == null)
+                XmlElement positionNode = (XmlElement)doc.SelectSingleNode("/AppConfig/StartPosition");
+                if (positionNode == null)
                 {
-                    romaNode = doc.CreateElement("StartPosition");
-                    rootNode.AppendChild(romaNode);
+                    positionNode = doc.CreateElement("StartPosition");
+                    rootNode.AppendChild(positionNode);
                 }
 
-                romaNode.SetAttribute("X", Location.X.ToString());
-                romaNode.SetAttribute("Y", Location.Y.ToString());
+                positionNode.SetAttribute("X", Location.X.ToString());
+                positionNode.SetAttribute("Y", Location.Y.ToString());
 
                 doc.Save(SyveTra.GigabitSystem.Common.ConstValue.CONFIG_FOLDER + "SyveTraexeconfig.xml");
             }
@@ -750,7 +750,7 @@ namespace Nova.GigabitController
         {
             try
             {
-                lock (_obj)
+                lock (_writeTextLock)
                 {
                 }
             }

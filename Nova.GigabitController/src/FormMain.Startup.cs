@@ -743,6 +743,6 @@ namespace Nova.GigabitController
 
         private String _selectedPortName = string.Empty;
 
-        private object _obj = new object();
+        private object _writeTextLock = new object();
     }
 }

@@ -80,20 +80,20 @@ namespace Nova.GigabitController
                     // enumeration.
                     lock (_proxy.EquimentObject)
                     {
-                        foreach (string str in _proxy.EquipmentTable.Keys)
+                        foreach (string commPort in _proxy.EquipmentTable.Keys)
                         {
-                            EquipmentInfo equInfo = _proxy.EquipmentTable[str];
+                            EquipmentInfo equInfo = _proxy.EquipmentTable[commPort];
                             NSCardType curCardType = CustomTransform.ModelIdToNSCarType((int)equInfo.ModuleID);
 
                             //控制系统时，便保持通讯口
                             if (CustomTransform.IsSystemController(curCardType))
                             {
-                                _sysCOMReadList.Add(new ReadSysCOMInfo(str, curCardType));
+                                _sysCOMReadList.Add(new ReadSysCOMInfo(commPort, curCardType));
                                 // Dictionary.Add throws on a duplicate key; the keys come from the
                                 // equipment table's own keys, so each port name occurs only once
                                 // per pass.
-                                _sysCOMSenderDict.Add(str, new SenderProperty());
-                                _sysCOMNameList.Add(str);
+                                _sysCOMSenderDict.Add(commPort, new SenderProperty());
+                                _sysCOMNameList.Add(commPort);
                             }
                         }
                     }
