@@ -194,9 +194,7 @@ namespace Nova.GigabitController
             // The popup is placed just below and right of the link in screen coordinates, for
             // example a link at (100, 40) puts it at (105, 60).
             Point pt = linkLabel_DetailInfo.Parent.PointToScreen(linkLabel_DetailInfo.Location);
-            int width = pt.X + 5;
-            int hight = pt.Y + 20;
-            _frmConnectInfo.Location = new Point(width, hight);
+            _frmConnectInfo.Location = new Point(pt.X + 5, pt.Y + 20);
             // Shown fully transparent first so layout and region setup below happen before the
             // window is visibly painted.
             _frmConnectInfo.Opacity = 0.00d;
@@ -523,7 +521,7 @@ namespace Nova.GigabitController
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             byte[] testBytes = new byte[6];
-            testBytes[5] = (byte)9;
+            testBytes[5] = 9;
         }
         #region 主窗体位置重启前后对应
 

@@ -185,9 +185,9 @@ namespace Nova.GigabitController
             {
                 if (e.Request != null)
                 {
-                    string requestTag = e.Request.Tag as string;
-                    // The request's Tag is expected to hold a string marker set by the sender. Any
-                    // other type, or no tag, becomes null and matches none of the branches.
+                    string requestTag = e.Request.Tag;
+                    // The request's Tag holds the string marker set by the sender. No tag, or one
+                    // that is not known, matches none of the branches.
                     RequestComplete(e.Request.PackResult, e.Request.CommResult, (AckResults)e.Request.AckCode, requestTag, e.Request);
                 }
             }
@@ -352,7 +352,7 @@ namespace Nova.GigabitController
                         sMessage = "正在退出程序：是否将参数固化到硬件？";
                     }
 
-                    DialogResult res = CustomMessageBox.ShowCustomMessageBox((Form)this, sMessage, "", MessageBoxButtons.YesNoCancel, MessageBoxIconType.Question);
+                    DialogResult res = CustomMessageBox.ShowCustomMessageBox(this, sMessage, "", MessageBoxButtons.YesNoCancel, MessageBoxIconType.Question);
                     switch (res)
                     {
                         case DialogResult.Yes:
