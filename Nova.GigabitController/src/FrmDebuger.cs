@@ -57,14 +57,14 @@ namespace Nova.GigabitController
                     // holding its lock object.
                     lock (_serverProxy.EquimentObject)
                     {
-                        string[] tArray = new string[_serverProxy.EquipmentTable.Keys.Count];
-                        _serverProxy.EquipmentTable.Keys.CopyTo(tArray, 0);
-                        for (int index = 0; index < tArray.Length; index++)
+                        string[] portNames = new string[_serverProxy.EquipmentTable.Keys.Count];
+                        _serverProxy.EquipmentTable.Keys.CopyTo(portNames, 0);
+                        for (int index = 0; index < portNames.Length; index++)
                         {
-                            EquipmentInfo tempInfo = _serverProxy.EquipmentTable[tArray[index]];
-                            if (CustomTransform.IsSystemController((int)tempInfo.ModuleID))
+                            EquipmentInfo equipInfo = _serverProxy.EquipmentTable[portNames[index]];
+                            if (CustomTransform.IsSystemController((int)equipInfo.ModuleID))
                             {
-                                this.comboBox_SerilPort.Items.Add(tArray[index]);
+                                this.comboBox_SerilPort.Items.Add(portNames[index]);
                             }
                         }
                     }
@@ -131,10 +131,8 @@ namespace Nova.GigabitController
 
             // The tag set at send time tells RequestComplete which request this completion belongs
             // to.
-            string tOldTag = e.Request.Tag;
-
             RequestComplete(e.Request.PackResult, e.Request.CommResult,
-                            (AckResults)e.Request.AckCode, tOldTag, e.Request);
+                            (AckResults)e.Request.AckCode, e.Request.Tag, e.Request);
 
         }
 
