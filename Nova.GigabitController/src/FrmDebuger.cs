@@ -194,11 +194,11 @@ namespace Nova.GigabitController
                 return;
             }
 
-            // 0xFF/0xFF/0xFFFF are the addresses sent when "send to all" is checked. Only the
-            // addressed option overwrites them.
-            byte senderNo = 0xff;
-            byte portNo = 0xff;
-            ushort scanBDNO = 0xffff;
+            // The broadcast addresses are sent when "send to all" is checked. Only the addressed
+            // option overwrites them.
+            byte senderNo = SystemAddress.SENDER_BROADCAST_ADDRESS;
+            byte portNo = SystemAddress.PORT_BROADCAST_ADDRESS;
+            ushort scanBDNO = SystemAddress.SCANBOARD_BROADCAST_ADDRESS;
 
             if (radioButton_sendToSpecial.Checked)
             {
@@ -259,9 +259,9 @@ namespace Nova.GigabitController
                 return;
             }
 
-            byte senderNo = 0xff;
-            byte portNo = 0xff;
-            ushort scanBDNO = 0xffff;
+            byte senderNo = SystemAddress.SENDER_BROADCAST_ADDRESS;
+            byte portNo = SystemAddress.PORT_BROADCAST_ADDRESS;
+            ushort scanBDNO = SystemAddress.SCANBOARD_BROADCAST_ADDRESS;
 
             if (radioButton_sendToSpecial.Checked)
             {

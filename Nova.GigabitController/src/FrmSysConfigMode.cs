@@ -537,12 +537,12 @@ namespace Nova.GigabitController
                 scanBoardCapability.MinimumOE, _chipBuildInAttributeDict, false, null, WriteScanBdCofigCompleted);
             scanBdComProp.IsSendGammaEx = true;
             List<ScanBoardPosition> positionList = new List<ScanBoardPosition>();
-            // A single position entry with fixed field values is passed to
+            // A single position entry holding the broadcast addresses is passed to
             // SendParametersToAllScanBd.
             ScanBoardPosition pos = default(ScanBoardPosition);
-            pos.SenderIndex = 255;
-            pos.PortIndex = 255;
-            pos.ScanBdIndex = 65535;
+            pos.SenderIndex = SystemAddress.SENDER_BROADCAST_ADDRESS;
+            pos.PortIndex = SystemAddress.PORT_BROADCAST_ADDRESS;
+            pos.ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS;
             positionList.Add(pos);
             scanBdComProp.SendParametersToAllScanBd(false, positionList);
         }
