@@ -837,10 +837,10 @@ namespace Nova.GigabitController
                     foreach (string strKey in equipmentTable.Keys)
                     {
                         EquipmentInfo equipInfo = equipmentTable[strKey];
-                        if (CustomTransform.IsSystemController((int)equipInfo.ModuleID))
+                        if (CustomTransform.IsSystemController(equipInfo.ModuleID))
                         {
                             _controlSystemCount++;
-                            this.HWCardType = CustomTransform.ModelIdToNSCarType((int)equipInfo.ModuleID);
+                            this.HWCardType = CustomTransform.ModelIdToNSCarType(equipInfo.ModuleID);
                         }
                         else
                         {
@@ -881,9 +881,9 @@ namespace Nova.GigabitController
                         foreach (string strKey in equipmentTable.Keys)
                         {
                             EquipmentInfo equInfo = equipmentTable[strKey];
-                            this.HWCardType = CustomTransform.ModelIdToNSCarType((int)equInfo.ModuleID);
+                            this.HWCardType = CustomTransform.ModelIdToNSCarType(equInfo.ModuleID);
 
-                            if (CustomTransform.IsSystemController((int)equInfo.ModuleID))
+                            if (CustomTransform.IsSystemController(equInfo.ModuleID))
                             {
                                 this.SelectedPortName = strKey;
                                 label_ControlSystemCount.Text = strKey;   // 1.4串口屏时 连接端口名称

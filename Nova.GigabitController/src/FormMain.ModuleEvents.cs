@@ -172,7 +172,7 @@ namespace Nova.GigabitController
             EquipmentInfo curEquipInfo = this._proxy.EquipmentTable[menuInfo.SelectPortName];
             // The module ID is converted to a card type, which decides the display name and
             // HWCardType.
-            NSCardType hwCardType = CustomTransform.ModelIdToNSCarType((int)curEquipInfo.ModuleID);
+            NSCardType hwCardType = CustomTransform.ModelIdToNSCarType(curEquipInfo.ModuleID);
             string hwCardTypeStr = this.NSCardTypeToString(hwCardType);
 
             this.HWCardType = hwCardType;

@@ -83,7 +83,7 @@ namespace Nova.GigabitController
                         foreach (string commPort in _proxy.EquipmentTable.Keys)
                         {
                             EquipmentInfo equInfo = _proxy.EquipmentTable[commPort];
-                            NSCardType curCardType = CustomTransform.ModelIdToNSCarType((int)equInfo.ModuleID);
+                            NSCardType curCardType = CustomTransform.ModelIdToNSCarType(equInfo.ModuleID);
 
                             //控制系统时，便保持通讯口
                             if (CustomTransform.IsSystemController(curCardType))

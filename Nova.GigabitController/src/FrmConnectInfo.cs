@@ -166,7 +166,7 @@ namespace Nova.GigabitController
                     // grows.
                     this.dataGridView_ConnectInfo.CurrentCell = this.dataGridView_ConnectInfo.Rows[rowIndex].Cells[0];
                     dataGridView_ConnectInfo[0, rowIndex].Value = portNameArr[i];
-                    dataGridView_ConnectInfo[1, rowIndex].Value = this.GetDeviceTypeLanguage(CustomTransform.ModelIdToNSCarType((int)equipmentTable[portNameArr[i]].ModuleID));
+                    dataGridView_ConnectInfo[1, rowIndex].Value = this.GetDeviceTypeLanguage(CustomTransform.ModelIdToNSCarType(equipmentTable[portNameArr[i]].ModuleID));
                     dataGridView_ConnectInfo[2, rowIndex].Value = equipmentTable[portNameArr[i]].EquipTypeCount;
                 }               
             }

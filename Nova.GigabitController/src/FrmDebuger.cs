@@ -62,7 +62,7 @@ namespace Nova.GigabitController
                         for (int index = 0; index < portNames.Length; index++)
                         {
                             EquipmentInfo equipInfo = _serverProxy.EquipmentTable[portNames[index]];
-                            if (CustomTransform.IsSystemController((int)equipInfo.ModuleID))
+                            if (CustomTransform.IsSystemController(equipInfo.ModuleID))
                             {
                                 this.comboBox_SerilPort.Items.Add(portNames[index]);
                             }
