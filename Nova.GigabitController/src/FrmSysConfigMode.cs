@@ -418,10 +418,10 @@ namespace Nova.GigabitController
         /// </summary>
         private void SendSetVirtualFrameRateRequest(int iFrameRate)
         {
-            PackageRequestWriteData request1 = TGProtocolParser.SetVirtualFrameRate(this._selectedPortName, (byte)0,
+            PackageRequestWriteData request = TGProtocolParser.SetVirtualFrameRate(this._selectedPortName, 0,
                                                                 CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, CONNECTION_SETFRAMERATE, false,
                                                                 iFrameRate, null, WriteFrameRateCompleted);
-            _serverProxy.SendRequestWriteData(request1);
+            _serverProxy.SendRequestWriteData(request);
         }
 
         /// <summary>
@@ -588,11 +588,9 @@ namespace Nova.GigabitController
         private Dictionary<string, List<ILEDDisplayInfo>> ResetCommDisplayInfoList(string commPortName, List<ILEDDisplayInfo> ledDisplayInfoList)
         {
             Dictionary<string, List<ILEDDisplayInfo>> allCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
-            List<ILEDDisplayInfo> tmpLedList;
-            foreach (string tmpCommPortName in _allCommPortLedDisplayDic.Keys)
+            foreach (string portName in _allCommPortLedDisplayDic.Keys)
             {
-                tmpLedList = _allCommPortLedDisplayDic[tmpCommPortName];
-                allCommPortLedDisplayDic.Add(tmpCommPortName, tmpLedList);
+                allCommPortLedDisplayDic.Add(portName, _allCommPortLedDisplayDic[portName]);
             }
             if (allCommPortLedDisplayDic.ContainsKey(commPortName))
             {
@@ -723,11 +721,9 @@ namespace Nova.GigabitController
         private Dictionary<string, List<SenderRedundancyInfo>> ResetCommRedundancyInfoList(string commPortName, List<SenderRedundancyInfo> redundancyInfoList)
         {
             Dictionary<string, List<SenderRedundancyInfo>> senderRedundancyDic = new Dictionary<string, List<SenderRedundancyInfo>>();
-            List<SenderRedundancyInfo> tmpReduList;
-            foreach (string tmpCommPortName in _senderRedundancyDic.Keys)
+            foreach (string portName in _senderRedundancyDic.Keys)
             {
-                tmpReduList = _senderRedundancyDic[tmpCommPortName];
-                senderRedundancyDic.Add(tmpCommPortName, tmpReduList);
+                senderRedundancyDic.Add(portName, _senderRedundancyDic[portName]);
             }
             if (senderRedundancyDic.ContainsKey(commPortName))
             {
@@ -746,11 +742,9 @@ namespace Nova.GigabitController
         private Dictionary<string, List<SenderModulationInfo>> ResetCommSenderModulationInfoList(string commPortName, List<SenderModulationInfo> senderModulationInfoList)
         {
             Dictionary<string, List<SenderModulationInfo>> senderModulationInfoDic = new Dictionary<string, List<SenderModulationInfo>>();
-            List<SenderModulationInfo> tmpReduList;
-            foreach (string tmpCommPortName in this._senderModulationInfoDic.Keys)
+            foreach (string portName in this._senderModulationInfoDic.Keys)
             {
-                tmpReduList = this._senderModulationInfoDic[tmpCommPortName];
-                senderModulationInfoDic.Add(tmpCommPortName, tmpReduList);
+                senderModulationInfoDic.Add(portName, this._senderModulationInfoDic[portName]);
             }
             if (senderModulationInfoDic.ContainsKey(commPortName))
             {
