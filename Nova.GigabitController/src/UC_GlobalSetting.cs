@@ -232,16 +232,16 @@ namespace Nova.GigabitController
 
         private void SetHWCorrectionSwitchState(byte senderIndex, byte portIndex, bool bSetOn, CompletePackageRequestEventHandler completeCallBack)
         {
-            PackageRequestWriteData sender = TGProtocolParser.SetCorrectionOn(_selectedPortName,
+            PackageRequestWriteData request = TGProtocolParser.SetCorrectionOn(_selectedPortName,
                 senderIndex, portIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetCorrectionOn", false, bSetOn, null, completeCallBack);
-            _serverProxy.SendRequestWriteData(sender);
+            _serverProxy.SendRequestWriteData(request);
         }
 
         private void SetHWVirtualState(byte senderIndex, VirtualModeType virtualMode, CompletePackageRequestEventHandler completeCallBack)
         {
-            PackageRequestWriteData sender = TGProtocolParser.SetVirtualEnable(_selectedPortName,
+            PackageRequestWriteData request = TGProtocolParser.SetVirtualEnable(_selectedPortName,
                 senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetVirtualEnable", false, virtualMode, null, completeCallBack);
-            _serverProxy.SendRequestWriteData(sender);
+            _serverProxy.SendRequestWriteData(request);
         }
 
         /// <summary>
@@ -339,16 +339,16 @@ namespace Nova.GigabitController
                     strMsg = "正在保存参数，请稍后...";
                 }
                 //2、发送保存指令
-                PackageRequestWriteData sender = TGProtocolParser.SetSaveSendCardsParameters(_selectedPortName,
+                PackageRequestWriteData request = TGProtocolParser.SetSaveSendCardsParameters(_selectedPortName,
                     SystemAddress.SENDER_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, "SetSaveSendCardsParameters", false, 0, null, CompleteRequestDealing);
                 // Reserved2 ties both writes to the special request reserved above.
-                sender.Reserved2 = SpecialPackID.SAVE_PARAMS_ID;
-                _serverProxy.SendRequestWriteData(sender);
+                request.Reserved2 = SpecialPackID.SAVE_PARAMS_ID;
+                _serverProxy.SendRequestWriteData(request);
 
-                sender = TGProtocolParser.SetParameterStore2SpiFlash(_selectedPortName,
+                request = TGProtocolParser.SetParameterStore2SpiFlash(_selectedPortName,
                     SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetParameterStore2SpiFlash", false, 0, null, CompleteRequestDealing);
-                sender.Reserved2 = SpecialPackID.SAVE_PARAMS_ID;
-                _serverProxy.SendRequestWriteData(sender);
+                request.Reserved2 = SpecialPackID.SAVE_PARAMS_ID;
+                _serverProxy.SendRequestWriteData(request);
 
                 // ShowDialog blocks here until CloseProcessForm runs from the flash-store
                 // completion. The message is therefore chosen before the dialog opens.
@@ -482,11 +482,10 @@ namespace Nova.GigabitController
             // SetUICorrectionSwitch reflected a read result, and nothing is sent.
             if (checkBox_switch.Tag == null)
             {
-                int preIndex = _screenIndex;
-                if (preIndex < _ledDisplayInfoList.Count)
+                if (_screenIndex < _ledDisplayInfoList.Count)
                 {
                     List<ScreenPortAddrInfo> scanBoardList = null;
-                    _ledDisplayInfoList[preIndex].GetScreenPortAddrInfo(out scanBoardList);
+                    _ledDisplayInfoList[_screenIndex].GetScreenPortAddrInfo(out scanBoardList);
                     if (scanBoardList != null)
                     {
                         // Only the last request in the batch gets CompleteRequestDealing, so the
@@ -520,11 +519,10 @@ namespace Nova.GigabitController
             // none of them gives VirtualModeUnknown, which is sent as it stands.
             type = StringToVirtualMode(comboBox_virtualMode.Text);
 
-            int preIndex = _screenIndex;
-            if (preIndex < _ledDisplayInfoList.Count)
+            if (_screenIndex < _ledDisplayInfoList.Count)
             {
                 List<ScreenPortAddrInfo> scanBoardList = null;
-                _ledDisplayInfoList[preIndex].GetScreenPortAddrInfo(out scanBoardList);
+                _ledDisplayInfoList[_screenIndex].GetScreenPortAddrInfo(out scanBoardList);
                 if (scanBoardList != null)
                 {
                     CompletePackageRequestEventHandler completeCallBack = null;
