@@ -50,9 +50,9 @@ namespace Nova.GigabitController
                         CustomMessageBox.ShowCustomMessageBox(this, GetCustomMessage("UnZipSuccess", "导入配置成功!"));
 
                         //当前工程目录
-                        string destFile = ConstValue.MYDOCUMENT_PATH + "\\LCT";
+                        string projectFolder = ConstValue.MYDOCUMENT_PATH + "\\LCT";
 
-                        if (!CopyDir(ConfigFilePath + "\\LCT", destFile))
+                        if (!CopyDir(ConfigFilePath + "\\LCT", projectFolder))
                         {
                             return;
                         }
@@ -78,10 +78,10 @@ namespace Nova.GigabitController
                 if (fileDialog.ShowDialog() == DialogResult.OK)
                 {
                     //当前工程目录
-                    string destFile = ConstValue.MYDOCUMENT_PATH + "\\LCT";
-                    Directory.CreateDirectory(destFile);
+                    string projectFolder = ConstValue.MYDOCUMENT_PATH + "\\LCT";
+                    Directory.CreateDirectory(projectFolder);
                     //拷贝文件到工程文件夹，然后压缩工程文件夹
-                    if (!CopyDir(destFile, ConfigFilePath + "\\LCT"))
+                    if (!CopyDir(projectFolder, ConfigFilePath + "\\LCT"))
                     {
                         CustomMessageBox.ShowCustomMessageBox(this, GetCustomMessage("ZipFailed", "导出配置失败!"));
                         return;
@@ -190,14 +190,13 @@ namespace Nova.GigabitController
 
         #region 压缩解压方法
 
-        private bool ZipAllFile(string FileToZip, string ZipedFile)
+        private bool ZipAllFile(string zipFileName, string sourceFolder)
         {
             try
             {
                 FastZip objZip = new FastZip();
-                // As the names stand, FileToZip is the archive written and ZipedFile the folder
-                // packed. Subfolders are included.
-                objZip.CreateZip(FileToZip, ZipedFile, true, "");
+                // Subfolders are included.
+                objZip.CreateZip(zipFileName, sourceFolder, true, "");
                 return true;
             }
             catch
@@ -206,12 +205,12 @@ namespace Nova.GigabitController
             }
         }
 
-        private bool UNZipFile(string FileToZip, string ZipedFile)
+        private bool UNZipFile(string zipFileName, string targetFolder)
         {
             try
             {
                 FastZip objZip = new FastZip();
-                objZip.ExtractZip(FileToZip, ZipedFile, "");
+                objZip.ExtractZip(zipFileName, targetFolder, "");
                 return true;
             }
             catch
