@@ -95,7 +95,7 @@ namespace Nova.GigabitController
         /// <summary>
         /// 将已运行的实例窗口显示到前台
         /// </summary>
-        public static void HandleRunningInstance(System.Diagnostics.Process instance, System.Diagnostics.Process curThread)
+        public static void HandleRunningInstance(System.Diagnostics.Process instance, System.Diagnostics.Process current)
         {
             uint currentThreadId = GetCurrentThreadId();
             uint processId = 0;
