@@ -1122,13 +1122,13 @@ namespace Nova.GigabitController
             // previous registration attempt is still running sees 0 and returns at once, so
             // attempts never overlap. The flag must hold 1 before the first tick, or no attempt
             // ever runs.
-            if (Interlocked.Exchange(ref _interlocked, 0) == 1)
+            if (Interlocked.Exchange(ref _reRegisterIdle, 0) == 1)
             {
                 RegisterToServer(_curSystemType);
                 OnEquipmentChangeEvent(null, null);
                 // Put the flag back only after both calls return. An exception thrown above skips
                 // this line, and the flag then stays 0, which blocks every later retry.
-                Interlocked.Exchange(ref _interlocked, 1);
+                Interlocked.Exchange(ref _reRegisterIdle, 1);
             }
         }
         #endregion

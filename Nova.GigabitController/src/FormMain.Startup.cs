@@ -727,7 +727,7 @@ namespace Nova.GigabitController
 
         #region 状态栏线程
 
-        private int _interlocked = 1;
+        private int _reRegisterIdle = 1;
         #endregion
 
         FrmConnectInfo _frmConnectInfo = new FrmConnectInfo();
