@@ -80,20 +80,20 @@ namespace Nova.GigabitController
                     // enumeration.
                     lock (_proxy.EquimentObject)
                     {
-                        foreach (string str in _proxy.EquipmentTable.Keys)
+                        foreach (string commPort in _proxy.EquipmentTable.Keys)
                         {
-                            EquipmentInfo equInfo = _proxy.EquipmentTable[str];
-                            NSCardType curCardType = CustomTransform.ModelIdToNSCarType((int)equInfo.ModuleID);
+                            EquipmentInfo equInfo = _proxy.EquipmentTable[commPort];
+                            NSCardType curCardType = CustomTransform.ModelIdToNSCarType(equInfo.ModuleID);
 
                             //控制系统时，便保持通讯口
                             if (CustomTransform.IsSystemController(curCardType))
                             {
-                                _sysCOMReadList.Add(new ReadSysCOMInfo(str, curCardType));
+                                _sysCOMReadList.Add(new ReadSysCOMInfo(commPort, curCardType));
                                 // Dictionary.Add throws on a duplicate key; the keys come from the
                                 // equipment table's own keys, so each port name occurs only once
                                 // per pass.
-                                _sysCOMSenderDict.Add(str, new SenderProperty());
-                                _sysCOMNameList.Add(str);
+                                _sysCOMSenderDict.Add(commPort, new SenderProperty());
+                                _sysCOMNameList.Add(commPort);
                             }
                         }
                     }
@@ -185,9 +185,9 @@ namespace Nova.GigabitController
             {
                 if (e.Request != null)
                 {
-                    string requestTag = e.Request.Tag as string;
-                    // The request's Tag is expected to hold a string marker set by the sender. Any
-                    // other type, or no tag, becomes null and matches none of the branches.
+                    string requestTag = e.Request.Tag;
+                    // The request's Tag holds the string marker set by the sender. No tag, or one
+                    // that is not known, matches none of the branches.
                     RequestComplete(e.Request.PackResult, e.Request.CommResult, (AckResults)e.Request.AckCode, requestTag, e.Request);
                 }
             }
@@ -352,7 +352,7 @@ namespace Nova.GigabitController
                         sMessage = "正在退出程序：是否将参数固化到硬件？";
                     }
 
-                    DialogResult res = CustomMessageBox.ShowCustomMessageBox((Form)this, sMessage, "", MessageBoxButtons.YesNoCancel, MessageBoxIconType.Question);
+                    DialogResult res = CustomMessageBox.ShowCustomMessageBox(this, sMessage, "", MessageBoxButtons.YesNoCancel, MessageBoxIconType.Question);
                     switch (res)
                     {
                         case DialogResult.Yes:

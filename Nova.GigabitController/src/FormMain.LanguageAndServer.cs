@@ -430,7 +430,7 @@ namespace Nova.GigabitController
             // Hiding one module can be refused. This flag records whether the function-card,
             // point-detect and picture-prestore windows allowed it; one refusal is enough to make
             // it false.
-            bool tmpIsAllowCloseFrmFaucardWin = true;
+            bool isAllowClose = true;
 
             if (curDisplayModule != CurDisplayModule.ScreenConfig)
             {
@@ -462,7 +462,7 @@ namespace Nova.GigabitController
             {
                 if ((_frmFuncCard != null) && (!_frmFuncCard.IsDisposed))
                 {
-                    tmpIsAllowCloseFrmFaucardWin = _frmFuncCard.IsAllowCloseFrm;
+                    isAllowClose = _frmFuncCard.IsAllowCloseFrm;
                     _frmFuncCard.Close();
                 }          
             }
@@ -515,7 +515,7 @@ namespace Nova.GigabitController
                 if ((_frmPointDetect != null) && (!_frmPointDetect.IsDisposed))
                 {
                     _frmPointDetect.Close();
-                    tmpIsAllowCloseFrmFaucardWin &= _frmPointDetect.IsAllowCloseWin;
+                    isAllowClose &= _frmPointDetect.IsAllowCloseWin;
                 }
 
             }
@@ -525,7 +525,7 @@ namespace Nova.GigabitController
                 if ((_frmStroeSetting != null) && (!_frmStroeSetting.IsDisposed))
                 {
                     _frmStroeSetting.Close();
-                    tmpIsAllowCloseFrmFaucardWin &= _frmStroeSetting.IsAllowCloseWin;
+                    isAllowClose &= _frmStroeSetting.IsAllowCloseWin;
                 }
             }
 
@@ -537,7 +537,7 @@ namespace Nova.GigabitController
                 }
             }
           
-            return tmpIsAllowCloseFrmFaucardWin;
+            return isAllowClose;
         }
 
         /// <summary>
@@ -1122,13 +1122,13 @@ namespace Nova.GigabitController
             // previous registration attempt is still running sees 0 and returns at once, so
             // attempts never overlap. The flag must hold 1 before the first tick, or no attempt
             // ever runs.
-            if (Interlocked.Exchange(ref _interlocked, 0) == 1)
+            if (Interlocked.Exchange(ref _reRegisterIdle, 0) == 1)
             {
                 RegisterToServer(_curSystemType);
                 OnEquipmentChangeEvent(null, null);
                 // Put the flag back only after both calls return. An exception thrown above skips
                 // this line, and the flag then stays 0, which blocks every later retry.
-                Interlocked.Exchange(ref _interlocked, 1);
+                Interlocked.Exchange(ref _reRegisterIdle, 1);
             }
         }
         #endregion
