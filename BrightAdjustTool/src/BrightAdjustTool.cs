@@ -1482,9 +1482,9 @@ namespace BrightAdjustTool
                     {
                         WriteText(@"开始+_serverProxy.EquipmentTable " + key + " " + _serverProxy.EquipmentTable.Count);
                         // Only system controllers with at least one device are read.
-                        if (CustomTransform.IsSystemController((int)_serverProxy.EquipmentTable[key].ModuleID))
+                        if (CustomTransform.IsSystemController(_serverProxy.EquipmentTable[key].ModuleID))
                         {
-                            cardType = CustomTransform.ModelIdToNSCarType((int)_serverProxy.EquipmentTable[key].ModuleID);
+                            cardType = CustomTransform.ModelIdToNSCarType(_serverProxy.EquipmentTable[key].ModuleID);
                             _readInfoCommPortList.Add(key);
                             _readLEDInfoCommPortCardTypeList.Add(cardType);
                         }
